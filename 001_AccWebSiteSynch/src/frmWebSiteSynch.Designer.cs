@@ -93,6 +93,7 @@ namespace AccWebSiteSynch
             // 
             // timer1
             // 
+            this.timer1.Enabled = true;
             this.timer1.Interval = 1200000;
             this.timer1.Tick += new System.EventHandler(this.timer1_Tick);
             // 

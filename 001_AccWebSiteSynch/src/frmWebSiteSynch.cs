@@ -632,7 +632,7 @@ namespace AccWebSiteSynch
             {
                 // Web customers are stored with the first and last names joined and the shipping
                 // address in the address slot.
-                wCustomerTableAdapter.wCustomer_Insert((int)d.id, null, d.first_name + " " + d.last_name, "", d.shipping.address_1, "", "", "", "");
+                wCustomerTableAdapter.wCustomer_Insert((int)d.id, null, d.first_name + " " + d.last_name, "", "", "", "", "", d.shipping.address_1);
             }
             if (xWebSettings.xEnableAutoRegCustomerFromWeb == "1")
                 wCustomerTableAdapter.wSynchCustomer();

@@ -9,11 +9,12 @@ namespace SalaryPro
         /// The main entry point for the application.
         /// </summary>
         [STAThread]
-        static void Main()
+        static void Main(string[] args)
         {
             // Visual styles must be enabled before any window is created to take effect.
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            Application.Run(Lib.ShowForms.GetForm(args[0]));
         }
     }
 }

@@ -1,0 +1,103 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Accounting.ClassTier;
+using Accounting.def;
+using Accounting.def.ds;
+using Components;
+using Lib;
+
+namespace Accounting.util
+{
+    /// <summary>
+    /// The form an AutoForm builds: its navigator over a grid whose columns follow the GUIColumns.
+    /// </summary>
+    public class frmAutoGrid : frmBase
+    {
+        public vshDataGridView dataGridView1 = new vshDataGridView { Dock = DockStyle.Fill, AutoGenerateColumns = false, ReadOnly = true, AllowUserToAddRows = false };
+        private readonly BindingSource bindingSource = new BindingSource();
+        private FormParam fp;
+        private AutoFormData data;
+
+        public frmAutoGrid()
+        {
+            Navigator = new vshNavigator { Dock = DockStyle.Top, Bindingsrc = bindingSource, GridView = dataGridView1 };
+            Controls.Add(dataGridView1);
+            Controls.Add(Navigator);
+            RightToLeft = RightToLeft.Yes;
+            RightToLeftLayout = true;
+            Size = new System.Drawing.Size(700, 450);
+            StartPosition = FormStartPosition.CenterScreen;
+        }
+
+        public bool AllowMaximize
+        {
+            get { return MaximizeBox; }
+            set { MaximizeBox = value; }
+        }
+
+        /// <summary>
+        /// Takes the form's parameters and makes the grid's columns.
+        /// </summary>
+        internal void SetParam(FormParam param)
+        {
+            fp = param;
+            data = new AutoFormData(fp);
+            Name = fp.FormName;
+            Text = fp.Title;
+            Navigator.Visible = fp.ShowNavigator && !fp.ReadOnly;
+            dataGridView1.MultiSelect = fp.MultiSelect;
+            foreach (var column in fp.Columns)
+            {
+                DataGridViewColumn gridColumn;
+                if (column.Kind == ColumnType.ComboBox)
+                    gridColumn = new DataGridViewComboBoxColumn
+                    {
+                        DisplayMember = column.DisplayMember, ValueMember = column.ValueMember, DataSource = fp.Tables[column.LookupIndex],
+                        DisplayStyle = DataGridViewComboBoxDisplayStyle.Nothing
+                    };
+                else
+                    gridColumn = new DataGridViewTextBoxColumn { MaxInputLength = column.MaxLength > 0 ? column.MaxLength : 32767 };
+                gridColumn.Name = column.Name;
+                gridColumn.DataPropertyName = column.DataName;
+                gridColumn.HeaderText = column.Caption;
+                gridColumn.Visible = column.Visible;
+                gridColumn.ReadOnly = column.ReadOnly;
+                if (column.Width > 0) gridColumn.Width = column.Width;
+                dataGridView1.Columns.Add(gridColumn);
+            }
+        }
+
+        /// <summary>
+        /// Loads the records, with each column's default set for new ones.
+        /// </summary>
+        public override bool FillAction()
+        {
+            var table = data.Select();
+            foreach (var column in fp.Columns.Where(c => c.DefaultValue != null && table.Columns.Contains(c.DataName)))
+                table.Columns[column.DataName].DefaultValue = Convert.ChangeType(column.DefaultValue, table.Columns[column.DataName].DataType);
+            bindingSource.DataSource = table;
+            // The grid is bound once the records have their columns, so that its columns find them.
+            if (dataGridView1.DataSource == null) dataGridView1.DataSource = bindingSource;
+            return true;
+        }
+
+        /// <summary>
+        /// Stores the changed records; a record without a value that its column requires is refused.
+        /// </summary>
+        public override bool UpdateAction(vshNavigator.CommandKind cmx)
+        {
+            var table = (DataTable)bindingSource.DataSource;
+            foreach (DataRow row in table.Rows.Cast<DataRow>().Where(r => r.RowState == DataRowState.Added || r.RowState == DataRowState.Modified))
+                foreach (var column in fp.Columns.Where(c => !c.AllowNull && !c.IsKey))
+                    if (string.IsNullOrWhiteSpace(row[column.DataName].ToString()))
+                    {
+                        MsgLib.Alarm("مقدار «" + column.Caption + "» را وارد کنید.");
+                        return false;
+                    }
+            data.Update(table);
+            return true;
+        }
+    }
+}

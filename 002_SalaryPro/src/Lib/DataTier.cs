@@ -1,0 +1,58 @@
+using System.Configuration;
+using System.Data;
+using System.Data.SqlClient;
+
+namespace Lib
+{
+    /// <summary>
+    /// Reads and runs SQL on the program's database.
+    /// </summary>
+    public static class DataTier
+    {
+        /// <summary>
+        /// The connection string named Accounting in the program's config file.
+        /// </summary>
+        public static string Connection
+        {
+            get { return ConfigurationManager.ConnectionStrings["Accounting"].ConnectionString; }
+        }
+
+        /// <summary>
+        /// Runs <paramref name="query"/> and returns its first result set; a statement that returns
+        /// no rows gives an empty table.
+        /// </summary>
+        public static DataTable GetTableData(string query, CommandType commandType = CommandType.Text, params SqlParameter[] parameters)
+        {
+            var table = new DataTable();
+            using (var command = new SqlCommand(query, new SqlConnection(Connection)) { CommandType = commandType })
+            using (var adapter = new SqlDataAdapter(command))
+            {
+                command.Parameters.AddRange(parameters);
+                adapter.Fill(table);
+                command.Connection.Dispose();
+            }
+            return table;
+        }
+
+        /// <summary>
+        /// The lookup rows (xTitle, xIntValue) of one search-title group, with an empty row first
+        /// when <paramref name="withEmptyRow"/> is set.
+        /// </summary>
+        public static DataTable GetSearchTitleTable(bool withEmptyRow, string xKind)
+        {
+            var table = GetTableData("select xTitle, xIntValue from tSearchTitle where xKind = @xKind order by xIntValue",
+                CommandType.Text, new SqlParameter("@xKind", int.Parse(xKind)));
+            if (withEmptyRow)
+                table.Rows.InsertAt(table.NewRow(), 0);
+            return table;
+        }
+
+        /// <summary>
+        /// The cost centres (x_, xCenter_Name).
+        /// </summary>
+        public static DataTable GetCenterTable()
+        {
+            return GetTableData("select x_, xCenter_Name from tCenter order by x_");
+        }
+    }
+}

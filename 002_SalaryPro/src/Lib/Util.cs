@@ -1,0 +1,94 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Text;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+
+namespace Lib
+{
+    /// <summary>
+    /// Helpers shared by the program's forms.
+    /// </summary>
+    public static class Util
+    {
+        /// <summary>
+        /// The statement that creates table <paramref name="name"/> with the columns of
+        /// <paramref name="table"/>, when no table of that name exists yet.
+        /// </summary>
+        public static string CreateTABLE(string name, DataTable table)
+        {
+            var columns = table.Columns.Cast<DataColumn>().Select(c => "[" + c.ColumnName + "] " + SqlType(c.DataType) + " NULL");
+            return "IF OBJECT_ID(N'" + name + "') IS NULL CREATE TABLE " + name + " (" + string.Join(", ", columns) + ")";
+        }
+
+        private static string SqlType(Type type)
+        {
+            switch (Type.GetTypeCode(type))
+            {
+                case TypeCode.Boolean: return "bit";
+                case TypeCode.Byte: case TypeCode.Int16: return "smallint";
+                case TypeCode.Int32: return "int";
+                case TypeCode.Int64: return "bigint";
+                case TypeCode.Decimal: return "decimal(18, 4)";
+                case TypeCode.Single: case TypeCode.Double: return "float";
+                case TypeCode.DateTime: return "datetime";
+                default: return "nvarchar(max)";
+            }
+        }
+
+        /// <summary>
+        /// Turns a PHP-serialized value, such as a:2:{s:8:"quantity";i:5;s:5:"price";i:100;}, into
+        /// JSON: arrays become objects keyed by their keys. An empty string gives "".
+        /// </summary>
+        public static string GetSimpleJson(string serialized)
+        {
+            if (string.IsNullOrEmpty(serialized)) return "";
+            var bytes = Encoding.UTF8.GetBytes(serialized);
+            int position = 0;
+            return JsonConvert.SerializeObject(ReadPhpValue(bytes, ref position));
+        }
+
+        private static JToken ReadPhpValue(byte[] text, ref int position)
+        {
+            char kind = (char)text[position];
+            position += 2; // the kind and its ':' (or ';' after N)
+            switch (kind)
+            {
+                case 'N': return JValue.CreateNull();
+                case 'i': return new JValue(long.Parse(ReadPhpUntil(text, ref position, ';')));
+                case 'd': return new JValue(double.Parse(ReadPhpUntil(text, ref position, ';'), System.Globalization.CultureInfo.InvariantCulture));
+                case 'b': return new JValue(ReadPhpUntil(text, ref position, ';') == "1");
+                case 's':
+                    {
+                        // The length counts UTF-8 bytes; the string stands in double quotes.
+                        int length = int.Parse(ReadPhpUntil(text, ref position, ':'));
+                        var value = Encoding.UTF8.GetString(text, position + 1, length);
+                        position += length + 3; // the quotes and the ';'
+                        return new JValue(value);
+                    }
+                case 'a':
+                    {
+                        int count = int.Parse(ReadPhpUntil(text, ref position, ':'));
+                        position++; // '{'
+                        var result = new JObject();
+                        for (int i = 0; i < count; i++)
+                        {
+                            var key = ReadPhpValue(text, ref position).ToString();
+                            result[key] = ReadPhpValue(text, ref position);
+                        }
+                        position++; // '}'
+                        return result;
+                    }
+                default: throw new FormatException("Unknown serialized value '" + kind + "' at " + (position - 2));
+            }
+        }
+
+        private static string ReadPhpUntil(byte[] text, ref int position, char end)
+        {
+            int start = position;
+            while (text[position] != end) position++;
+            return Encoding.UTF8.GetString(text, start, position++ - start);
+        }
+    }
+}

@@ -1,0 +1,175 @@
+using System;
+using System.ComponentModel;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace Lib
+{
+    /// <summary>
+    /// The record tool strip of the program's forms: insert, edit, delete, save, cancel and move
+    /// through the records of its binding source. Saving and loading are done by the form's
+    /// UpdateAction and FillAction.
+    /// </summary>
+    public class vshNavigator : ToolStrip
+    {
+        public enum NavigatorState { Normal, Simple }
+        public enum CommandKind { Insert, Edit, Delete, Save, cmdSaveNew, Cancel, Refresh }
+
+        private readonly ToolStripButton btnInsert = new ToolStripButton("جدید"), btnEdit = new ToolStripButton("ویرایش"),
+            btnDelete = new ToolStripButton("حذف"), btnSave = new ToolStripButton("ذخیره"), btnCancel = new ToolStripButton("انصراف"),
+            btnRefresh = new ToolStripButton("بازخوانی"), btnFirst = new ToolStripButton("|<"), btnPrevious = new ToolStripButton("<"),
+            btnNext = new ToolStripButton(">"), btnLast = new ToolStripButton(">|");
+        private BindingSource bindingSource;
+        private bool editable;
+
+        public event CancelEventHandler BeforeInsert, BeforeSave, BeforeEditableChange;
+        public event EventHandler AfterSave, AfterEditableChange, AfterPositionChange;
+
+        public vshNavigator()
+        {
+            RightToLeft = RightToLeft.Yes;
+            Items.AddRange(new ToolStripItem[] { btnInsert, btnEdit, btnDelete, btnSave, btnCancel, btnRefresh, btnFirst, btnPrevious, btnNext, btnLast });
+            btnInsert.Click += btnInsert_Click;
+            btnEdit.Click += (o, e) => Editable = true;
+            btnDelete.Click += (o, e) => Delete();
+            btnSave.Click += (o, e) => Save(CommandKind.Save);
+            btnCancel.Click += (o, e) => Cancel();
+            btnRefresh.Click += (o, e) => { Form?.FillAction(); SetEnablityButtons(); };
+            btnFirst.Click += (o, e) => bindingSource?.MoveFirst();
+            btnPrevious.Click += (o, e) => bindingSource?.MovePrevious();
+            btnNext.Click += (o, e) => bindingSource?.MoveNext();
+            btnLast.Click += (o, e) => bindingSource?.MoveLast();
+        }
+
+        /// <summary>
+        /// Simple: the records are edited in the grid and saved together.
+        /// </summary>
+        public NavigatorState State { get; set; }
+
+        /// <summary>
+        /// The grid that shows the records; it is read-only while the navigator is not editable.
+        /// </summary>
+        public DataGridView GridView { get; set; }
+
+        public BindingSource Bindingsrc
+        {
+            get { return bindingSource; }
+            set
+            {
+                if (bindingSource != null) bindingSource.PositionChanged -= PositionChanged;
+                bindingSource = value;
+                if (bindingSource != null) bindingSource.PositionChanged += PositionChanged;
+            }
+        }
+
+        public bool Editable
+        {
+            get { return editable; }
+            set
+            {
+                if (editable == value) return;
+                var e = new CancelEventArgs();
+                BeforeEditableChange?.Invoke(this, e);
+                if (e.Cancel) return;
+                editable = value;
+                if (GridView != null) GridView.ReadOnly = !value;
+                SetEnablityButtons();
+                AfterEditableChange?.Invoke(this, EventArgs.Empty);
+            }
+        }
+
+        /// <summary>
+        /// The value of column <paramref name="name"/> in the current record, or null.
+        /// </summary>
+        public object this[string name]
+        {
+            get { return (bindingSource?.Current as DataRowView)?[name]; }
+        }
+
+        private frmBase Form { get { return FindForm() as frmBase; } }
+
+        /// <summary>
+        /// Enables the buttons that fit the editing state and the current record.
+        /// </summary>
+        public void SetEnablityButtons()
+        {
+            bool hasRecord = bindingSource != null && bindingSource.Count > 0;
+            btnInsert.Enabled = !editable || State == NavigatorState.Simple;
+            btnEdit.Enabled = !editable && hasRecord;
+            btnDelete.Enabled = hasRecord && (!editable || State == NavigatorState.Simple);
+            btnSave.Enabled = btnCancel.Enabled = editable;
+            btnRefresh.Enabled = !editable;
+            btnFirst.Enabled = btnPrevious.Enabled = btnNext.Enabled = btnLast.Enabled = hasRecord && (!editable || State == NavigatorState.Simple);
+        }
+
+        public void btnInsert_Click(object sender, EventArgs e)
+        {
+            var cancel = new CancelEventArgs();
+            BeforeInsert?.Invoke(this, cancel);
+            if (cancel.Cancel) return;
+            Editable = true;
+            if (!editable) return;
+            EndEdit();
+            bindingSource.AddNew();
+            // The new record's first visible cell takes the focus in the grid.
+            var cell = GridView?.Rows[bindingSource.Position].Cells.Cast<DataGridViewCell>().FirstOrDefault(c => c.Visible);
+            if (cell != null) GridView.CurrentCell = cell;
+            SetEnablityButtons();
+        }
+
+        /// <summary>
+        /// Ends the edit of the grid and of the current record.
+        /// </summary>
+        public void EndEdit()
+        {
+            GridView?.EndEdit();
+            bindingSource?.EndEdit();
+        }
+
+        /// <summary>
+        /// Stores the changes through the form's UpdateAction; on success editing ends.
+        /// </summary>
+        public bool Save(CommandKind kind)
+        {
+            EndEdit();
+            var cancel = new CancelEventArgs();
+            BeforeSave?.Invoke(this, cancel);
+            if (cancel.Cancel || !Form.UpdateAction(kind)) return false;
+            Editable = false;
+            AfterSave?.Invoke(this, EventArgs.Empty);
+            return true;
+        }
+
+        private void Cancel()
+        {
+            bindingSource.CancelEdit();
+            (GetTable())?.RejectChanges();
+            Editable = false;
+        }
+
+        private void Delete()
+        {
+            if (bindingSource.Current == null) return;
+            bindingSource.RemoveCurrent();
+            // Outside the simple state the deletion is stored at once.
+            if (State == NavigatorState.Simple && editable) { SetEnablityButtons(); return; }
+            if (Form.UpdateAction(CommandKind.Delete))
+                GetTable()?.AcceptChanges();
+            else
+                GetTable()?.RejectChanges();
+            SetEnablityButtons();
+        }
+
+        private DataTable GetTable()
+        {
+            return (bindingSource?.List as DataView)?.Table;
+        }
+
+        private void PositionChanged(object sender, EventArgs e)
+        {
+            SetEnablityButtons();
+            AfterPositionChange?.Invoke(this, e);
+        }
+    }
+}

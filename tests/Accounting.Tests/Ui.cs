@@ -1,0 +1,100 @@
+using System;
+using System.Collections.Concurrent;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Lib;
+
+namespace Accounting.Tests
+{
+    /// <summary>
+    /// Runs a test on a UI thread of its own, pumps its messages, clicks and reads the program's
+    /// message boxes, and reads the database through the program's DataTier.
+    /// </summary>
+    public static class Ui
+    {
+        private static readonly BlockingCollection<Action> work = new BlockingCollection<Action>();
+
+        /// <summary>
+        /// All tests run on one UI thread, as the program runs on one.
+        /// </summary>
+        static Ui()
+        {
+            var thread = new Thread(() => { foreach (var action in work.GetConsumingEnumerable()) action(); }) { IsBackground = true };
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+        }
+
+        public static void Run(Action body)
+        {
+            Exception error = null;
+            using (var done = new ManualResetEventSlim())
+            {
+                work.Add(() =>
+                {
+                    try { body(); }
+                    catch (Exception e) { error = e; }
+                    finally
+                    {
+                        foreach (var form in Application.OpenForms.Cast<Form>().ToList()) form.Dispose();
+                        done.Set();
+                    }
+                });
+                done.Wait();
+            }
+            if (error != null) throw new Exception(error.Message, error);
+        }
+
+        /// <summary>
+        /// Pumps messages until <paramref name="done"/> holds, or fails after the timeout.
+        /// </summary>
+        public static void Until(Func<bool> done, int seconds = 30)
+        {
+            var end = DateTime.Now.AddSeconds(seconds);
+            while (!done())
+            {
+                if (DateTime.Now > end) throw new TimeoutException("The awaited state did not come.");
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+        }
+
+        /// <summary>
+        /// Runs <paramref name="action"/>, closes the message box it shows and returns its text
+        /// ("" when none was shown).
+        /// </summary>
+        public static string Message(Action action)
+        {
+            string text = "";
+            var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (o, e) =>
+            {
+                var box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+                if (box == null) return;
+                text = (string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box);
+                box.Close();
+            };
+            timer.Start();
+            try { action(); }
+            finally { timer.Dispose(); }
+            return text;
+        }
+
+        public static void Click(vshNavigator navigator, string text)
+        {
+            navigator.Items.Cast<ToolStripItem>().First(i => i.Text == text).PerformClick();
+        }
+
+        public static DataTable Query(string sql)
+        {
+            return DataTier.GetTableData(sql);
+        }
+
+        public static object Scalar(string sql)
+        {
+            return Query(sql).Rows[0][0];
+        }
+    }
+}
