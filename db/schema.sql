@@ -40,15 +40,16 @@ select coalesce(w.id, m.x_) as xNewId, m.x_, m.xName as xMatterName, case when w
     case when w.id is not null and w.xRemain is distinct from r.xAmountRem then 1 else 0 end as xRemStatus
 from tMatter m join vMatterRemain r on r.xMatter_ = m.x_ left join wMatter w on w.x_ = m.x_;
 
--- The service's products with their goods here (0: not in wMatter yet, 1: linked), then the goods not yet on the web (-1)
+-- The service's products with their goods here (0: not in wMatter yet, 1: linked), then the goods not yet on the web (-1);
+-- the last customer price is the service's, a tenth of the program's
 create view vwp_Product as
 select p.ID, w.x_, coalesce(m.xName, p.post_title) as xMatterName, case when w.id is null then 0 else 1 end as xMatterStatus,
     coalesce(m.xSellPrice1, w.xSellPrice1, 0)::numeric as xSellPrice1, coalesce(w.xSellPrice1, 0) as xLastSellPrice,
     coalesce(r.xAmountRem, w.xRemain, 0) as xRemain, coalesce(w.xRemain, 0) as xLastInventory,
-    coalesce(m.xCustomerPrice, w.xCustomerPrice, 0) as xCustomerPrice, w.xCustomerPrice::varchar as xLastCustomerPrice, p.meta_value
+    coalesce(m.xCustomerPrice, w.xCustomerPrice, 0) as xCustomerPrice, (w.xCustomerPrice / 10)::varchar as xLastCustomerPrice, p.meta_value
 from wp_Product p left join wMatter w on w.id = p.ID left join tMatter m on m.x_ = w.x_ left join vMatterRemain r on r.xMatter_ = m.x_
 union all
-select null, m.x_, m.xName, -1, m.xSellPrice1, 0, r.xAmountRem, 0, m.xCustomerPrice, null, ''
+select null, m.x_, m.xName, -1, m.xSellPrice1, m.xSellPrice1, r.xAmountRem, r.xAmountRem, m.xCustomerPrice, m.xCustomerPrice::varchar, ''
 from tMatter m join vMatterRemain r on r.xMatter_ = m.x_ where not exists (select 1 from wMatter w where w.x_ = m.x_);
 
 -- Orders whose status was changed here since the service sent them

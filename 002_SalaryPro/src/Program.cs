@@ -14,6 +14,7 @@ namespace SalaryPro
             // Visual styles must be enabled before any window is created to take effect.
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            AccWebSiteSynch.frmWebSiteSynch._ServiceType = (AccWebSiteSynch.frmWebSiteSynch.ServiceType)Enum.Parse(typeof(AccWebSiteSynch.frmWebSiteSynch.ServiceType), System.Configuration.ConfigurationManager.AppSettings["ServiceType"]);
             Application.Run(Lib.ShowForms.GetForm(args[0]));
         }
     }

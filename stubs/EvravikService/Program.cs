@@ -276,6 +276,8 @@ class Service
     static void Send(HttpListenerContext ctx, int status, string contentType, byte[] bytes)
     {
         ctx.Response.StatusCode = status;
+        // One request a connection: Mono's client hangs on a kept-alive connection that the listener dropped.
+        ctx.Response.KeepAlive = false;
         ctx.Response.ContentType = contentType;
         ctx.Response.ContentLength64 = bytes.Length;
         ctx.Response.OutputStream.Write(bytes);

@@ -539,7 +539,7 @@ sealed class Session
             rows.Add(row);
         }
         Log($"[{spid}] bulk load of {rows.Count} rows into {bulkTable}");
-        string head = $"insert into {bulkTable} ({string.Join(", ", cols.Select(c => Quote(c.name)))}) values ";
+        string head = $"insert into {bulkTable} ({string.Join(", ", cols.Select(c => Quote(c.name.ToLowerInvariant())))}) values ";
         int per = Math.Max(1, 30000 / Math.Max(1, n));
         bool own = !inTx;
         if (own) Simple("BEGIN");

@@ -22,6 +22,8 @@ namespace Accounting.Tests
         /// </summary>
         static Ui()
         {
+            // Each test starts its own service; the connections the last one's forms kept must not use up the limit.
+            System.Net.ServicePointManager.DefaultConnectionLimit = 100;
             var thread = new Thread(() => { foreach (var action in work.GetConsumingEnumerable()) action(); }) { IsBackground = true };
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();

@@ -13,7 +13,8 @@ using Xunit;
 namespace Accounting.Tests
 {
     /// <summary>
-    /// The web sync form against the stand-in WooCommerce shop (stubs/WooShop) on port 6000.
+    /// The web sync form against the stand-in WooCommerce shop (stubs/WooShop) on port 6000 and the
+    /// stand-in Evravik service (stubs/EvravikService) on port 6100.
     /// </summary>
     public class WebSyncTests : IDisposable
     {
@@ -32,10 +33,28 @@ namespace Accounting.Tests
 
         private void StartShop(string json)
         {
+            Start("WooShop", json, 6000);
+        }
+
+        private void Start(string standIn, string json, int port)
+        {
             File.WriteAllText(shopFile, json);
-            shop = Process.Start(new ProcessStartInfo("dotnet", "stubs/WooShop/bin/Debug/net10.0/WooShop.dll \"" + shopFile + "\" 6000")
+            shop = Process.Start(new ProcessStartInfo("dotnet", "stubs/" + standIn + "/bin/Debug/net10.0/" + standIn + ".dll \"" + shopFile + "\" " + port)
             { WorkingDirectory = Root, UseShellExecute = false, RedirectStandardOutput = true });
-            Assert.Equal("WooShop listening on 6000", shop.StandardOutput.ReadLine());
+            Assert.Equal(standIn + " listening on " + port, shop.StandardOutput.ReadLine());
+        }
+
+        private static Form OpenSync(frmWebSiteSynch.ServiceType serviceType)
+        {
+            frmWebSiteSynch._ServiceType = serviceType;
+            var form = ShowForms.GetForm("frmWebSiteSynch");
+            form.Show();
+            return form;
+        }
+
+        private static string[] Rows(string sql)
+        {
+            return Ui.Query(sql).Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray)).ToArray();
         }
 
         private JObject ShopData { get { return JObject.Parse(File.ReadAllText(shopFile)); } }
@@ -43,7 +62,7 @@ namespace Accounting.Tests
         private static void ResetTables(string settings)
         {
             Ui.Query("truncate wMatter, wCustomer, wFactorDetails, wFactor, tOrderDetails, tOrder, tPerson, tMatter restart identity cascade;"
-                + " delete from wWebSettings; insert into wWebSettings values (" + settings + ")");
+                + " truncate wp_Product, wp_Order; delete from wWebSettings; insert into wWebSettings values (" + settings + ")");
         }
 
         public void Dispose()
@@ -70,11 +89,10 @@ namespace Accounting.Tests
             StartShop(Shop.Replace('\'', '"'));
             Ui.Run(() =>
             {
-                ShowForms.GetForm("frmWebSiteSynch").Show();
+                OpenSync(frmWebSiteSynch.ServiceType.Woocomerce);
                 Ui.Until(() => ShopData["products"].Count() == 3 && (int)ShopData["products"][0]["stock_quantity"] == 9);
             });
-            var matters = Ui.Query("select w.id, w.x_, m.xName, m.xSellPrice1, m.xCustomerPrice, m.xRemain from wMatter w join tMatter m on m.x_ = w.x_ order by w.id")
-                .Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray)).ToArray();
+            var matters = Rows("select w.id, w.x_, m.xName, m.xSellPrice1, m.xCustomerPrice, m.xRemain from wMatter w join tMatter m on m.x_ = w.x_ order by w.id");
             Assert.Equal(new[] { "11|101|چای|150|170|9.000", "12|1|قهوه|300|300|2.000" }, matters);
             var products = ShopData["products"];
             Assert.Equal(9, (int)products[0]["stock_quantity"]);
@@ -91,8 +109,7 @@ namespace Accounting.Tests
             StartShop(Shop.Replace('\'', '"'));
             Ui.Run(() =>
             {
-                var form = ShowForms.GetForm("frmWebSiteSynch");
-                form.Show();
+                var form = OpenSync(frmWebSiteSynch.ServiceType.Woocomerce);
                 Ui.Until(() => Convert.ToInt32(Ui.Scalar("select count(*) from tOrder")) == 1);
 
                 var order = JObject.Parse(Shop.Replace('\'', '"'))["orders"][0];
@@ -103,11 +120,76 @@ namespace Accounting.Tests
                 ((Button)form.Controls["button8"]).PerformClick();
             });
             Assert.Equal("Ali Rezaei|Tehran, Street 1||W1", Ui.Scalar("select c.xFamily || '|' || c.xAddress || '|' || coalesce(c.xPlack, '') || '|' || p.xCode from wCustomer c join tPerson p on p.x_ = c.xPerson_"));
-            var factors = Ui.Query("select id, xDate, xCustomer, xName, xAmount, xStatus, xGateway from wFactor order by id").Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray)).ToArray();
+            var factors = Rows("select id, xDate, xCustomer, xName, xAmount, xStatus, xGateway from wFactor order by id");
             Assert.Equal(new[] { "57|1405/08/29|1|Ali Rezaei|50|processing|Cash", "58|1405/08/29|1|Ali Rezaei|50|processing|Cash" }, factors);
-            var orders = Ui.Query("select o.xWebFactor, o.xUser_, o.xDepot_, m.xName, d.xAmount, d.xPrice from tOrder o join tOrderDetails d on d.xOrder_ = o.x_ join tMatter m on m.x_ = d.xMatter_ order by o.x_")
-                .Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray)).ToArray();
+            var orders = Rows("select o.xWebFactor, o.xUser_, o.xDepot_, m.xName, d.xAmount, d.xPrice from tOrder o join tOrderDetails d on d.xOrder_ = o.x_ join tMatter m on m.x_ = d.xMatter_ order by o.x_");
             Assert.Equal(new[] { "57|7|3|چای|2.000|100", "58|7|3|چای|3.000|100" }, orders);
+        }
+
+        private const string Service = @"{
+ 'products': [
+  { 'ID': 11, 'post_title': 'چای', 'main_price': 12, 'linked': true, 'stores': { '186': 'a:2:{s:8:\'quantity\';i:5;s:5:\'price\';i:100;}' } },
+  { 'ID': 12, 'post_title': 'قهوه', 'main_price': 30, 'linked': true, 'stores': { '186': '' } } ],
+ 'orders': [
+  { 'id': 57, 'date': '2026-11-20T10:15:00', 'amount': 150, 'status': 'processing', 'gateway': 'Cash',
+    'user_data': 'a:4:{s:2:\'id\';i:1;s:9:\'last_name\';s:5:\'Rezai\';s:6:\'mobile\';s:11:\'09120000000\';s:8:\'location\';s:6:\'Tehran\';}',
+    'notes': 'a:2:{s:4:\'text\';s:3:\'abc\';s:4:\'date\';s:10:\'1405/08/29\';}',
+    'cart_items': 'a:1:{i:0;a:6:{s:2:\'id\';i:11;s:5:\'title\';s:3:\'tea\';s:5:\'price\';i:100;s:8:\'quantity\';i:2;s:4:\'type\';s:4:\'item\';s:4:\'desc\';s:0:\'\';}}' },
+  { 'id': 58, 'date': '2026-11-21T09:00:00', 'amount': 400, 'status': 'pending', 'gateway': 'Card',
+    'user_data': 'a:3:{s:2:\'id\';i:2;s:9:\'last_name\';s:10:\'کریمی\';s:4:\'else\';s:2:\'12\';}',
+    'notes': '',
+    'cart_items': 'a:2:{i:0;a:4:{s:2:\'id\';i:11;s:5:\'title\';s:3:\'tea\';s:5:\'price\';i:100;s:8:\'quantity\';i:1;}i:1;a:4:{s:2:\'id\';i:12;s:5:\'title\';s:6:\'coffee\';s:5:\'price\';i:30;s:8:\'quantity\';i:3;}}' } ] }";
+
+        private JToken ServiceProduct(int id)
+        {
+            return ShopData["products"].First(p => (int)p["ID"] == id);
+        }
+
+        [Fact]
+        public void Evravik_product_sync_stores_the_services_goods_and_sends_the_programs()
+        {
+            ResetTables("'1', '0', '7', '3'");
+            Ui.Query("insert into tMatter (x_, xName, xSellPrice1, xCustomerPrice, xRemain) values (101, 'چای', 1500, 170, 9), (102, 'عسل', 5000, 5500, 4)");
+            Start("EvravikService", Service.Replace('\'', '"'), 6100);
+            Ui.Run(() =>
+            {
+                var form = OpenSync(frmWebSiteSynch.ServiceType.Evravik);
+                Assert.Equal(new[] { "11|101|چای", "12|1|قهوه", "13|102|عسل" }, Rows("select w.id, w.x_, m.xName from wMatter w join tMatter m on m.x_ = w.x_ order by w.id"));
+                Assert.Equal("a:2:{s:8:\"quantity\";i:9;s:5:\"price\";i:150;}", (string)ServiceProduct(11)["stores"]["186"]);
+                Assert.Equal(17, (int)ServiceProduct(11)["main_price"]);
+                Assert.Equal("", (string)ServiceProduct(12)["stores"]["186"]);
+                var honey = ServiceProduct(13);
+                Assert.Equal(new object[] { "عسل", 550, true, "a:2:{s:8:\"quantity\";i:4.000;s:5:\"price\";i:500;}" },
+                    new object[] { (string)honey["post_title"], (int)honey["main_price"], (bool)honey["linked"], (string)honey["stores"]["186"] });
+
+                Ui.Query("update tMatter set xSellPrice1 = 6000 where x_ = 102");
+                ((Button)form.Controls["btnTootSynchMatter"]).PerformClick();
+                Assert.Equal("a:2:{s:8:\"quantity\";i:4;s:5:\"price\";i:600;}", (string)ServiceProduct(13)["stores"]["186"]);
+            });
+        }
+
+        [Fact]
+        public void Evravik_order_sync_stores_orders_and_sends_changed_statuses()
+        {
+            ResetTables("'1', '1', '7', '3'");
+            Start("EvravikService", Service.Replace('\'', '"'), 6100);
+            Ui.Run(() =>
+            {
+                var form = OpenSync(frmWebSiteSynch.ServiceType.Evravik);
+                Assert.Equal(new[] { "1|Rezai|09120000000||Tehran|W1", "2|کریمی||12||W2" },
+                    Rows("select c.id, c.xFamily, c.xMobile, c.xPlack, c.xAddress, p.xCode from wCustomer c join tPerson p on p.x_ = c.xPerson_ order by c.id"));
+                Assert.Equal(new[] { "57|1405/08/29|1|Rezai|1500|processing|Cash", "58||2|کریمی|4000|pending|Card" },
+                    Rows("select id, xDate, xCustomer, xName, xAmount, xStatus, xGateway from wFactor order by id"));
+                Assert.Equal(new[] { "571|57|11|tea|1000|2.000|item", "581|58|11|tea|1000|1.000|", "582|58|12|coffee|300|3.000|" },
+                    Rows("select id, xFactor, xMatter, xMatterName, xPrice, xAmount, xType from wFactorDetails order by id"));
+                Assert.Equal(new[] { "57|چای|2.000|1000", "58|چای|1.000|1000", "58|قهوه|3.000|300" },
+                    Rows("select o.xWebFactor, m.xName, d.xAmount, d.xPrice from tOrder o join tOrderDetails d on d.xOrder_ = o.x_ join tMatter m on m.x_ = d.xMatter_ order by o.x_, d.x_"));
+
+                Ui.Query("update wFactor set xLastStatus = 'completed' where id = 57");
+                ((Button)form.Controls["btnTootSynchFactor"]).PerformClick();
+                Assert.Equal("completed", (string)ShopData["orders"][0]["status"]);
+                Assert.Equal(2, Convert.ToInt32(Ui.Scalar("select count(*) from wp_Order")));
+            });
         }
     }
 }

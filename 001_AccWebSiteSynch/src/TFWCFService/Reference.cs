@@ -1,6 +1,8 @@
+using System;
 using System.Data;
 using System.Runtime.Serialization;
 using System.ServiceModel;
+using System.Threading;
 
 namespace AccWebSiteSynch.TFWCFService
 {
@@ -53,14 +55,26 @@ namespace AccWebSiteSynch.TFWCFService
     /// </summary>
     public class Service1Client : ClientBase<IService1>, IService1
     {
-        public int GetCountOrder() { return Channel.GetCountOrder(); }
-        public ProductResult ReadProduct(int id, int storeId) { return Channel.ReadProduct(id, storeId); }
-        public OrderResult ReadOrder(int fromId) { return Channel.ReadOrder(fromId); }
-        public void ChangeProductMainPrice(string productId, string price) { Channel.ChangeProductMainPrice(productId, price); }
-        public void DeleteProduct(string storeId, string productId) { Channel.DeleteProduct(storeId, productId); }
-        public void SetPriceAndRem(string storeId, string productId, string metaValue) { Channel.SetPriceAndRem(storeId, productId, metaValue); }
-        public int InsertNewMatter(Matter matter, int userId) { return Channel.InsertNewMatter(matter, userId); }
-        public void SetProductLink(int? productId) { Channel.SetProductLink(productId); }
-        public void SetOrderstatus(int orderId, string status) { Channel.SetOrderstatus(orderId, status); }
+        public int GetCountOrder() { return Call(() => Channel.GetCountOrder()); }
+        public ProductResult ReadProduct(int id, int storeId) { return Call(() => Channel.ReadProduct(id, storeId)); }
+        public OrderResult ReadOrder(int fromId) { return Call(() => Channel.ReadOrder(fromId)); }
+        public void ChangeProductMainPrice(string productId, string price) { Call(() => { Channel.ChangeProductMainPrice(productId, price); return 0; }); }
+        public void DeleteProduct(string storeId, string productId) { Call(() => { Channel.DeleteProduct(storeId, productId); return 0; }); }
+        public void SetPriceAndRem(string storeId, string productId, string metaValue) { Call(() => { Channel.SetPriceAndRem(storeId, productId, metaValue); return 0; }); }
+        public int InsertNewMatter(Matter matter, int userId) { return Call(() => Channel.InsertNewMatter(matter, userId)); }
+        public void SetProductLink(int? productId) { Call(() => { Channel.SetProductLink(productId); return 0; }); }
+        public void SetOrderstatus(int orderId, string status) { Call(() => { Channel.SetOrderstatus(orderId, status); return 0; }); }
+
+        /// <summary>
+        /// Runs a call outside the form's synchronization context: Mono's channel completes its
+        /// request through the context, which the waiting form's thread would never let run.
+        /// </summary>
+        private static T Call<T>(Func<T> call)
+        {
+            var context = SynchronizationContext.Current;
+            SynchronizationContext.SetSynchronizationContext(null);
+            try { return call(); }
+            finally { SynchronizationContext.SetSynchronizationContext(context); }
+        }
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Globalization;
 using System.Linq;
 using System.Text;
 using Newtonsoft.Json;
@@ -56,8 +57,13 @@ namespace Lib
             switch (kind)
             {
                 case 'N': return JValue.CreateNull();
-                case 'i': return new JValue(long.Parse(ReadPhpUntil(text, ref position, ';')));
-                case 'd': return new JValue(double.Parse(ReadPhpUntil(text, ref position, ';'), System.Globalization.CultureInfo.InvariantCulture));
+                case 'i':
+                case 'd':
+                    {
+                        // The program writes stock amounts with decimals into its i: values too.
+                        var number = ReadPhpUntil(text, ref position, ';');
+                        return long.TryParse(number, out var whole) ? new JValue(whole) : new JValue(decimal.Parse(number, CultureInfo.InvariantCulture));
+                    }
                 case 'b': return new JValue(ReadPhpUntil(text, ref position, ';') == "1");
                 case 's':
                     {
