@@ -84,7 +84,7 @@ namespace Accounting.Tests
                 Ui.Click(form.Navigator, "ذخیره");
                 var row = Ui.Query("select * from tSalaryJob").Rows.Cast<DataRow>().Single();
                 Assert.Equal(new object[] { "حسابدار", 2, "2411" }, new[] { row["xTitle"], row["xClass"], row["xInsCode"] });
-                Assert.Equal("اداری", ((DataRowView)form.dataGridView1.CurrentRow.DataBoundItem)["xClassName"]);
+                Assert.Equal("اداری", form.dataGridView1.CurrentRow.Cells["xClassName"].FormattedValue);
 
                 Ui.Click(form.Navigator, "ویرایش");
                 SetCells(form, "xClassName", 3);

@@ -67,6 +67,19 @@ namespace Accounting.util
                 if (column.Width > 0) gridColumn.Width = column.Width;
                 dataGridView1.Columns.Add(gridColumn);
             }
+            dataGridView1.CellFormatting += ShowLookupTitle;
+        }
+
+        /// <summary>
+        /// A combo cell shows its lookup's display member (Mono's grid shows the stored value).
+        /// </summary>
+        private void ShowLookupTitle(object sender, DataGridViewCellFormattingEventArgs e)
+        {
+            if (!(dataGridView1.Columns[e.ColumnIndex] is DataGridViewComboBoxColumn column) || e.Value == null) return;
+            var item = ((DataTable)column.DataSource).Rows.Cast<DataRow>().FirstOrDefault(r => Equals(r[column.ValueMember], e.Value));
+            if (item == null) return;
+            e.Value = item[column.DisplayMember];
+            e.FormattingApplied = true;
         }
 
         /// <summary>
