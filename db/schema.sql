@@ -150,3 +150,8 @@ begin
     return query select * from vSalaryJob v where v.x_ = $1;
 end $$;
 create function spSalaryJob_Delete(x_ int) returns void language sql as $$ delete from tSalaryJob where tSalaryJob.x_ = $1 $$;
+
+-- Settings, tax brackets and the yearly salary rules (002_SalaryPro)
+create table tSystemRecord (xKey varchar(100) primary key, xValue text);
+create table tSalaryTax (x_ serial primary key, xFromPrice numeric(18, 0) not null, xToPrice numeric(18, 0) not null, xTaxRate numeric(5, 2) not null);
+create table tSalaryRulesInYear (x_ serial primary key, xYear int not null, xTitle varchar(100) not null, xPrice numeric(18, 0) not null);

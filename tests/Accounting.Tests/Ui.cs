@@ -37,7 +37,7 @@ namespace Accounting.Tests
                 work.Add(() =>
                 {
                     try { body(); }
-                    catch (Exception e) { error = e; }
+                    catch (Exception failure) { error = failure; }
                     finally
                     {
                         foreach (var form in Application.OpenForms.Cast<Form>().ToList()) form.Dispose();
@@ -64,23 +64,37 @@ namespace Accounting.Tests
         }
 
         /// <summary>
+        /// Runs <paramref name="action"/>, which opens a modal form; <paramref name="work"/> runs on
+        /// that form, which is then closed.
+        /// </summary>
+        public static void Dialog(Action action, Action<Form> work)
+        {
+            var before = Application.OpenForms.Cast<Form>().ToList();
+            Exception error = null;
+            var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (o, e) =>
+            {
+                var dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => !before.Contains(f) && f.Visible);
+                if (dialog == null) return;
+                timer.Stop();
+                try { work(dialog); }
+                catch (Exception failure) { error = failure; }
+                finally { dialog.Close(); }
+            };
+            timer.Start();
+            try { action(); }
+            finally { timer.Dispose(); }
+            if (error != null) throw new Exception(error.Message, error);
+        }
+
+        /// <summary>
         /// Runs <paramref name="action"/>, closes the message box it shows and returns its text
         /// ("" when none was shown).
         /// </summary>
         public static string Message(Action action)
         {
             string text = "";
-            var timer = new System.Windows.Forms.Timer { Interval = 100 };
-            timer.Tick += (o, e) =>
-            {
-                var box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
-                if (box == null) return;
-                text = (string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box);
-                box.Close();
-            };
-            timer.Start();
-            try { action(); }
-            finally { timer.Dispose(); }
+            Dialog(action, box => text = (string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box));
             return text;
         }
 

@@ -111,7 +111,7 @@ namespace Lib
             Editable = true;
             if (!editable) return;
             EndEdit();
-            bindingSource.AddNew();
+            bindingSource.Position = bindingSource.IndexOf(bindingSource.AddNew());
             // The new record's first visible cell takes the focus in the grid.
             var cell = GridView?.Rows[bindingSource.Position].Cells.Cast<DataGridViewCell>().FirstOrDefault(c => c.Visible);
             if (cell != null) GridView.CurrentCell = cell;
