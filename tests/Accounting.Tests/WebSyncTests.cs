@@ -94,6 +94,7 @@ namespace Accounting.Tests
             });
             var matters = Rows("select w.id, w.x_, m.xName, m.xSellPrice1, m.xCustomerPrice, m.xRemain from wMatter w join tMatter m on m.x_ = w.x_ order by w.id");
             Assert.Equal(new[] { "11|101|چای|150|170|9.000", "12|1|قهوه|300|300|2.000" }, matters);
+            Assert.Equal(0, Convert.ToInt32(Ui.Scalar("select count(*) from tPerson")) + Convert.ToInt32(Ui.Scalar("select count(*) from tOrder")));
             var products = ShopData["products"];
             Assert.Equal(9, (int)products[0]["stock_quantity"]);
             Assert.Equal("120", (string)products[0]["regular_price"]);
@@ -162,6 +163,9 @@ namespace Accounting.Tests
                 Assert.Equal(new object[] { "عسل", 550, true, "a:2:{s:8:\"quantity\";i:4.000;s:5:\"price\";i:500;}" },
                     new object[] { (string)honey["post_title"], (int)honey["main_price"], (bool)honey["linked"], (string)honey["stores"]["186"] });
 
+                Assert.False(frmWebSiteSynch.ConnectionError);
+                using (var key = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(Regedit.KeyPath))
+                    Assert.Equal("Connected", key.GetValue("ConnectionStatus"));
                 Ui.Query("update tMatter set xSellPrice1 = 6000 where x_ = 102");
                 ((Button)form.Controls["btnTootSynchMatter"]).PerformClick();
                 Assert.Equal("a:2:{s:8:\"quantity\";i:4;s:5:\"price\";i:600;}", (string)ServiceProduct(13)["stores"]["186"]);
@@ -190,6 +194,18 @@ namespace Accounting.Tests
                 Assert.Equal("completed", (string)ShopData["orders"][0]["status"]);
                 Assert.Equal(2, Convert.ToInt32(Ui.Scalar("select count(*) from wp_Order")));
             });
+        }
+
+        [Fact]
+        public void Evravik_sync_records_a_failed_call_and_goes_on()
+        {
+            ResetTables("'1', '1', '7', '3'");
+            Ui.Run(() =>
+            {
+                OpenSync(frmWebSiteSynch.ServiceType.Evravik);
+                Assert.True(frmWebSiteSynch.ConnectionError);
+            });
+            Assert.Equal(0, Convert.ToInt32(Ui.Scalar("select count(*) from wFactor")));
         }
     }
 }

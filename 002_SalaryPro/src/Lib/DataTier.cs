@@ -24,12 +24,11 @@ namespace Lib
         public static DataTable GetTableData(string query, CommandType commandType = CommandType.Text, params SqlParameter[] parameters)
         {
             var table = new DataTable();
-            using (var command = new SqlCommand(query, new SqlConnection(Connection)) { CommandType = commandType })
-            using (var adapter = new SqlDataAdapter(command))
+            using (var connection = new SqlConnection(Connection))
+            using (var adapter = new SqlDataAdapter(new SqlCommand(query, connection) { CommandType = commandType }))
             {
-                command.Parameters.AddRange(parameters);
+                adapter.SelectCommand.Parameters.AddRange(parameters);
                 adapter.Fill(table);
-                command.Connection.Dispose();
             }
             return table;
         }

@@ -152,7 +152,7 @@ namespace Lib
         {
             if (bindingSource.Current == null) return;
             bindingSource.RemoveCurrent();
-            // Outside the simple state the deletion is stored at once.
+            // While a simple-state navigator is editing, the deletion waits for the save; else it is stored at once.
             if (State == NavigatorState.Simple && editable) { SetEnablityButtons(); return; }
             if (Form.UpdateAction(CommandKind.Delete))
                 GetTable()?.AcceptChanges();
