@@ -596,7 +596,7 @@ namespace AccWebSiteSynch
             // written to the shop.
             foreach (var dr in dsIO1.wMatterToUpload.Where(x => x.xMatterStatus == -1))
             {
-                await wc.Product.UpdateWithNull((int)dr.xNewId, new Product { name = dr.xMatterName, sale_price = dr.xSellPrice1, price = dr.xCustomerPrice, stock_quantity = (int)dr.xRemain, images = new List<ProductImage>() });
+                await wc.Product.UpdateWithNull((int)dr.xNewId, new Product { name = dr.xMatterName, sale_price = dr.xSellPrice1, regular_price = dr.xCustomerPrice, stock_quantity = (int)dr.xRemain, images = new List<ProductImage>() });
             }
             ProductImage img = new ProductImage();
             foreach (var dr in dsIO1.wMatterToUpload.Where(x => x.xSellPriceStatus == 1))

@@ -89,7 +89,8 @@ void Handle(HttpListenerContext context)
     }
 }
 
-// Merges the body's non-null members into the item with that id (or adds one), writes the file
+// Merges the body's non-null members into the item with that id (or adds one), a product's price following its sale and
+// regular prices as in WooCommerce, writes the file
 // back and answers the item as stored.
 string Update(string name, int id, JsonObject body)
 {
@@ -103,8 +104,11 @@ string Update(string name, int id, JsonObject body)
             list.Add(item);
         }
         foreach (var (key, value) in body)
-            if (value != null && key != "id")
+            if (value != null && key != "id" && !(name == "products" && key == "price"))
                 item[key] = value.DeepClone();
+        // A product's price is WooCommerce's own: the sale price when there is one, else the regular price.
+        if (name == "products")
+            item["price"] = (item["sale_price"] is JsonValue sale && sale.ToString() != "" ? sale : item["regular_price"])?.DeepClone();
         File.WriteAllText(file, data.ToJsonString(jsonOptions));
         return item.ToJsonString(jsonOptions);
     }

@@ -89,18 +89,21 @@ namespace Accounting.Tests
             StartShop(Shop.Replace('\'', '"'));
             Ui.Run(() =>
             {
-                OpenSync(frmWebSiteSynch.ServiceType.Woocomerce);
+                var form = OpenSync(frmWebSiteSynch.ServiceType.Woocomerce);
                 Ui.Until(() => ShopData["products"].Count() == 3 && (int)ShopData["products"][0]["stock_quantity"] == 9);
+                // The next sync reads the uploaded good back and links it to the program's good.
+                ((Button)form.Controls["btnWooSynchMatter"]).PerformClick();
+                Ui.Until(() => Convert.ToInt32(Ui.Scalar("select count(*) from wMatter")) == 3);
             });
             var matters = Rows("select w.id, w.x_, m.xName, m.xSellPrice1, m.xCustomerPrice, m.xRemain from wMatter w join tMatter m on m.x_ = w.x_ order by w.id");
-            Assert.Equal(new[] { "11|101|چای|150|170|9.000", "12|1|قهوه|300|300|2.000" }, matters);
+            Assert.Equal(new[] { "11|101|چای|150|170|9.000", "12|1|قهوه|300|300|2.000", "102|102|عسل|5000|5500|4.000" }, matters);
             Assert.Equal(0, Convert.ToInt32(Ui.Scalar("select count(*) from tPerson")) + Convert.ToInt32(Ui.Scalar("select count(*) from tOrder")));
             var products = ShopData["products"];
             Assert.Equal(9, (int)products[0]["stock_quantity"]);
-            Assert.Equal("120", (string)products[0]["regular_price"]);
+            Assert.Equal(new[] { "150", "120", "150" }, new[] { (string)products[0]["sale_price"], (string)products[0]["regular_price"], (string)products[0]["price"] });
             var honey = products[2];
-            Assert.Equal(new object[] { 102, "عسل", "5000", "5500", 4 },
-                new object[] { (int)honey["id"], (string)honey["name"], (string)honey["sale_price"], (string)honey["price"], (int)honey["stock_quantity"] });
+            Assert.Equal(new object[] { 102, "عسل", "5000", "5500", "5000", 4 }, new object[] { (int)honey["id"], (string)honey["name"],
+                (string)honey["sale_price"], (string)honey["regular_price"], (string)honey["price"], (int)honey["stock_quantity"] });
         }
 
         [Fact]
