@@ -155,3 +155,263 @@ create function spSalaryJob_Delete(x_ int) returns void language sql as $$ delet
 create table tSystemRecord (xKey varchar(100) primary key, xValue text);
 create table tSalaryTax (x_ serial primary key, xFromPrice numeric(18, 0) not null, xToPrice numeric(18, 0) not null, xTaxRate numeric(5, 2) not null);
 create table tSalaryRulesInYear (x_ serial primary key, xYear int not null, xTitle varchar(100) not null, xPrice numeric(18, 0) not null);
+
+-- Reports (002_SalaryPro): the report files a print key offers, relative to the reports folder
+create table tReport (x_ serial primary key, xKey varchar(100) not null, xTitle varchar(200) not null, xPath varchar(400) not null);
+
+-- Payroll document (002_SalaryPro)
+-- Persons as employees; their accounts per cost centre (xCodeAd_: the account debited with the pay,
+-- xCreditAd_: the account credited with the net pay); vShowPersons for the code boxes.
+alter table tPerson add column if not exists xPersonelNo varchar(50),
+    add column if not exists xInsuranceAble boolean not null default true,
+    add column if not exists xTaxable boolean not null default true,
+    add column if not exists xHasUnemployment boolean not null default true,
+    add column if not exists xJob_ int references tSalaryJob;
+create table tPersonAccount (x_ serial primary key, xPerson_ int not null references tPerson on delete cascade, xCenter_ int not null references tCenter,
+    xCodeAd_ int, xCreditAd_ int, xIsActive boolean not null default true, unique (xPerson_, xCenter_));
+create view vShowPersons as
+select p.x_ as xCode_, p.xCode, p.xName, p.xFamily, trim(coalesce(p.xName, '') || ' ' || p.xFamily) as xFullName, p.xPersonelNo,
+    p.xInsuranceAble, p.xTaxable, p.xHasUnemployment, p.xJob_ from tPerson p;
+
+-- Salary items (one grid column each, named xENName; xType 0-3 money (bigint), -1 decimal, -2 text; xClass 1-2 before the sums,
+-- 3 after xSumIncrement, others after xSumDecrement), their formulas, and the persons' contracts.
+create table tSalaryItem (x_ serial primary key, xItemName varchar(100) not null, xENName varchar(100) not null unique, xType int not null default 0,
+    xClass int not null default 2, xSort int not null default 0, xIsIncrement boolean not null default true, xInsuranceAble boolean not null default false,
+    xTaxable boolean not null default false, xCalculateBySalaryPercent boolean not null default false, xEidIsOff boolean not null default false,
+    xCalculateForMinBase int not null default 0, xDenominatorsType int not null default 0, xDenominator numeric(18, 4) not null default 30,
+    xCoefficient numeric(18, 4) not null default 1, xFixPoint numeric(18, 2) not null default 0);
+-- xBaseKind 1: days column xENName times xRate; 2: hours column xENName times xRate; 3: duty (contract price of item xBasedOn);
+-- 4: surplus (contract price of item xBasedOn); 5: copy the contract price of item xBasedOn into column xENName.
+create table tSalaryItemFormula (x_ serial primary key, xSalaryItem_ int not null references tSalaryItem on delete cascade, xBaseKind int not null,
+    xENName varchar(100), xRate numeric(18, 4) not null default 1, xBasedOn int references tSalaryItem);
+create table tSalaryContract (x_ serial primary key, xPerson_ int not null references tPerson on delete cascade, xDate varchar(10),
+    xDescription varchar(500), xIsActive boolean not null default true);
+create table tSalaryContractItems (x_ serial primary key, xSalaryContract_ int not null references tSalaryContract on delete cascade,
+    xSalaryItem_ int not null references tSalaryItem, xPrice bigint not null default 0);
+
+-- The accounting article a payroll document registers (plainest form).
+create table tArticle (x_ serial primary key, xArticleNo int not null, xDate varchar(10), xPeriod_ int, xDescription varchar(500), xUser_ int,
+    xSalaryCreditPro_ int);
+create table tArticleDetails (x_ serial primary key, xArticle_ int not null references tArticle on delete cascade, xRow int not null,
+    xAd_ int, xDebit bigint not null default 0, xCredit bigint not null default 0, xDescription varchar(500));
+
+-- The payroll document: header, one detail row per person (fixed columns), and the item values of each detail row.
+create table tSalaryCreditPro (x_ serial primary key, xDate varchar(10), xPeriod_ int, xArticle_ int references tArticle on delete set null,
+    xBankCode_ int, xBankUC varchar(50), xDescription varchar(500), xUser_Creator_ int, xUser_Editor_ int,
+    xRegistrationDate timestamp not null default now(), xModifyDate timestamp not null default now(), xBankAd_ int, xDocNo int,
+    xSumPrice bigint, xIsCredit boolean not null default true, xYear int, xMonth int, xTaxAd_ int, xInsuranceAd_ int, xMasterInsuranceAd_ int,
+    xCenter_ int references tCenter, xArticleNo int);
+create table tSalaryCreditDetailsPro (x_ serial primary key, xSalaryCreditPro_ int not null references tSalaryCreditPro on delete cascade,
+    xPersonel_ int not null references tPerson, xRow int, xCodeAd_ int, xCreditAd_ int, xPersonelNo varchar(50),
+    xInsuranceAble boolean, xTaxable boolean, xHasUnemployment boolean, xActivityDays numeric(6, 2),
+    xSumIncrement bigint, xSumDecrement bigint, xDutyWithInsurance bigint, xDutyWithTax bigint, xInsurancePrice bigint,
+    xMasterInsurancePrice bigint, xUnemploymentPrice bigint, xMasterInsurance20PercentPrice bigint, xFinalMasterInsurancePrice bigint,
+    xFinalMasterInsurance20PercentPrice bigint, xTaxPrice bigint, xTaxEidPrice bigint, xCreditPrice bigint);
+create table tSalaryCreditDetailsProItems (x_ serial primary key, xSCDP_ int not null references tSalaryCreditDetailsPro on delete cascade,
+    xItem_ int not null references tSalaryItem on delete cascade, xTimeValue varchar(50), xPrice bigint, xDecimalValue numeric(18, 4),
+    unique (xSCDP_, xItem_));
+-- The form bulk-copies the document's detail rows and item values here; SaveSalaryCreditDetailsPro and the trigger move them.
+create table tSalaryCreditDetailsProTmp (x_ int, xSalaryCreditPro_ int, xPersonel_ int, xRow int, xCodeAd_ int, xCreditAd_ int,
+    xPersonelNo varchar(50), xInsuranceAble boolean, xTaxable boolean, xHasUnemployment boolean, xActivityDays numeric(6, 2),
+    xSumIncrement bigint, xSumDecrement bigint, xDutyWithInsurance bigint, xDutyWithTax bigint, xInsurancePrice bigint,
+    xMasterInsurancePrice bigint, xUnemploymentPrice bigint, xMasterInsurance20PercentPrice bigint, xFinalMasterInsurancePrice bigint,
+    xFinalMasterInsurance20PercentPrice bigint, xTaxPrice bigint, xTaxEidPrice bigint, xCreditPrice bigint);
+create table tSalaryCreditDetailsProItemsTmp (x_ int, xItem_ int, xSCDP_ int, xTimeValue varchar(50), xPrice bigint, xDecimalValue numeric(18, 4));
+
+create view vSalaryCreditDetailsPro as
+select d.*, p.xCode, trim(coalesce(p.xName, '') || ' ' || p.xFamily) as xCode_Name
+from tSalaryCreditDetailsPro d join tPerson p on p.x_ = d.xPersonel_;
+create view vSalaryCreditDetailsProItems as
+select i.x_, i.xItem_, i.xSCDP_, i.xTimeValue, i.xPrice, i.xDecimalValue, d.xSalaryCreditPro_, s.xENName, s.xType
+from tSalaryCreditDetailsProItems i join tSalaryCreditDetailsPro d on d.x_ = i.xSCDP_ join tSalaryItem s on s.x_ = i.xItem_;
+
+-- Moves the item values in tSalaryCreditDetailsProItemsTmp (those of stored detail rows) into tSalaryCreditDetailsProItems.
+create function SalaryCreditDetailsProItemsTmp_Move() returns void language sql as $$
+    insert into tSalaryCreditDetailsProItems (xSCDP_, xItem_, xTimeValue, xPrice, xDecimalValue)
+    select distinct on (t.xSCDP_, t.xItem_) t.xSCDP_, t.xItem_, t.xTimeValue, t.xPrice, t.xDecimalValue
+    from tSalaryCreditDetailsProItemsTmp t join tSalaryCreditDetailsPro d on d.x_ = t.xSCDP_ join tSalaryItem s on s.x_ = t.xItem_
+    order by t.xSCDP_, t.xItem_, t.x_
+    on conflict (xSCDP_, xItem_) do update set xTimeValue = excluded.xTimeValue, xPrice = excluded.xPrice, xDecimalValue = excluded.xDecimalValue;
+    delete from tSalaryCreditDetailsProItemsTmp;
+$$;
+create function tSalaryCreditDetailsProItemsTmp_Insert() returns trigger language plpgsql as $$
+begin
+    perform SalaryCreditDetailsProItemsTmp_Move();
+    return null;
+end $$;
+create trigger tSalaryCreditDetailsProItemsTmp_Insert after insert on tSalaryCreditDetailsProItemsTmp
+    for each statement execute function tSalaryCreditDetailsProItemsTmp_Insert();
+
+-- The next document number.
+create function fGetDocNo() returns int language sql as $$ select coalesce(max(xDocNo), 0) + 1 from tSalaryCreditPro $$;
+-- The documents of period xPeriod_ (all periods when null), or the one document x_.
+create function spSalaryCreditPro_Select(xPeriod_ int default null, x_ int default null) returns setof tSalaryCreditPro language sql as $$
+    select * from tSalaryCreditPro c where ($1 is null or c.xPeriod_ = $1) and ($2 is null or c.x_ = $2) order by c.xDocNo, c.x_
+$$;
+create function spSalaryCreditDetailsPro_Select(xSalaryCreditPro_ int) returns setof vSalaryCreditDetailsPro language sql as $$
+    select * from vSalaryCreditDetailsPro v where v.xSalaryCreditPro_ = $1 order by v.xRow, v.x_
+$$;
+create function spSalaryCreditDetailsProItems_Select(x_ int) returns setof vSalaryCreditDetailsProItems language sql as $$
+    select * from vSalaryCreditDetailsProItems v where v.xSalaryCreditPro_ = $1 order by v.xSCDP_, v.xItem_
+$$;
+create function spSalaryTax_Select() returns setof tSalaryTax language sql as $$ select * from tSalaryTax order by xFromPrice $$;
+-- The titles of kind xKind (all of them when x_ is 0, else the one x_).
+create function _SearchTitle_Select(x_ int, xKind int) returns setof tSearchTitle language sql as $$
+    select * from tSearchTitle t where ($1 = 0 or t.x_ = $1) and t.xKind = $2 order by t.xIntValue, t.x_
+$$;
+
+-- Makes the stored details of document xSalaryCreditPro_ those in tSalaryCreditDetailsProTmp (matched on x_: updated,
+-- inserted when new, deleted when missing), moves the item values left in tSalaryCreditDetailsProItemsTmp and sets the
+-- document's xSumPrice to the sum of the net pays.
+create function SaveSalaryCreditDetailsPro(xSalaryCreditPro_ int) returns void language plpgsql as $$
+begin
+    update tSalaryCreditDetailsPro d set xPersonel_ = t.xPersonel_, xRow = t.xRow, xCodeAd_ = t.xCodeAd_, xCreditAd_ = t.xCreditAd_,
+        xPersonelNo = t.xPersonelNo, xInsuranceAble = t.xInsuranceAble, xTaxable = t.xTaxable, xHasUnemployment = t.xHasUnemployment,
+        xActivityDays = t.xActivityDays, xSumIncrement = t.xSumIncrement, xSumDecrement = t.xSumDecrement,
+        xDutyWithInsurance = t.xDutyWithInsurance, xDutyWithTax = t.xDutyWithTax, xInsurancePrice = t.xInsurancePrice,
+        xMasterInsurancePrice = t.xMasterInsurancePrice, xUnemploymentPrice = t.xUnemploymentPrice,
+        xMasterInsurance20PercentPrice = t.xMasterInsurance20PercentPrice, xFinalMasterInsurancePrice = t.xFinalMasterInsurancePrice,
+        xFinalMasterInsurance20PercentPrice = t.xFinalMasterInsurance20PercentPrice, xTaxPrice = t.xTaxPrice, xTaxEidPrice = t.xTaxEidPrice,
+        xCreditPrice = t.xCreditPrice
+    from tSalaryCreditDetailsProTmp t where d.x_ = t.x_ and d.xSalaryCreditPro_ = $1 and t.xPersonel_ is not null;
+    insert into tSalaryCreditDetailsPro (xSalaryCreditPro_, xPersonel_, xRow, xCodeAd_, xCreditAd_, xPersonelNo, xInsuranceAble, xTaxable,
+        xHasUnemployment, xActivityDays, xSumIncrement, xSumDecrement, xDutyWithInsurance, xDutyWithTax, xInsurancePrice, xMasterInsurancePrice,
+        xUnemploymentPrice, xMasterInsurance20PercentPrice, xFinalMasterInsurancePrice, xFinalMasterInsurance20PercentPrice, xTaxPrice,
+        xTaxEidPrice, xCreditPrice)
+    select $1, t.xPersonel_, t.xRow, t.xCodeAd_, t.xCreditAd_, t.xPersonelNo, t.xInsuranceAble, t.xTaxable, t.xHasUnemployment, t.xActivityDays,
+        t.xSumIncrement, t.xSumDecrement, t.xDutyWithInsurance, t.xDutyWithTax, t.xInsurancePrice, t.xMasterInsurancePrice, t.xUnemploymentPrice,
+        t.xMasterInsurance20PercentPrice, t.xFinalMasterInsurancePrice, t.xFinalMasterInsurance20PercentPrice, t.xTaxPrice, t.xTaxEidPrice,
+        t.xCreditPrice
+    from tSalaryCreditDetailsProTmp t
+    where t.xPersonel_ is not null and not exists (select 1 from tSalaryCreditDetailsPro d where d.x_ = t.x_ and d.xSalaryCreditPro_ = $1)
+    order by t.xRow, t.x_;
+    delete from tSalaryCreditDetailsPro d where d.xSalaryCreditPro_ = $1
+        and not exists (select 1 from tSalaryCreditDetailsProTmp t where t.x_ = d.x_ and t.xPersonel_ is not null);
+    delete from tSalaryCreditDetailsProTmp;
+    perform SalaryCreditDetailsProItemsTmp_Move();
+    update tSalaryCreditPro c set xSumPrice = (select coalesce(sum(d.xCreditPrice), 0) from tSalaryCreditDetailsPro d where d.xSalaryCreditPro_ = $1)
+    where c.x_ = $1;
+end $$;
+
+-- Registers (again) the accounting article of document x_: each person's pay (increments less decrements) debited to
+-- xCodeAd_, the net pay credited to xCreditAd_ (else the bank's account), the employer's insurance debited to
+-- xMasterInsuranceAd_, both insurance shares credited to xInsuranceAd_, the tax credited to xTaxAd_. With xOnlyDelete the
+-- document's article is only removed. Answers one row with xMessage.
+create function spSalaryCreditPro_RegArticle(x_ int, xOnlyDelete boolean default false) returns table (xMessage text, xArticle_ int, xArticleNo int)
+language plpgsql as $$
+declare c tSalaryCreditPro; a int; n int;
+begin
+    select * into c from tSalaryCreditPro s where s.x_ = $1;
+    if not found then
+        return query select 'سند حقوق پیدا نشد.'::text, null::int, null::int;
+        return;
+    end if;
+    if c.xArticle_ is not null then delete from tArticle t where t.x_ = c.xArticle_; end if;
+    if $2 or not exists (select 1 from tSalaryCreditDetailsPro d where d.xSalaryCreditPro_ = $1) then
+        update tSalaryCreditPro s set xArticle_ = null, xArticleNo = null where s.x_ = $1;
+        return query select (case when $2 then 'سند حسابداری حذف شد.' else 'سند حقوق ردیفی ندارد؛ سند حسابداری ثبت نشد.' end)::text, null::int, null::int;
+        return;
+    end if;
+    n := c.xArticleNo;
+    if n is null then
+        select coalesce(max(t.xArticleNo), 0) + 1 into n from tArticle t where t.xPeriod_ is not distinct from c.xPeriod_;
+    end if;
+    insert into tArticle (xArticleNo, xDate, xPeriod_, xDescription, xUser_, xSalaryCreditPro_)
+    values (n, c.xDate, c.xPeriod_, 'سند حقوق شماره ' || coalesce(c.xDocNo::text, '') || ' ماه ' || coalesce(c.xMonth::text, ''),
+        coalesce(c.xUser_Editor_, c.xUser_Creator_), c.x_)
+    returning tArticle.x_ into a;
+    insert into tArticleDetails (xArticle_, xRow, xAd_, xDebit, xCredit, xDescription)
+    select a, row_number() over (order by q.k, q.r), q.ad, q.deb, q.cred, q.descr from (
+        select 1 as k, d.xRow as r, d.xCodeAd_ as ad, coalesce(d.xSumIncrement, 0) - coalesce(d.xSumDecrement, 0) as deb, 0::bigint as cred,
+            'حقوق ' || v.xCode_Name as descr from vSalaryCreditDetailsPro v join tSalaryCreditDetailsPro d on d.x_ = v.x_ where d.xSalaryCreditPro_ = $1
+        union all
+        select 2, d.xRow, coalesce(d.xCreditAd_, c.xBankAd_), 0, coalesce(d.xCreditPrice, 0), 'خالص پرداختی ' || v.xCode_Name
+            from vSalaryCreditDetailsPro v join tSalaryCreditDetailsPro d on d.x_ = v.x_ where d.xSalaryCreditPro_ = $1
+        union all
+        select 3, 0, c.xMasterInsuranceAd_, sum(coalesce(d.xMasterInsurancePrice, 0)), 0, 'بیمه سهم کارفرما'
+            from tSalaryCreditDetailsPro d where d.xSalaryCreditPro_ = $1
+        union all
+        select 4, 0, c.xInsuranceAd_, 0, sum(coalesce(d.xInsurancePrice, 0) + coalesce(d.xMasterInsurancePrice, 0)), 'بیمه'
+            from tSalaryCreditDetailsPro d where d.xSalaryCreditPro_ = $1
+        union all
+        select 5, 0, c.xTaxAd_, 0, sum(coalesce(d.xTaxPrice, 0)), 'مالیات حقوق'
+            from tSalaryCreditDetailsPro d where d.xSalaryCreditPro_ = $1
+    ) q where q.deb <> 0 or q.cred <> 0;
+    update tSalaryCreditPro s set xArticle_ = a, xArticleNo = n where s.x_ = $1;
+    return query select ('سند حسابداری به شماره ' || n || ' ثبت شد.')::text, a, n;
+end $$;
+
+-- The employer-insurance exemption of document x_: the first xExemptOfInsCount insured persons (by xRow) of the insurance
+-- branch (xKind 1) of the document's cost centre pay no employer share (Scm_EmployeeShare2 percent, 20 if unset); the
+-- unemployment share (3%) stays. Writes the detail rows' employer-share columns and answers them.
+create function spSalaryExmptionOfEmployersInsu_Calc(x_ int) returns table (xSalaryCreditDetailsPro_ int, xPersonel_ int, xRow int,
+    xIsExempt boolean, xMasterInsurance20PercentPrice bigint, xUnemploymentPrice bigint, xFinalMasterInsurance20PercentPrice bigint,
+    xFinalMasterInsurancePrice bigint)
+language sql as $$
+    with b as (
+        select coalesce((select br.xExemptOfInsCount from tSalaryBranch br join tSalaryCreditPro c on c.xCenter_ = br.xCenter_
+                         where c.x_ = $1 and br.xKind = 1 order by br.x_ limit 1), 0) as n,
+               coalesce((select r.xValue::numeric from tSystemRecord r where r.xKey = 'Scm_EmployeeShare2'), 20) as share),
+    d as (
+        select d.x_, coalesce(d.xInsuranceAble, false) as ins, coalesce(d.xHasUnemployment, false) as unemp, coalesce(d.xDutyWithInsurance, 0) as duty,
+            row_number() over (partition by coalesce(d.xInsuranceAble, false) order by d.xRow, d.x_) as k
+        from tSalaryCreditDetailsPro d where d.xSalaryCreditPro_ = $1),
+    v as (
+        select d.x_, d.ins and d.k <= b.n as exempt,
+            case when d.ins then round(d.duty * b.share / 100)::bigint else 0 end as m20,
+            case when d.ins and d.unemp then round(d.duty * 3 / 100.0)::bigint else 0 end as u
+        from d, b)
+    update tSalaryCreditDetailsPro t set xMasterInsurance20PercentPrice = v.m20, xUnemploymentPrice = v.u,
+        xFinalMasterInsurance20PercentPrice = case when v.exempt then 0 else v.m20 end,
+        xFinalMasterInsurancePrice = case when v.exempt then 0 else v.m20 end + v.u
+    from v where t.x_ = v.x_
+    returning t.x_, t.xPersonel_, t.xRow, v.exempt, t.xMasterInsurance20PercentPrice, t.xUnemploymentPrice,
+        t.xFinalMasterInsurance20PercentPrice, t.xFinalMasterInsurancePrice
+$$;
+
+-- A copy of document x_ for user xUser_ (new number, no article, same details and item values); answers the new key and
+-- number (xSalaryCreditPro_ -1 when x_ is not found).
+create function spSalaryCreditPro_Duplicate(x_ int, xUser_ int) returns table (xSalaryCreditPro_ int, xDocNo int) language plpgsql as $$
+declare n int; no int; d record; nd int;
+begin
+    if not exists (select 1 from tSalaryCreditPro c where c.x_ = $1) then
+        return query select -1, null::int;
+        return;
+    end if;
+    no := fGetDocNo();
+    insert into tSalaryCreditPro (xDate, xPeriod_, xBankCode_, xBankUC, xDescription, xUser_Creator_, xUser_Editor_, xBankAd_, xDocNo, xSumPrice,
+        xIsCredit, xYear, xMonth, xTaxAd_, xInsuranceAd_, xMasterInsuranceAd_, xCenter_)
+    select c.xDate, c.xPeriod_, c.xBankCode_, c.xBankUC, c.xDescription, $2, $2, c.xBankAd_, no, c.xSumPrice, c.xIsCredit, c.xYear, c.xMonth,
+        c.xTaxAd_, c.xInsuranceAd_, c.xMasterInsuranceAd_, c.xCenter_ from tSalaryCreditPro c where c.x_ = $1
+    returning tSalaryCreditPro.x_ into n;
+    for d in select * from tSalaryCreditDetailsPro s where s.xSalaryCreditPro_ = $1 order by s.xRow, s.x_ loop
+        insert into tSalaryCreditDetailsPro (xSalaryCreditPro_, xPersonel_, xRow, xCodeAd_, xCreditAd_, xPersonelNo, xInsuranceAble, xTaxable,
+            xHasUnemployment, xActivityDays, xSumIncrement, xSumDecrement, xDutyWithInsurance, xDutyWithTax, xInsurancePrice, xMasterInsurancePrice,
+            xUnemploymentPrice, xMasterInsurance20PercentPrice, xFinalMasterInsurancePrice, xFinalMasterInsurance20PercentPrice, xTaxPrice,
+            xTaxEidPrice, xCreditPrice)
+        values (n, d.xPersonel_, d.xRow, d.xCodeAd_, d.xCreditAd_, d.xPersonelNo, d.xInsuranceAble, d.xTaxable, d.xHasUnemployment, d.xActivityDays,
+            d.xSumIncrement, d.xSumDecrement, d.xDutyWithInsurance, d.xDutyWithTax, d.xInsurancePrice, d.xMasterInsurancePrice, d.xUnemploymentPrice,
+            d.xMasterInsurance20PercentPrice, d.xFinalMasterInsurancePrice, d.xFinalMasterInsurance20PercentPrice, d.xTaxPrice, d.xTaxEidPrice,
+            d.xCreditPrice)
+        returning tSalaryCreditDetailsPro.x_ into nd;
+        insert into tSalaryCreditDetailsProItems (xSCDP_, xItem_, xTimeValue, xPrice, xDecimalValue)
+        select nd, i.xItem_, i.xTimeValue, i.xPrice, i.xDecimalValue from tSalaryCreditDetailsProItems i where i.xSCDP_ = d.x_;
+    end loop;
+    return query select n, no;
+end $$;
+-- Removes the accounting article of document x_.
+create function spSalaryCreditPro_ResetArticle(x_ int) returns table (xMessage text, xArticle_ int, xArticleNo int) language sql as $$
+    select * from spSalaryCreditPro_RegArticle($1, true)
+$$;
+-- The persons with an active account in cost centre xCenter_, with their code, names and payroll flags.
+create function spPersonAccount_Select(xCenter_ int) returns table (x_ int, xPerson_ int, xCenter_ int, xCodeAd_ int, xCreditAd_ int,
+    xIsActive boolean, xCode varchar, xFullName text, xPersonelNo varchar, xInsuranceAble boolean, xTaxable boolean, xHasUnemployment boolean)
+language sql as $$
+    select a.x_, a.xPerson_, a.xCenter_, a.xCodeAd_, a.xCreditAd_, a.xIsActive, p.xCode, p.xFullName, p.xPersonelNo, p.xInsuranceAble,
+        p.xTaxable, p.xHasUnemployment
+    from tPersonAccount a join vShowPersons p on p.xCode_ = a.xPerson_ where a.xCenter_ = $1 and a.xIsActive order by a.x_
+$$;
+
+-- Periods (fiscal years); App.config's Period names the current one
+create table tPeriod (x_ serial primary key, xYear int not null unique, xStartDate varchar(10) not null, xEndDate varchar(10) not null,
+    xIsClosed boolean not null default false);

@@ -6,12 +6,8 @@ using System.Linq;
 using System.Windows.Forms;
 using Lib;
 using Components;
-using AccountingPro;
 using SalaryPro.dsSalaryCreditProTableAdapters;
 using System.Data.SqlClient;
-using Lib.Datum;
-using SalaryPro.Properties;
-using AccountingGold.Properties;
 
 namespace SalaryPro
 {

@@ -8,7 +8,6 @@ namespace SalaryPro
     using System.Windows.Forms;
     using Components;
     using Lib;
-    using global::AccountingPro;
 
     public partial class frmSalaryCreditPro : frmBase
     {

@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using Lib;
 
-using Telerik.WinControls.UI;
 namespace SalaryPro
 {
     public partial class frmSalaryCreditPro : frmBase

@@ -13,6 +13,95 @@ namespace Lib
     /// </summary>
     public static class Util
     {
+        private static readonly PersianCalendar persian = new PersianCalendar();
+
+        /// <summary>
+        /// The program's folder.
+        /// </summary>
+        public static string AppPath
+        {
+            get { return AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/', '\\'); }
+        }
+
+        /// <summary>
+        /// The folder of the program's report files.
+        /// </summary>
+        public static string FReportPath
+        {
+            get { return System.IO.Path.Combine(AppPath, "Reports") + System.IO.Path.DirectorySeparatorChar; }
+        }
+
+        /// <summary>
+        /// The signed-in user, as the program's config file names it.
+        /// </summary>
+        public static int xCurUser_
+        {
+            get { return int.Parse(System.Configuration.ConfigurationManager.AppSettings["CurrentUser"]); }
+        }
+
+        /// <summary>
+        /// Today in the Persian calendar, as yyyy/MM/dd.
+        /// </summary>
+        public static string xCurDate
+        {
+            get { return PersianDate(DateTime.Now); }
+        }
+
+        /// <summary>
+        /// This month's number in the Persian calendar.
+        /// </summary>
+        public static string xCurMonth
+        {
+            get { return persian.GetMonth(DateTime.Now).ToString(); }
+        }
+
+        public static string PersianDate(DateTime date)
+        {
+            return persian.GetYear(date) + "/" + persian.GetMonth(date).ToString("00") + "/" + persian.GetDayOfMonth(date).ToString("00");
+        }
+
+        /// <summary>
+        /// The current period's year, key, first and last dates and whether it is closed, from tPeriod.
+        /// </summary>
+        public static string xCurPeriodYaer
+        {
+            get { return Login.CrdBase.Period.ToString(); }
+        }
+
+        public static int xCurPeriod_
+        {
+            get { return (int)CurrentPeriod["x_"]; }
+        }
+
+        public static string xCurPeriodStartDate
+        {
+            get { return (string)CurrentPeriod["xStartDate"]; }
+        }
+
+        public static string xCurPeriodEndDate
+        {
+            get { return (string)CurrentPeriod["xEndDate"]; }
+        }
+
+        public static bool xIsClosedPeriod
+        {
+            get { return (bool)CurrentPeriod["xIsClosed"]; }
+        }
+
+        public static bool CurYearIsLeapYear
+        {
+            get { return persian.IsLeapYear(Login.CrdBase.Period); }
+        }
+
+        private static DataRow CurrentPeriod
+        {
+            get
+            {
+                return DataTier.GetTableData("select x_, xStartDate, xEndDate, xIsClosed from tPeriod where xYear = @xYear", CommandType.Text,
+                    new System.Data.SqlClient.SqlParameter("@xYear", Login.CrdBase.Period)).Rows[0];
+            }
+        }
+
         /// <summary>
         /// The statement that creates table <paramref name="name"/> with the columns of
         /// <paramref name="table"/>, when no table of that name exists yet.

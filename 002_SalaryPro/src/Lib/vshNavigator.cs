@@ -19,27 +19,52 @@ namespace Lib
         private readonly ToolStripButton btnInsert = new ToolStripButton("جدید"), btnEdit = new ToolStripButton("ویرایش"),
             btnDelete = new ToolStripButton("حذف"), btnSave = new ToolStripButton("ذخیره"), btnCancel = new ToolStripButton("انصراف"),
             btnRefresh = new ToolStripButton("بازخوانی"), btnFirst = new ToolStripButton("|<"), btnPrevious = new ToolStripButton("<"),
-            btnNext = new ToolStripButton(">"), btnLast = new ToolStripButton(">|");
+            btnNext = new ToolStripButton(">"), btnLast = new ToolStripButton(">|"), btnRepeat = new ToolStripButton("تکرار");
         private BindingSource bindingSource;
         private bool editable;
 
-        public event CancelEventHandler BeforeInsert, BeforeSave, BeforeEditableChange;
-        public event EventHandler AfterSave, AfterEditableChange, AfterPositionChange;
+        private CommandKind command = CommandKind.Edit;
+
+        public event CancelEventHandler BeforeInsert, BeforeSave, BeforeEditableChange, OnViewReport, BeforeImport;
+        public event EventHandler AfterSave, AfterEditableChange, AfterPositionChange, OnRepeat;
 
         public vshNavigator()
         {
             RightToLeft = RightToLeft.Yes;
-            Items.AddRange(new ToolStripItem[] { btnInsert, btnEdit, btnDelete, btnSave, btnCancel, btnRefresh, btnFirst, btnPrevious, btnNext, btnLast });
+            Items.AddRange(new ToolStripItem[] { btnInsert, btnEdit, btnDelete, btnSave, btnCancel, btnRefresh, btnFirst, btnPrevious, btnNext, btnLast, btnRepeat });
             btnInsert.Click += btnInsert_Click;
-            btnEdit.Click += (o, e) => Editable = true;
+            btnEdit.Click += (o, e) => { command = CommandKind.Edit; Editable = true; };
+            btnRepeat.Click += (o, e) => OnRepeat?.Invoke(this, e);
             btnDelete.Click += (o, e) => Delete();
-            btnSave.Click += (o, e) => Save(CommandKind.Save);
+            btnSave.Click += (o, e) => Save(command);
             btnCancel.Click += (o, e) => Cancel();
             btnRefresh.Click += (o, e) => { Form?.FillAction(); SetEnablityButtons(); };
             btnFirst.Click += (o, e) => bindingSource?.MoveFirst();
             btnPrevious.Click += (o, e) => bindingSource?.MovePrevious();
             btnNext.Click += (o, e) => bindingSource?.MoveNext();
             btnLast.Click += (o, e) => bindingSource?.MoveLast();
+        }
+
+        /// <summary>
+        /// The key of the record GetX makes current; -1 for none.
+        /// </summary>
+        public int Curx_ { get; set; } = -1;
+
+        public bool EnableInsert { get; set; } = true;
+
+        /// <summary>
+        /// Loads the form's records again and makes current the one whose key is Curx_, else the
+        /// one at <paramref name="rowIndex"/>.
+        /// </summary>
+        public void GetX(int rowIndex)
+        {
+            Form?.FillMain();
+            if (bindingSource == null) return;
+            bindingSource.ResetBindings(false);
+            var keyed = bindingSource.List.Cast<DataRowView>().Select((r, i) => new { r, i }).FirstOrDefault(x => Curx_ >= 0 && x.r.Row.Table.Columns.Contains("x_") && Equals(x.r["x_"], Curx_));
+            bindingSource.Position = keyed != null ? keyed.i : rowIndex;
+            Curx_ = -1;
+            SetEnablityButtons();
         }
 
         /// <summary>
@@ -95,7 +120,8 @@ namespace Lib
         public void SetEnablityButtons()
         {
             bool hasRecord = bindingSource != null && bindingSource.Count > 0;
-            btnInsert.Enabled = !editable || State == NavigatorState.Simple;
+            btnInsert.Enabled = EnableInsert && (!editable || State == NavigatorState.Simple);
+            btnRepeat.Enabled = !editable && hasRecord;
             btnEdit.Enabled = !editable && hasRecord;
             btnDelete.Enabled = hasRecord && (!editable || State == NavigatorState.Simple);
             btnSave.Enabled = btnCancel.Enabled = editable;
@@ -108,6 +134,7 @@ namespace Lib
             var cancel = new CancelEventArgs();
             BeforeInsert?.Invoke(this, cancel);
             if (cancel.Cancel) return;
+            command = CommandKind.Insert;
             Editable = true;
             if (!editable) return;
             EndEdit();
