@@ -5,6 +5,7 @@ using System.Data;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.Serialization;
+using Lib;
 
 namespace SalaryPro
 {
@@ -62,56 +63,6 @@ namespace SalaryPro
             public spSalaryCreditPro_SelectRowChangeEvent(spSalaryCreditPro_SelectRow row, DataRowAction action) { Row = row; Action = action; }
             public spSalaryCreditPro_SelectRow Row { get; }
             public DataRowAction Action { get; }
-        }
-
-        /// <summary>
-        /// A typed table: its columns are given by name and type, its rows are of type TRow.
-        /// </summary>
-        public class dsSalaryCreditProDataTable<TRow> : TypedTableBase<TRow> where TRow : DataRow
-        {
-            protected dsSalaryCreditProDataTable(string name, params object[] columns)
-            {
-                TableName = name;
-                for (int i = 0; i < columns.Length; i += 2)
-                    Columns.Add((string)columns[i], (Type)columns[i + 1]);
-            }
-
-            protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
-            {
-                return (DataRow)Activator.CreateInstance(typeof(TRow), BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public, null, new object[] { builder }, null);
-            }
-
-            protected override Type GetRowType() { return typeof(TRow); }
-
-            [Browsable(false)]
-            public int Count { get { return Rows.Count; } }
-
-            public TRow this[int index] { get { return (TRow)Rows[index]; } }
-
-            /// <summary>The key column x_ numbers new rows -1, -2...</summary>
-            protected void KeyAutoIncrement()
-            {
-                var key = Columns["x_"];
-                key.AutoIncrement = true;
-                key.AutoIncrementSeed = -1;
-                key.AutoIncrementStep = -1;
-            }
-        }
-
-        /// <summary>
-        /// A typed row: a null string reads as "", any other null as the type's default.
-        /// </summary>
-        public class dsSalaryCreditProRow : DataRow
-        {
-            protected dsSalaryCreditProRow(DataRowBuilder builder) : base(builder) { }
-
-            protected T Get<T>(string column)
-            {
-                if (IsNull(column)) return typeof(T) == typeof(string) ? (T)(object)"" : default(T);
-                return (T)Convert.ChangeType(this[column], Nullable.GetUnderlyingType(typeof(T)) ?? typeof(T));
-            }
-
-            protected void Set(string column, object value) { this[column] = value ?? DBNull.Value; }
         }
 
         #region The two tables of dsSalaryCreditPro.Designer.cs: their missing members
@@ -263,7 +214,7 @@ namespace SalaryPro
             }
         }
 
-        public class spSalaryCreditPro_SelectRow : dsSalaryCreditProRow
+        public class spSalaryCreditPro_SelectRow : TypedDataRow
         {
             internal spSalaryCreditPro_SelectRow(DataRowBuilder builder) : base(builder) { }
             public int x_ { get { return Get<int>("x_"); } }
@@ -290,7 +241,7 @@ namespace SalaryPro
             public int xArticleNo { get { return Get<int>("xArticleNo"); } set { Set("xArticleNo", value); } }
         }
 
-        public class spSalaryCreditDetailsPro_SelectRow : dsSalaryCreditProRow
+        public class spSalaryCreditDetailsPro_SelectRow : TypedDataRow
         {
             internal spSalaryCreditDetailsPro_SelectRow(DataRowBuilder builder) : base(builder) { }
             public int x_ { get { return Get<int>("x_"); } }
@@ -326,14 +277,14 @@ namespace SalaryPro
         #region Persons, salary items and contracts, tax brackets, titles
 
         /// <summary>The persons with an account in a cost centre, with the person's code, names and payroll flags.</summary>
-        public class tPersonAccountDataTable : dsSalaryCreditProDataTable<tPersonAccountRow>
+        public class tPersonAccountDataTable : TypedDataTable<tPersonAccountRow>
         {
             public tPersonAccountDataTable() : base("tPersonAccount", "x_", typeof(int), "xPerson_", typeof(int), "xCenter_", typeof(int),
                 "xCodeAd_", typeof(int), "xCreditAd_", typeof(int), "xIsActive", typeof(bool), "xCode", typeof(string), "xFullName", typeof(string),
                 "xPersonelNo", typeof(string), "xInsuranceAble", typeof(bool), "xTaxable", typeof(bool), "xHasUnemployment", typeof(bool)) { }
         }
 
-        public class tPersonAccountRow : dsSalaryCreditProRow
+        public class tPersonAccountRow : TypedDataRow
         {
             internal tPersonAccountRow(DataRowBuilder builder) : base(builder) { }
             public int x_ { get { return Get<int>("x_"); } }
@@ -349,14 +300,14 @@ namespace SalaryPro
             public bool xHasUnemployment { get { return Get<bool>("xHasUnemployment"); } }
         }
 
-        public class vShowPersonsDataTable : dsSalaryCreditProDataTable<vShowPersonsRow>
+        public class vShowPersonsDataTable : TypedDataTable<vShowPersonsRow>
         {
             public vShowPersonsDataTable() : base("vShowPersons", "xCode_", typeof(int), "xCode", typeof(string), "xName", typeof(string),
                 "xFamily", typeof(string), "xFullName", typeof(string), "xPersonelNo", typeof(string), "xInsuranceAble", typeof(bool),
                 "xTaxable", typeof(bool), "xHasUnemployment", typeof(bool), "xJob_", typeof(int)) { }
         }
 
-        public class vShowPersonsRow : dsSalaryCreditProRow
+        public class vShowPersonsRow : TypedDataRow
         {
             internal vShowPersonsRow(DataRowBuilder builder) : base(builder) { }
             public int xCode_ { get { return Get<int>("xCode_"); } }
@@ -374,7 +325,7 @@ namespace SalaryPro
         /// <summary>
         /// The salary items: each is a column of the detail grid named xENName. xType 0-3 money (Int64), -1 decimal, -2 text.
         /// </summary>
-        public class tSalaryItemDataTable : dsSalaryCreditProDataTable<tSalaryItemRow>
+        public class tSalaryItemDataTable : TypedDataTable<tSalaryItemRow>
         {
             public tSalaryItemDataTable() : base("tSalaryItem", "x_", typeof(int), "xItemName", typeof(string), "xENName", typeof(string),
                 "xType", typeof(int), "xClass", typeof(int), "xSort", typeof(int), "xIsIncrement", typeof(bool), "xInsuranceAble", typeof(bool),
@@ -382,7 +333,7 @@ namespace SalaryPro
                 "xDenominatorsType", typeof(int), "xDenominator", typeof(decimal), "xCoefficient", typeof(decimal), "xFixPoint", typeof(decimal)) { }
         }
 
-        public class tSalaryItemRow : dsSalaryCreditProRow
+        public class tSalaryItemRow : TypedDataRow
         {
             internal tSalaryItemRow(DataRowBuilder builder) : base(builder) { }
             public int x_ { get { return Get<int>("x_"); } }
@@ -404,13 +355,13 @@ namespace SalaryPro
         }
 
         /// <summary>The formulas of the items computed from the salary (xBaseKind 1-5, see db/schema.sql).</summary>
-        public class tSalaryItemFormulaDataTable : dsSalaryCreditProDataTable<tSalaryItemFormulaRow>
+        public class tSalaryItemFormulaDataTable : TypedDataTable<tSalaryItemFormulaRow>
         {
             public tSalaryItemFormulaDataTable() : base("tSalaryItemFormula", "x_", typeof(int), "xSalaryItem_", typeof(int), "xBaseKind", typeof(int),
                 "xENName", typeof(string), "xRate", typeof(decimal), "xBasedOn", typeof(int)) { }
         }
 
-        public class tSalaryItemFormulaRow : dsSalaryCreditProRow
+        public class tSalaryItemFormulaRow : TypedDataRow
         {
             internal tSalaryItemFormulaRow(DataRowBuilder builder) : base(builder) { }
             public int x_ { get { return Get<int>("x_"); } }
@@ -421,13 +372,13 @@ namespace SalaryPro
             public int xBasedOn { get { return Get<int>("xBasedOn"); } }
         }
 
-        public class tSalaryContractDataTable : dsSalaryCreditProDataTable<tSalaryContractRow>
+        public class tSalaryContractDataTable : TypedDataTable<tSalaryContractRow>
         {
             public tSalaryContractDataTable() : base("tSalaryContract", "x_", typeof(int), "xPerson_", typeof(int), "xDate", typeof(string),
                 "xDescription", typeof(string), "xIsActive", typeof(bool)) { }
         }
 
-        public class tSalaryContractRow : dsSalaryCreditProRow
+        public class tSalaryContractRow : TypedDataRow
         {
             internal tSalaryContractRow(DataRowBuilder builder) : base(builder) { }
             public int x_ { get { return Get<int>("x_"); } }
@@ -438,13 +389,13 @@ namespace SalaryPro
         }
 
         /// <summary>The items of the active contracts, with the contract's person.</summary>
-        public class tSalaryContractItemsDataTable : dsSalaryCreditProDataTable<tSalaryContractItemsRow>
+        public class tSalaryContractItemsDataTable : TypedDataTable<tSalaryContractItemsRow>
         {
             public tSalaryContractItemsDataTable() : base("tSalaryContractItems", "x_", typeof(int), "xSalaryContract_", typeof(int),
                 "xSalaryItem_", typeof(int), "xPrice", typeof(long), "xPerson_", typeof(int)) { }
         }
 
-        public class tSalaryContractItemsRow : dsSalaryCreditProRow
+        public class tSalaryContractItemsRow : TypedDataRow
         {
             internal tSalaryContractItemsRow(DataRowBuilder builder) : base(builder) { }
             public int x_ { get { return Get<int>("x_"); } }
@@ -454,13 +405,13 @@ namespace SalaryPro
             public int xPerson_ { get { return Get<int>("xPerson_"); } }
         }
 
-        public class spSalaryTax_SelectDataTable : dsSalaryCreditProDataTable<spSalaryTax_SelectRow>
+        public class spSalaryTax_SelectDataTable : TypedDataTable<spSalaryTax_SelectRow>
         {
             public spSalaryTax_SelectDataTable() : base("spSalaryTax_Select", "x_", typeof(int), "xFromPrice", typeof(decimal), "xToPrice", typeof(decimal),
                 "xTaxRate", typeof(decimal)) { }
         }
 
-        public class spSalaryTax_SelectRow : dsSalaryCreditProRow
+        public class spSalaryTax_SelectRow : TypedDataRow
         {
             internal spSalaryTax_SelectRow(DataRowBuilder builder) : base(builder) { }
             public int x_ { get { return Get<int>("x_"); } }
@@ -469,13 +420,13 @@ namespace SalaryPro
             public decimal xTaxRate { get { return Get<decimal>("xTaxRate"); } }
         }
 
-        public class _SearchTitle_SelectDataTable : dsSalaryCreditProDataTable<_SearchTitle_SelectRow>
+        public class _SearchTitle_SelectDataTable : TypedDataTable<_SearchTitle_SelectRow>
         {
             public _SearchTitle_SelectDataTable() : base("_SearchTitle_Select", "x_", typeof(int), "xKind", typeof(int), "xTitle", typeof(string),
                 "xIntValue", typeof(int)) { }
         }
 
-        public class _SearchTitle_SelectRow : dsSalaryCreditProRow
+        public class _SearchTitle_SelectRow : TypedDataRow
         {
             internal _SearchTitle_SelectRow(DataRowBuilder builder) : base(builder) { }
             public int x_ { get { return Get<int>("x_"); } }
@@ -488,13 +439,13 @@ namespace SalaryPro
 
         #region The document's item values, temp table and answers
 
-        public class spSalaryCreditPro_RegArticleDataTable : dsSalaryCreditProDataTable<spSalaryCreditPro_RegArticleRow>
+        public class spSalaryCreditPro_RegArticleDataTable : TypedDataTable<spSalaryCreditPro_RegArticleRow>
         {
             public spSalaryCreditPro_RegArticleDataTable() : base("spSalaryCreditPro_RegArticle", "xMessage", typeof(string), "xArticle_", typeof(int),
                 "xArticleNo", typeof(int)) { }
         }
 
-        public class spSalaryCreditPro_RegArticleRow : dsSalaryCreditProRow
+        public class spSalaryCreditPro_RegArticleRow : TypedDataRow
         {
             internal spSalaryCreditPro_RegArticleRow(DataRowBuilder builder) : base(builder) { }
             public string xMessage { get { return Get<string>("xMessage"); } }
@@ -506,7 +457,7 @@ namespace SalaryPro
         /// The item values of a document's detail rows (xSCDP_: the detail row), with the item's xENName and xType. Its first six
         /// columns are those of tSalaryCreditDetailsProItemsTmp, in its order.
         /// </summary>
-        public class spSalaryCreditDetailsProItems_SelectDataTable : dsSalaryCreditProDataTable<spSalaryCreditDetailsProItems_SelectRow>
+        public class spSalaryCreditDetailsProItems_SelectDataTable : TypedDataTable<spSalaryCreditDetailsProItems_SelectRow>
         {
             public spSalaryCreditDetailsProItems_SelectDataTable() : base("spSalaryCreditDetailsProItems_Select", "x_", typeof(int), "xItem_", typeof(int),
                 "xSCDP_", typeof(int), "xTimeValue", typeof(string), "xPrice", typeof(long), "xDecimalValue", typeof(decimal),
@@ -534,7 +485,7 @@ namespace SalaryPro
             }
         }
 
-        public class spSalaryCreditDetailsProItems_SelectRow : dsSalaryCreditProRow
+        public class spSalaryCreditDetailsProItems_SelectRow : TypedDataRow
         {
             internal spSalaryCreditDetailsProItems_SelectRow(DataRowBuilder builder) : base(builder) { }
             public int x_ { get { return Get<int>("x_"); } }
@@ -549,7 +500,7 @@ namespace SalaryPro
         }
 
         /// <summary>The detail rows as bulk-copied into database table tSalaryCreditDetailsProTmp (same columns, same order).</summary>
-        public class tSalaryCreditDetailsProTmpDataTable : dsSalaryCreditProDataTable<tSalaryCreditDetailsProTmpRow>
+        public class tSalaryCreditDetailsProTmpDataTable : TypedDataTable<tSalaryCreditDetailsProTmpRow>
         {
             public tSalaryCreditDetailsProTmpDataTable() : base("tSalaryCreditDetailsProTmp", "x_", typeof(int), "xSalaryCreditPro_", typeof(int),
                 "xPersonel_", typeof(int), "xRow", typeof(int), "xCodeAd_", typeof(int), "xCreditAd_", typeof(int), "xPersonelNo", typeof(string),
@@ -561,7 +512,7 @@ namespace SalaryPro
                 "xCreditPrice", typeof(long)) { }
         }
 
-        public class tSalaryCreditDetailsProTmpRow : dsSalaryCreditProRow
+        public class tSalaryCreditDetailsProTmpRow : TypedDataRow
         {
             internal tSalaryCreditDetailsProTmpRow(DataRowBuilder builder) : base(builder) { }
             public int x_ { get { return Get<int>("x_"); } }
@@ -570,14 +521,14 @@ namespace SalaryPro
         }
 
         /// <summary>The employer-insurance exemption of a document, one row per detail row.</summary>
-        public class spSalaryExmptionOfEmployersInsu_CalcDataTable : dsSalaryCreditProDataTable<spSalaryExmptionOfEmployersInsu_CalcRow>
+        public class spSalaryExmptionOfEmployersInsu_CalcDataTable : TypedDataTable<spSalaryExmptionOfEmployersInsu_CalcRow>
         {
             public spSalaryExmptionOfEmployersInsu_CalcDataTable() : base("spSalaryExmptionOfEmployersInsu_Calc", "xSalaryCreditDetailsPro_", typeof(int),
                 "xPersonel_", typeof(int), "xRow", typeof(int), "xIsExempt", typeof(bool), "xMasterInsurance20PercentPrice", typeof(long),
                 "xUnemploymentPrice", typeof(long), "xFinalMasterInsurance20PercentPrice", typeof(long), "xFinalMasterInsurancePrice", typeof(long)) { }
         }
 
-        public class spSalaryExmptionOfEmployersInsu_CalcRow : dsSalaryCreditProRow
+        public class spSalaryExmptionOfEmployersInsu_CalcRow : TypedDataRow
         {
             internal spSalaryExmptionOfEmployersInsu_CalcRow(DataRowBuilder builder) : base(builder) { }
             public int xSalaryCreditDetailsPro_ { get { return Get<int>("xSalaryCreditDetailsPro_"); } }

@@ -24,52 +24,13 @@ namespace AccWebSiteSynch.ds
         public wpProductStatusChangedDataTable wpProductStatusChanged { get; } = new wpProductStatusChangedDataTable();
         public wMatterToUploadDataTable wMatterToUpload { get; } = new wMatterToUploadDataTable();
 
-        /// <summary>
-        /// A typed table: its columns are given by name and type, its rows are of type TRow.
-        /// </summary>
-        public class dsIODataTable<TRow> : TypedTableBase<TRow> where TRow : DataRow
-        {
-            protected dsIODataTable(string name, params object[] columns)
-            {
-                TableName = name;
-                for (int i = 0; i < columns.Length; i += 2)
-                    Columns.Add((string)columns[i], (Type)columns[i + 1]);
-            }
-
-            protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
-            {
-                return (DataRow)Activator.CreateInstance(typeof(TRow), BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public, null, new object[] { builder }, null);
-            }
-
-            protected override Type GetRowType() { return typeof(TRow); }
-
-            [Browsable(false)]
-            public int Count { get { return Rows.Count; } }
-        }
-
-        /// <summary>
-        /// A typed row: a null string reads as "", any other null as the type's default.
-        /// </summary>
-        public class dsIORow : DataRow
-        {
-            protected dsIORow(DataRowBuilder builder) : base(builder) { }
-
-            protected T Get<T>(string column)
-            {
-                if (IsNull(column)) return typeof(T) == typeof(string) ? (T)(object)"" : default(T);
-                return (T)Convert.ChangeType(this[column], Nullable.GetUnderlyingType(typeof(T)) ?? typeof(T));
-            }
-
-            protected void Set(string column, object value) { this[column] = value ?? DBNull.Value; }
-        }
-
-        public class wWebSettingsDataTable : dsIODataTable<wWebSettingsRow>
+        public class wWebSettingsDataTable : Lib.TypedDataTable<wWebSettingsRow>
         {
             public wWebSettingsDataTable() : base("wWebSettings", "xEnableAutoRegMatterFromWeb", typeof(string), "xEnableAutoRegCustomerFromWeb", typeof(string),
                 "xWebPanelUser_", typeof(string), "xWebPanelDepot_", typeof(string)) { }
         }
 
-        public class wWebSettingsRow : dsIORow
+        public class wWebSettingsRow : Lib.TypedDataRow
         {
             internal wWebSettingsRow(DataRowBuilder builder) : base(builder) { }
             public string xEnableAutoRegMatterFromWeb { get { return Get<string>("xEnableAutoRegMatterFromWeb"); } }
@@ -78,14 +39,14 @@ namespace AccWebSiteSynch.ds
             public string xWebPanelDepot_ { get { return Get<string>("xWebPanelDepot_"); } }
         }
 
-        public class wp_ProductDataTable : dsIODataTable<wp_ProductRow>
+        public class wp_ProductDataTable : Lib.TypedDataTable<wp_ProductRow>
         {
             public wp_ProductDataTable() : base("wp_Product", "ID", typeof(int), "x_", typeof(int), "xMatterName", typeof(string), "xMatterStatus", typeof(int),
                 "xSellPrice1", typeof(decimal), "xLastSellPrice", typeof(long), "xRemain", typeof(decimal), "xLastInventory", typeof(decimal),
                 "xCustomerPrice", typeof(long), "xLastCustomerPrice", typeof(string), "meta_value", typeof(string)) { }
         }
 
-        public class wp_ProductRow : dsIORow
+        public class wp_ProductRow : Lib.TypedDataRow
         {
             internal wp_ProductRow(DataRowBuilder builder) : base(builder) { }
             public int x_ { get { return Get<int>("x_"); } }
@@ -100,13 +61,13 @@ namespace AccWebSiteSynch.ds
             public string meta_value { get { return Get<string>("meta_value"); } set { Set("meta_value", value); } }
         }
 
-        public class wp_OrderDataTable : dsIODataTable<wp_OrderRow>
+        public class wp_OrderDataTable : Lib.TypedDataTable<wp_OrderRow>
         {
             public wp_OrderDataTable() : base("wp_Order", "id", typeof(long), "date", typeof(DateTime), "amount", typeof(long), "status", typeof(string),
                 "gateway", typeof(string), "user_data", typeof(string), "notes", typeof(string), "cart_items", typeof(string)) { }
         }
 
-        public class wp_OrderRow : dsIORow
+        public class wp_OrderRow : Lib.TypedDataRow
         {
             internal wp_OrderRow(DataRowBuilder builder) : base(builder) { }
             public long id { get { return Get<long>("id"); } }
@@ -119,26 +80,26 @@ namespace AccWebSiteSynch.ds
             public string cart_items { get { return Get<string>("cart_items"); } }
         }
 
-        public class wpProductStatusChangedDataTable : dsIODataTable<wpProductStatusChangedRow>
+        public class wpProductStatusChangedDataTable : Lib.TypedDataTable<wpProductStatusChangedRow>
         {
             public wpProductStatusChangedDataTable() : base("wpProductStatusChanged", "id", typeof(long), "xLastStatus", typeof(string)) { }
         }
 
-        public class wpProductStatusChangedRow : dsIORow
+        public class wpProductStatusChangedRow : Lib.TypedDataRow
         {
             internal wpProductStatusChangedRow(DataRowBuilder builder) : base(builder) { }
             public long id { get { return Get<long>("id"); } }
             public string xLastStatus { get { return Get<string>("xLastStatus"); } }
         }
 
-        public class wMatterToUploadDataTable : dsIODataTable<wMatterToUploadRow>
+        public class wMatterToUploadDataTable : Lib.TypedDataTable<wMatterToUploadRow>
         {
             public wMatterToUploadDataTable() : base("wMatterToUpload", "xNewId", typeof(long), "x_", typeof(int), "xMatterName", typeof(string),
                 "xMatterStatus", typeof(int), "xSellPrice1", typeof(long), "xCustomerPrice", typeof(long), "xRemain", typeof(decimal),
                 "xSellPriceStatus", typeof(int), "xRemStatus", typeof(int)) { }
         }
 
-        public class wMatterToUploadRow : dsIORow
+        public class wMatterToUploadRow : Lib.TypedDataRow
         {
             internal wMatterToUploadRow(DataRowBuilder builder) : base(builder) { }
             public long xNewId { get { return Get<long>("xNewId"); } }
