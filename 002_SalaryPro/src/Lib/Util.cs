@@ -55,7 +55,7 @@ namespace Lib
             get { return persian.GetMonth(DateTime.Now).ToString(); }
         }
 
-        public static string PersianDate(DateTime date)
+        private static string PersianDate(DateTime date)
         {
             return persian.GetYear(date) + "/" + persian.GetMonth(date).ToString("00") + "/" + persian.GetDayOfMonth(date).ToString("00");
         }
