@@ -404,6 +404,7 @@ namespace SalaryPro
             this.xPersonelNoDataGridViewTextBoxColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.xCodeDataGridViewTextBoxColumn1 = new Components.vshDataGridViewTextBoxColumn();
             this.xCodeNameDataGridViewTextBoxColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.xActivityDays = new Components.vshDataGridViewTextBoxColumn();
             this.xSumIncrement = new Components.MslDataGridViewPriceTextBoxColumn();
             this.SumDecrement = new Components.MslDataGridViewPriceTextBoxColumn();
             this.xDutyWithInsurance = new Components.MslDataGridViewPriceTextBoxColumn();
@@ -740,6 +741,7 @@ namespace SalaryPro
             this.xPersonelNoDataGridViewTextBoxColumn,
             this.xCodeDataGridViewTextBoxColumn1,
             this.xCodeNameDataGridViewTextBoxColumn,
+            this.xActivityDays,
             this.xSumIncrement,
             this.SumDecrement,
             this.xDutyWithInsurance,
@@ -805,6 +807,14 @@ namespace SalaryPro
             this.xCodeNameDataGridViewTextBoxColumn.Name = "xCodeNameDataGridViewTextBoxColumn";
             this.xCodeNameDataGridViewTextBoxColumn.ReadOnly = true;
             this.xCodeNameDataGridViewTextBoxColumn.Width = 160;
+            // 
+            // xActivityDays
+            // 
+            this.xActivityDays.CellKeyPress = Components.CMP.CellKeyPress.Default;
+            this.xActivityDays.DataPropertyName = "xActivityDays";
+            this.xActivityDays.HeaderText = "روز کارکرد";
+            this.xActivityDays.Name = "xActivityDays";
+            this.xActivityDays.Width = 60;
             // 
             // xSumIncrement
             // 
@@ -1126,6 +1136,7 @@ namespace SalaryPro
         private System.Windows.Forms.DataGridViewTextBoxColumn xPersonelNoDataGridViewTextBoxColumn;
         private Components.vshDataGridViewTextBoxColumn xCodeDataGridViewTextBoxColumn1;
         private System.Windows.Forms.DataGridViewTextBoxColumn xCodeNameDataGridViewTextBoxColumn;
+        private Components.vshDataGridViewTextBoxColumn xActivityDays;
         private Components.MslDataGridViewPriceTextBoxColumn xSumIncrement;
         private Components.MslDataGridViewPriceTextBoxColumn SumDecrement;
         private Components.MslDataGridViewPriceTextBoxColumn xDutyWithInsurance;

@@ -71,6 +71,43 @@ namespace Accounting.Tests
             });
         }
 
+        /// <summary>
+        /// Types <paramref name="code"/> into the code cell of a new detail row and leaves the cell;
+        /// answers the message shown, if any.
+        /// </summary>
+        private static string TypeCode(frmBase form, string code)
+        {
+            var grid = Find<DataGridView>(form, "dg");
+            Ui.Click(Find<vshNavigator>(form, "vshNavigator2"), "جدید");
+            int row = grid.CurrentCell.RowIndex;
+            Application.DoEvents();
+            grid.Focus();
+            grid.CurrentCell = grid["xCodeDataGridViewTextBoxColumn1", row];
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = code;
+            return Ui.Message(() => grid.CurrentCell = grid["xCodeNameDataGridViewTextBoxColumn", row]);
+        }
+
+        [Fact]
+        public void A_typed_code_fills_its_person_and_an_unknown_code_is_refused()
+        {
+            Ui.Run(() =>
+            {
+                var form = (frmBase)ShowForms.GetForm("frmSalaryCreditPro");
+                form.Show();
+                Ui.Click(form.Navigator, "جدید");
+                Find<ComboBox>(form, "cmxCenter").SelectedValue = 1;
+                var grid = Find<DataGridView>(form, "dg");
+                Assert.Equal("", TypeCode(form, "101"));
+                var row = grid.Rows.Cast<DataGridViewRow>().Single(r => Equals(r.Cells["xCodeDataGridViewTextBoxColumn1"].Value, "101"));
+                Assert.Equal("علی رضایی", row.Cells["xCodeNameDataGridViewTextBoxColumn"].Value);
+                row.Cells["xActivityDays"].Value = 30m;
+                Ui.Message(() => Find<ToolStrip>(form, "toolStrip1").Items["toolStripButton1"].PerformClick());
+                Assert.Equal(new[] { "101|30000000|2100000|6900000|1790000|26110000" }, Pay(grid).Where(r => r != "|||||").ToArray());
+                Assert.Equal("کد وارد شده صحیح نیست.", TypeCode(form, "999"));
+            });
+        }
+
         [Fact]
         public void Recalculation_takes_a_changed_contract()
         {

@@ -65,7 +65,7 @@ namespace Accounting.Tests
 
         /// <summary>
         /// Runs <paramref name="action"/>, which opens a modal form; <paramref name="work"/> runs on
-        /// that form, which is then closed.
+        /// that form, and on each one it opens after, which is then closed.
         /// </summary>
         public static void Dialog(Action action, Action<Form> work)
         {
@@ -76,7 +76,7 @@ namespace Accounting.Tests
             {
                 var dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => !before.Contains(f) && f.Visible);
                 if (dialog == null) return;
-                timer.Stop();
+                before.Add(dialog);
                 try { work(dialog); }
                 catch (Exception failure) { error = failure; }
                 finally { dialog.Close(); }
@@ -88,14 +88,14 @@ namespace Accounting.Tests
         }
 
         /// <summary>
-        /// Runs <paramref name="action"/>, closes the message box it shows and returns its text
-        /// ("" when none was shown).
+        /// Runs <paramref name="action"/>, closes the message boxes it shows and returns the first
+        /// one's text ("" when none was shown).
         /// </summary>
         public static string Message(Action action)
         {
-            string text = "";
-            Dialog(action, box => text = (string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box));
-            return text;
+            string text = null;
+            Dialog(action, box => text = text ?? (string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box));
+            return text ?? "";
         }
 
         public static void Click(vshNavigator navigator, string text)
