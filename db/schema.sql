@@ -399,9 +399,9 @@ begin
     end loop;
     return query select n, no;
 end $$;
--- Removes the accounting article of document x_.
+-- Registers the accounting article of document x_ anew from its stored rows, under its number.
 create function spSalaryCreditPro_ResetArticle(x_ int) returns table (xMessage text, xArticle_ int, xArticleNo int) language sql as $$
-    select * from spSalaryCreditPro_RegArticle($1, true)
+    select * from spSalaryCreditPro_RegArticle($1)
 $$;
 -- The persons with an active account in cost centre xCenter_, with their code, names and payroll flags.
 create function spPersonAccount_Select(xCenter_ int) returns table (x_ int, xPerson_ int, xCenter_ int, xCodeAd_ int, xCreditAd_ int,

@@ -465,6 +465,7 @@ namespace SalaryPro
             this.vshNavigator1.Location = new System.Drawing.Point(0, 0);
             this.vshNavigator1.Name = "vshNavigator1";
             this.vshNavigator1.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
+            this.vshNavigator1.SelectPrintKey = "SalaryCreditPro";
             this.vshNavigator1.Size = new System.Drawing.Size(1100, 25);
             this.vshNavigator1.State = Lib.vshNavigator.NavigatorState.Normal;
             this.vshNavigator1.TabIndex = 0;

@@ -47,6 +47,25 @@ namespace Accounting.Tests
             return form;
         }
 
+        /// <summary>
+        /// A new document of cost centre 1, saved.
+        /// </summary>
+        private static frmBase SavedDocument()
+        {
+            var form = NewDocument();
+            Ui.Message(() => Ui.Click(form.Navigator, "ذخیره"));
+            return form;
+        }
+
+        /// <summary>
+        /// Presses Enter in the grid's edited cell, as the keyboard does.
+        /// </summary>
+        private static void PressEnter(DataGridView grid)
+        {
+            typeof(Components.vshDataGridView).GetMethod("ProcessDialogKey", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(grid, new object[] { Keys.Enter });
+        }
+
         [Fact]
         public void A_new_document_computes_the_centres_pay_and_stores_it()
         {
@@ -134,6 +153,141 @@ namespace Accounting.Tests
                 Assert.Equal(new[] { false, false, false, true }, new[] { "xEidPrice", "xBaseSalary", "xTaxPrice", "xYearsPrice" }.Select(c => grid.Columns[c].Visible));
                 Find<RadioButton>(form, "rbShowSalary").Checked = true;
                 Assert.Equal(new[] { false, true, true, false }, new[] { "xEidPrice", "xBaseSalary", "xTaxPrice", "xYearsPrice" }.Select(c => grid.Columns[c].Visible));
+            });
+        }
+
+        [Fact]
+        public void Repeat_copies_the_document_and_recalculates_the_copy_but_not_in_a_closed_period()
+        {
+            Ui.Run(() =>
+            {
+                var form = SavedDocument();
+                Ui.Query("update tSalaryContractItems set xPrice = 40000000");
+                Assert.Equal(new[] { "آیا لیست حقوق فعلی، تکرار شود؟", "سند محاسبه حقوق به شماره 2 ثبت شد." },
+                    Ui.Messages(() => Ui.Click(form.Navigator, "تکرار"), "Yes"));
+                Assert.Equal(new[] { "101|40000000|2800000|9200000|2720000|34480000", "102|40000000|2800000|9200000|2720000|34480000" }, Pay(Find<DataGridView>(form, "dg")));
+                Ui.Message(() => Ui.Click(form.Navigator, "ذخیره"));
+                Ui.Query("update tPeriod set xIsClosed = true");
+                try { Assert.Equal(new string[0], Ui.Messages(() => Ui.Click(form.Navigator, "تکرار"), "Yes")); }
+                finally { Ui.Query("update tPeriod set xIsClosed = false"); }
+            });
+            Assert.Equal(new[] { "1|30000000", "2|40000000" }, Ui.Query(@"select c.xDocNo, sum(i.xPrice)::bigint / 2 from tSalaryCreditPro c join tSalaryCreditDetailsPro d on d.xSalaryCreditPro_ = c.x_
+                join tSalaryCreditDetailsProItems i on i.xSCDP_ = d.x_ join tSalaryItem s on s.x_ = i.xItem_ where s.xENName = 'xBaseSalary' group by c.xDocNo order by 1")
+                .Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray)).ToArray());
+        }
+
+        [Fact]
+        public void Article_reset_registers_the_documents_article_again()
+        {
+            Ui.Run(() =>
+            {
+                SavedDocument().Close();
+                Ui.Query("delete from tArticleDetails");
+                var form = (frmBase)ShowForms.GetForm("frmSalaryCreditPro");
+                form.Show();
+                Assert.Equal("سند حسابداری به شماره1 با موفقیت بازنشانی شد.", Ui.Message(() => Find<Button>(form, "btnResetArticle").PerformClick()));
+            });
+            Assert.Equal(new object[] { 1, 73800000m, 73800000m }, Ui.Query(@"select a.xArticleNo, sum(d.xDebit), sum(d.xCredit) from tArticle a join tArticleDetails d on d.xArticle_ = a.x_
+                join tSalaryCreditPro c on c.xArticle_ = a.x_ group by a.xArticleNo").Rows.Cast<DataRow>().Single().ItemArray);
+        }
+
+        [Fact]
+        public void The_navigators_print_shows_the_report_with_the_documents_rows_and_parameters()
+        {
+            string pages = null;
+            Ui.Run(() =>
+            {
+                var form = SavedDocument();
+                Ui.Dialog(() => Ui.Click(form.Navigator, "چاپ"), dialog =>
+                {
+                    if (dialog is AccountingGold.frmPayIOPrintDialog print) ((Button)print.Controls.Find("btnOk", true)[0]).PerformClick();
+                    else pages = ((frmShowFReport)dialog).tbPages.Text;
+                });
+            });
+            Assert.Contains("SalaryCreditPro", pages);
+            Assert.Contains("xDate: " + Util.xCurDate, pages);
+            Assert.Contains("xFormTitle: ", pages);
+            Assert.Contains("[spSalaryCreditDetailsPro_Select]", pages);
+            Assert.Equal(2, pages.Split('\n').Count(l => l.Contains("| 30000000 |")));
+        }
+
+        [Fact]
+        public void The_pay_slip_prints_the_clicked_persons_row_and_keeps_the_copy_count()
+        {
+            var file = FastReport.Report.PrintFile(AccountingGold.frmPayIOPrintDialog.DefaultPrinter);
+            System.IO.File.Delete(file);
+            Ui.Run(() =>
+            {
+                var form = SavedDocument();
+                var grid = Find<DataGridView>(form, "dg");
+                grid.CurrentCell = grid["xCodeNameDataGridViewTextBoxColumn", 1];
+                Ui.Dialog(() => typeof(DataGridView).GetMethod("OnCellContentClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(grid, new object[] { new DataGridViewCellEventArgs(grid.Columns["PtinPrint"].Index, 1) }), dialog =>
+                {
+                    var print = (AccountingGold.frmPayIOPrintDialog)dialog;
+                    print.CopyCount = 2;
+                    print.rbDirect.Checked = true;
+                    ((Button)print.Controls.Find("btnOk", true)[0]).PerformClick();
+                });
+            });
+            var slips = System.IO.File.ReadAllText(file).Split('\f');
+            Assert.Equal(4, slips.Length);
+            Assert.Contains("xTitle: حقوق ", slips[1]);
+            Assert.Equal(new[] { "2" }, slips[1].Split('\n').SkipWhile(l => !l.StartsWith("[tSalaryCreditDetailsPro]")).Skip(2).Where(l => l.Trim() != "").Select(l => l.Split('|')[2].Trim()));
+            Assert.Equal("2", Registery.StationRecord[Registery.STR.NumberOfCopyPrint]);
+        }
+
+        [Fact]
+        public void Columns_the_user_hides_stay_hidden_in_every_view()
+        {
+            Ui.Run(() =>
+            {
+                var form = (frmBase)ShowForms.GetForm("frmSalaryCreditPro");
+                form.Show();
+                var grid = Find<DataGridView>(form, "dg");
+                Ui.Dialog(() => Find<ToolStrip>(form, "toolStrip1").Items["btnCols"].PerformClick(), dialog =>
+                {
+                    var list = (CheckedListBox)dialog.Controls.Find("clbColumns", true).Single();
+                    list.SetItemChecked(list.Items.IndexOf(grid.Columns["xTaxPrice"].HeaderText), false);
+                    dialog.AcceptButton.PerformClick();
+                });
+                Assert.False(grid.Columns["xTaxPrice"].Visible);
+                Find<RadioButton>(form, "rbShowEadi").Checked = true;
+                Find<RadioButton>(form, "rbShowSalary").Checked = true;
+                Assert.Equal(new[] { false, true }, new[] { "xTaxPrice", "xBaseSalary" }.Select(c => grid.Columns[c].Visible));
+            });
+        }
+
+        [Fact]
+        public void Enter_in_an_empty_code_cell_picks_a_person_from_the_list_and_cancel_clears_it()
+        {
+            Ui.Run(() =>
+            {
+                var form = (frmBase)ShowForms.GetForm("frmSalaryCreditPro");
+                form.Show();
+                Ui.Click(form.Navigator, "جدید");
+                var grid = Find<DataGridView>(form, "dg");
+                Ui.Click(Find<vshNavigator>(form, "vshNavigator2"), "جدید");
+                int row = grid.CurrentCell.RowIndex;
+                Application.DoEvents();
+                grid.Focus();
+                grid.CurrentCell = grid["xCodeDataGridViewTextBoxColumn1", row];
+                grid.BeginEdit(true);
+                Ui.Dialog(() => PressEnter(grid), dialog =>
+                {
+                    var list = (frmCodeListBase)dialog;
+                    list.tbSearch.Text = "102";
+                    ((Button)list.Controls.Find("btnOk", true)[0]).PerformClick();
+                });
+                grid.EndEdit();
+                Assert.Equal(new object[] { "102", "مینا کریمی" }, new[] { "xCodeDataGridViewTextBoxColumn1", "xCodeNameDataGridViewTextBoxColumn" }.Select(c => grid[c, row].Value));
+                var detail = ((DataRowView)grid.Rows[row].DataBoundItem).Row;
+                Assert.Equal(2, detail["xPersonel_"]);
+                grid.CurrentCell = grid["xCodeDataGridViewTextBoxColumn1", row];
+                grid.BeginEdit(true);
+                grid.EditingControl.Text = "";
+                Ui.Dialog(() => PressEnter(grid), dialog => dialog.CancelButton.PerformClick());
+                Assert.Equal(DBNull.Value, detail["xPersonel_"]);
             });
         }
     }

@@ -93,9 +93,22 @@ namespace Accounting.Tests
         /// </summary>
         public static string Message(Action action)
         {
-            string text = null;
-            Dialog(action, box => text = text ?? (string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box));
-            return text ?? "";
+            return Messages(action).FirstOrDefault() ?? "";
+        }
+
+        /// <summary>
+        /// Runs <paramref name="action"/> and returns the texts of the message boxes it shows; each is
+        /// answered with its button <paramref name="answer"/> (e.g. "Yes"), else closed.
+        /// </summary>
+        public static string[] Messages(Action action, string answer = null)
+        {
+            var texts = new System.Collections.Generic.List<string>();
+            Dialog(action, box =>
+            {
+                texts.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box));
+                box.Controls.OfType<Button>().FirstOrDefault(b => answer != null && b.Text.Replace("&", "") == answer)?.PerformClick();
+            });
+            return texts.ToArray();
         }
 
         public static void Click(vshNavigator navigator, string text)

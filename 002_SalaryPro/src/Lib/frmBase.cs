@@ -50,7 +50,7 @@ namespace Lib
         /// <summary>
         /// Runs after the form printed directly.
         /// </summary>
-        protected virtual void OnAfterPrint(object sender, EventArgs e)
+        protected internal virtual void OnAfterPrint(object sender, EventArgs e)
         {
         }
 

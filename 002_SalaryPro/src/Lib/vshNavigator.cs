@@ -19,7 +19,8 @@ namespace Lib
         private readonly ToolStripButton btnInsert = new ToolStripButton("جدید"), btnEdit = new ToolStripButton("ویرایش"),
             btnDelete = new ToolStripButton("حذف"), btnSave = new ToolStripButton("ذخیره"), btnCancel = new ToolStripButton("انصراف"),
             btnRefresh = new ToolStripButton("بازخوانی"), btnFirst = new ToolStripButton("|<"), btnPrevious = new ToolStripButton("<"),
-            btnNext = new ToolStripButton(">"), btnLast = new ToolStripButton(">|"), btnRepeat = new ToolStripButton("تکرار");
+            btnNext = new ToolStripButton(">"), btnLast = new ToolStripButton(">|"), btnRepeat = new ToolStripButton("تکرار"),
+            btnPrint = new ToolStripButton("چاپ");
         private BindingSource bindingSource;
         private bool editable;
 
@@ -31,7 +32,7 @@ namespace Lib
         public vshNavigator()
         {
             RightToLeft = RightToLeft.Yes;
-            Items.AddRange(new ToolStripItem[] { btnInsert, btnEdit, btnDelete, btnSave, btnCancel, btnRefresh, btnFirst, btnPrevious, btnNext, btnLast, btnRepeat });
+            Items.AddRange(new ToolStripItem[] { btnInsert, btnEdit, btnDelete, btnSave, btnCancel, btnRefresh, btnFirst, btnPrevious, btnNext, btnLast, btnRepeat, btnPrint });
             btnInsert.Click += btnInsert_Click;
             btnEdit.Click += (o, e) => { command = CommandKind.Edit; Editable = true; };
             btnRepeat.Click += (o, e) => OnRepeat?.Invoke(this, e);
@@ -43,6 +44,41 @@ namespace Lib
             btnPrevious.Click += (o, e) => bindingSource?.MovePrevious();
             btnNext.Click += (o, e) => bindingSource?.MoveNext();
             btnLast.Click += (o, e) => bindingSource?.MoveLast();
+            btnPrint.Click += (o, e) => Print();
+        }
+
+        /// <summary>
+        /// The print key (tReport.xKey) of the form's reports; the print button offers them.
+        /// </summary>
+        public string SelectPrintKey { get; set; }
+
+        /// <summary>
+        /// Prints one of SelectPrintKey's reports: the user picks it in the print dialog, the report
+        /// gets the tables of the form's DataSet, the form's OnViewReport sets its parameters (and may
+        /// cancel), then it is shown, or printed at once.
+        /// </summary>
+        private void Print()
+        {
+            if (Form == null || string.IsNullOrEmpty(SelectPrintKey)) return;
+            var dialog = new AccountingGold.frmPayIOPrintDialog(SelectPrintKey) { OwnerForm = Form, frmnvgtr = this };
+            if (dialog.ShowDialog() != DialogResult.OK) return;
+            EndEdit();
+            var report = new FastReport.Report();
+            report.Load(Util.FReportPath + dialog.xReportPath);
+            report.PrintSettings.Printer = dialog.SelectedPrinter;
+            report.PrintSettings.Copies = dialog.CopyCount;
+            var dataSet = GetTable()?.DataSet;
+            if (dataSet != null)
+                foreach (DataTable table in dataSet.Tables) report.RegisterData(table, table.TableName);
+            Form.FReport = report;
+            var cancel = new CancelEventArgs();
+            OnViewReport?.Invoke(this, cancel);
+            if (cancel.Cancel) return;
+            frmShowFReport.SetGeneralParameter(report, Form.Text);
+            if (dialog.PrintViewKind == PrintKind.Indirect)
+                new frmShowFReport(report, Form, this, Form.Text) { Owner = Form }.ShowDialog();
+            else if (frmShowFReport.PrintDirectly(report))
+                Form.OnAfterPrint(Form, EventArgs.Empty);
         }
 
         /// <summary>
@@ -121,7 +157,7 @@ namespace Lib
         {
             bool hasRecord = bindingSource != null && bindingSource.Count > 0;
             btnInsert.Enabled = EnableInsert && (!editable || State == NavigatorState.Simple);
-            btnRepeat.Enabled = !editable && hasRecord;
+            btnRepeat.Enabled = btnPrint.Enabled = !editable && hasRecord;
             btnEdit.Enabled = !editable && hasRecord;
             btnDelete.Enabled = hasRecord && (!editable || State == NavigatorState.Simple);
             btnSave.Enabled = btnCancel.Enabled = editable;
