@@ -415,3 +415,127 @@ $$;
 -- Periods (fiscal years); App.config's Period names the current one
 create table tPeriod (x_ serial primary key, xYear int not null unique, xStartDate varchar(10) not null, xEndDate varchar(10) not null,
     xIsClosed boolean not null default false);
+
+-- Insurance disk list and tax list (002_SalaryPro): the persons' identity data, the branches of a kind, and the lists built
+-- from the saved payroll documents of a month whose cost centre is the branch's.
+alter table tPerson add column if not exists xFatherName varchar(100), add column if not exists xNationalCode varchar(10),
+    add column if not exists xIDNo varchar(15), add column if not exists xIDRegLocation varchar(100), add column if not exists xIDDate varchar(10),
+    add column if not exists xBirthDate varchar(10), add column if not exists xSex varchar(3), add column if not exists xNationality varchar(10),
+    add column if not exists xInsuranceCode varchar(10), add column if not exists xPostalCode varchar(10),
+    add column if not exists xEmploymentStartDate varchar(10), add column if not exists xEmploymentEndDate varchar(10);
+create function spSalaryBranch_Select(xKind int) returns setof tSalaryBranch language sql as $$
+    select * from tSalaryBranch b where b.xKind = $1 order by b.x_
+$$;
+-- One row per stored detail of the month's documents of branch xBranch_ (year, month, period when given), with the item
+-- values it pays: base salary, overtime, holiday bonus, severance, bought-back leave, the other increments (continuous), and
+-- the same for the taxable items only.
+create function fSalaryExportPay(xYear int, xMonth int, xBranch_ int, xPeriod_ int) returns table (xDetail_ int, xPersonel_ int,
+    xMonth int, xActivityDays numeric, xBaseSalary bigint, xDutyWithInsurance bigint, xSumIncrement bigint, xSumDecrement bigint,
+    xInsurancePrice bigint, xMasterInsurancePrice bigint, xUnemploymentPrice bigint, xTaxPrice bigint, xCreditPrice bigint,
+    xInsuranceAble boolean, xAddPrice bigint, xEidPrice bigint, xYearsPrice bigint, xLeaveRemPrice bigint, xMostamerInc bigint,
+    xTaxAddPrice bigint, xTaxEidPrice bigint, xTaxYearsPrice bigint, xTaxLeaveRemPrice bigint, xTaxMostamerInc bigint)
+language sql as $$
+    select d.x_, d.xPersonel_, c.xMonth, d.xActivityDays, sum(case when s.xENName = 'xBaseSalary' then i.xPrice end)::bigint,
+        d.xDutyWithInsurance, d.xSumIncrement, d.xSumDecrement, d.xInsurancePrice, d.xMasterInsurancePrice, d.xUnemploymentPrice,
+        d.xTaxPrice, d.xCreditPrice, d.xInsuranceAble,
+        coalesce(sum(i.xPrice) filter (where s.xENName = 'xOvertimePrice'), 0)::bigint,
+        coalesce(sum(i.xPrice) filter (where s.xENName = 'xEidPrice'), 0)::bigint,
+        coalesce(sum(i.xPrice) filter (where s.xENName = 'xYearsPrice'), 0)::bigint,
+        coalesce(sum(i.xPrice) filter (where s.xENName = 'BuyBackLeave'), 0)::bigint,
+        coalesce(sum(i.xPrice) filter (where s.xIsIncrement and s.xENName not in ('xOvertimePrice', 'xEidPrice', 'xYearsPrice', 'BuyBackLeave')), 0)::bigint,
+        coalesce(sum(i.xPrice) filter (where s.xTaxable and s.xENName = 'xOvertimePrice'), 0)::bigint,
+        coalesce(sum(i.xPrice) filter (where s.xTaxable and s.xENName = 'xEidPrice'), 0)::bigint,
+        coalesce(sum(i.xPrice) filter (where s.xTaxable and s.xENName = 'xYearsPrice'), 0)::bigint,
+        coalesce(sum(i.xPrice) filter (where s.xTaxable and s.xENName = 'BuyBackLeave'), 0)::bigint,
+        coalesce(sum(i.xPrice) filter (where s.xTaxable and s.xIsIncrement and s.xENName not in ('xOvertimePrice', 'xEidPrice', 'xYearsPrice', 'BuyBackLeave')), 0)::bigint
+    from tSalaryCreditPro c join tSalaryBranch b on b.xCenter_ = c.xCenter_ and b.x_ = $3
+        join tSalaryCreditDetailsPro d on d.xSalaryCreditPro_ = c.x_
+        left join tSalaryCreditDetailsProItems i on i.xSCDP_ = d.x_ left join tSalaryItem s on s.x_ = i.xItem_
+    where c.xYear = $1 and c.xMonth = $2 and ($4 is null or c.xPeriod_ = $4)
+    group by d.x_, c.xMonth
+$$;
+-- The insured employees' rows of the insurance list of month xMonth, branch xBranch_ (DSW_YY: the year's last two digits).
+create function spSalaryExportDSKWOR00(xYear int, xMonth int, xDescription varchar, xBranch_ int, xPeriod_ int) returns table (DSW_ID varchar,
+    DSW_YY int, DSW_MM int, DSW_LISTNO varchar, DSW_ID1 varchar, DSW_FNAME varchar, DSW_LNAME varchar, DSW_DNAME varchar, DSW_IDNO varchar,
+    DSW_IDPLC varchar, DSW_IDATE varchar, DSW_BDATE varchar, DSW_SEX varchar, DSW_NAT varchar, DSW_OCP varchar, DSW_SDATE varchar,
+    DSW_EDATE varchar, DSW_DD int, DSW_ROOZ bigint, DSW_MAH bigint, DSW_MAZ bigint, DSW_MASH bigint, DSW_TOTL bigint, DSW_BIME bigint,
+    xDecPrice bigint, xPaidPrice bigint, DSW_PRATE int, DSW_JOB varchar, PER_NATCOD varchar)
+language sql as $$
+    select b.xIDNo, $1 % 100, $2, null::varchar, p.xInsuranceCode, p.xName, p.xFamily, p.xFatherName, p.xIDNo, p.xIDRegLocation,
+        replace(p.xIDDate, '/', ''), replace(p.xBirthDate, '/', ''), p.xSex, p.xNationality, j.xTitle,
+        replace(p.xEmploymentStartDate, '/', ''), replace(p.xEmploymentEndDate, '/', ''), round(e.xActivityDays)::int,
+        case when e.xActivityDays > 0 then round(coalesce(e.xBaseSalary, 0) / e.xActivityDays)::bigint else 0 end, coalesce(e.xBaseSalary, 0),
+        coalesce(e.xDutyWithInsurance, 0) - coalesce(e.xBaseSalary, 0), coalesce(e.xDutyWithInsurance, 0), coalesce(e.xSumIncrement, 0),
+        coalesce(e.xInsurancePrice, 0), coalesce(e.xSumDecrement, 0), coalesce(e.xCreditPrice, 0), 0, j.xInsCode, p.xNationalCode
+    from fSalaryExportPay($1, $2, $4, $5) e join tSalaryBranch b on b.x_ = $4 join tPerson p on p.x_ = e.xPersonel_
+        left join tSalaryJob j on j.x_ = p.xJob_
+    where e.xInsuranceAble order by p.xFamily, p.xName
+$$;
+-- The employer's row of that list, with list number xListNo: the branch and the sums of its employees' rows.
+create function spSalaryExportDSKKAR00(xYear int, xMonth int, xDescription varchar, xBranch_ int, xListNo varchar) returns table (DSK_ID varchar,
+    DSK_NAME varchar, DSK_FARM varchar, DSK_ADRS varchar, DSK_KIND int, DSK_YY int, DSK_MM int, DSK_LISTNO varchar, DSK_DISC varchar,
+    DSK_NUM int, DSK_TDD int, DSK_TROOZ bigint, DSK_TMAH bigint, DSK_TMAZ bigint, DSK_TMASH bigint, DSK_TTOTL bigint, DSK_TBIME bigint,
+    DSK_TKOSO bigint, DSK_BIC bigint, DSK_RATE int, DSK_PRATE int, DSK_BIMH int, MON_PYM varchar)
+language sql as $$
+    select b.xIDNo, b.xTitle, null::varchar, null::varchar, 0, $1 % 100, $2, $5, $3, count(w.*)::int, coalesce(sum(w.DSW_DD), 0)::int,
+        coalesce(sum(w.DSW_ROOZ), 0)::bigint, coalesce(sum(w.DSW_MAH), 0)::bigint, coalesce(sum(w.DSW_MAZ), 0)::bigint,
+        coalesce(sum(w.DSW_MASH), 0)::bigint, coalesce(sum(w.DSW_TOTL), 0)::bigint, coalesce(sum(w.DSW_BIME), 0)::bigint,
+        (select coalesce(sum(e.xMasterInsurancePrice), 0) from fSalaryExportPay($1, $2, $4, null) e where e.xInsuranceAble)::bigint,
+        (select coalesce(sum(e.xUnemploymentPrice), 0) from fSalaryExportPay($1, $2, $4, null) e where e.xInsuranceAble)::bigint,
+        coalesce((select r.xValue::int from tSystemRecord r where r.xKey = 'Scm_EmployeeShare2'), 20) + 3, 0, 0, b.xContractNo
+    from tSalaryBranch b left join spSalaryExportDSKWOR00($1, $2, $3, $4, null) w on true
+    where b.x_ = $4 group by b.x_
+$$;
+-- The tax list's employees (WP): the persons with an active account in the tax unit's cost centre.
+create function spSalaryExportWP(xBranch_ int) returns table (xPersonel_ int, xNationality varchar, xNationalCode varchar, xName varchar,
+    xFamily varchar, xFatherName varchar, xBirthDate varchar, xIDNo varchar, xIDRegLocation varchar, xMadrak_ int, xInsurance_ int,
+    xInsuranceCode varchar, xTitle varchar, xTaxOffStatus int, xCountry varchar, xCountryResidence varchar, xPostalCode varchar,
+    xHomeAddress varchar, xCategory_ int, xPost varchar, xEmploymentType_ int, xEmploymentStartDate varchar, xEmploymentEndDate varchar,
+    xExpiredDate varchar)
+language sql as $$
+    select p.x_, p.xNationality, p.xNationalCode, p.xName, p.xFamily, p.xFatherName, p.xBirthDate, p.xIDNo, p.xIDRegLocation, null::int,
+        case when p.xInsuranceAble then 1 end, p.xInsuranceCode, null::varchar, null::int, null::varchar, null::varchar, p.xPostalCode,
+        p.xAddress, null::int, j.xTitle, null::int, p.xEmploymentStartDate, p.xEmploymentEndDate, null::varchar
+    from tSalaryBranch b join tPersonAccount a on a.xCenter_ = b.xCenter_ and a.xIsActive join tPerson p on p.x_ = a.xPerson_
+        left join tSalaryJob j on j.x_ = p.xJob_
+    where b.x_ = $1 order by p.x_
+$$;
+-- The month's pay and tax per employee (WH).
+create function spSalaryExportWH(xYear int, xMonth int, xBranch_ int, xPeriod_ int) returns table (xPersonel_ int, xNationalCode varchar,
+    xPayedType int, xStatusLocation int, xExeptionRule int, xCurrencyType int, xExchangeRate int, xMostamerInc bigint,
+    xMostamerMoavaghInc bigint, xHousingFlag int, xHousingExpense bigint, xVehicleFlag int, xVehicleExpense bigint, xNonCashMostamerInc bigint,
+    xNonCashMostamerMoavaghInc bigint, xPriceOfTrouble bigint, xResearchPrice bigint, xAddPrice bigint, xTravelExpense bigint,
+    xTravelPrice bigint, xEfficiencyPrice bigint, xRewardPrice bigint, xRewardOfEndYear bigint, xEidPrice bigint, xFinalReward bigint,
+    xEvictionDamage bigint, xRebuyService bigint, xYearsPrice bigint, xLeaveRemPrice bigint, xOtherGheyrMostamer bigint,
+    xGheyrMostamerMoavaghInc bigint, xNonCashGheyrMostamerInc bigint, xNonCashGheyrMostamerMoavaghInc bigint, xInsurancePrice bigint,
+    xOtherInsurancePrice bigint, xTotalInc bigint)
+language sql as $$
+    select e.xPersonel_, p.xNationalCode, null::int, null::int, null::int, null::int, null::int, e.xMostamerInc, 0::bigint, null::int,
+        0::bigint, null::int, 0::bigint, 0::bigint, 0::bigint, 0::bigint, 0::bigint, e.xAddPrice, 0::bigint, 0::bigint, 0::bigint, 0::bigint,
+        0::bigint, e.xEidPrice, 0::bigint, 0::bigint, 0::bigint, e.xYearsPrice, e.xLeaveRemPrice, 0::bigint, 0::bigint, 0::bigint, 0::bigint,
+        coalesce(e.xInsurancePrice, 0), 0::bigint, coalesce(e.xSumIncrement, 0)
+    from fSalaryExportPay($1, $2, $3, $4) e join tPerson p on p.x_ = e.xPersonel_ order by e.xPersonel_
+$$;
+-- The tax list of the month: per employee the month's taxable pay (continuous, non-continuous: overtime and severance, holiday
+-- bonus, leave) and its sum, the same for all pay, each with its sum from the year's first month, and the month's and year's tax.
+create function spSalaryExportTax(xYear int, xMonth int, xBranch_ int, xPeriod_ int) returns table (x_ int, xPersonelNo varchar,
+    xPersonelName text, xMostamerInc bigint, xGhMostamerInc bigint, xEidPrice bigint, xLeaveRemPrice bigint, xIncInMonth bigint,
+    xYearInc bigint, xAllMostamerInc bigint, xAllGhMostamerInc bigint, xAllEidPrice bigint, xAllLeaveRemPrice bigint,
+    xAllIncInMonth bigint, xAllYearInc bigint, xYearTax bigint, xTaxPrice bigint)
+language sql as $$
+    with y as (select e.*, e.xTaxMostamerInc + e.xTaxAddPrice + e.xTaxYearsPrice + e.xTaxEidPrice + e.xTaxLeaveRemPrice as xTaxInc,
+            e.xMostamerInc + e.xAddPrice + e.xYearsPrice + e.xEidPrice + e.xLeaveRemPrice as xAllInc
+        from generate_series(1, $2) m, fSalaryExportPay($1, m, $3, $4) e),
+    t as (select y.xPersonel_, sum(y.xTaxInc) filter (where y.xMonth = $2) as xTaxInc, sum(y.xTaxInc) as xYearInc,
+            sum(y.xAllInc) filter (where y.xMonth = $2) as xAllInc, sum(y.xAllInc) as xAllYearInc,
+            sum(y.xTaxMostamerInc) filter (where y.xMonth = $2) as m, sum(y.xTaxAddPrice + y.xTaxYearsPrice) filter (where y.xMonth = $2) as g,
+            sum(y.xTaxEidPrice) filter (where y.xMonth = $2) as eid, sum(y.xTaxLeaveRemPrice) filter (where y.xMonth = $2) as leave,
+            sum(y.xMostamerInc) filter (where y.xMonth = $2) as am, sum(y.xAddPrice + y.xYearsPrice) filter (where y.xMonth = $2) as ag,
+            sum(y.xEidPrice) filter (where y.xMonth = $2) as aeid, sum(y.xLeaveRemPrice) filter (where y.xMonth = $2) as aleave,
+            sum(y.xTaxPrice) filter (where y.xMonth = $2) as tax, sum(coalesce(y.xTaxPrice, 0)) as yeartax
+        from y group by y.xPersonel_)
+    select p.x_, p.xPersonelNo, trim(coalesce(p.xName, '') || ' ' || p.xFamily), t.m::bigint, t.g::bigint, t.eid::bigint, t.leave::bigint,
+        t.xTaxInc::bigint, t.xYearInc::bigint, t.am::bigint, t.ag::bigint, t.aeid::bigint, t.aleave::bigint, t.xAllInc::bigint,
+        t.xAllYearInc::bigint, t.yeartax::bigint, t.tax::bigint
+    from t join tPerson p on p.x_ = t.xPersonel_ where t.xTaxInc is not null or t.xAllInc is not null order by p.xPersonelNo, p.x_
+$$;

@@ -44,6 +44,7 @@ namespace Components
         public bool IsBenefitPrice { get; set; }
         public bool IsBuyPrice { get; set; }
         public bool IsSellPrice { get; set; }
+        public bool UseStarCaracter { get; set; }
 
         public override object Clone()
         {

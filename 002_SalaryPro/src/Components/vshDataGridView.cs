@@ -41,6 +41,13 @@ namespace Components
         [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         public List<DataGridViewColumn> OrderColomns { get; set; }
 
+        // Settings the designer keeps for the grid that no job of the forms here acts on.
+        public bool AutoNavigateToNextControlOnLastRow { get; set; }
+        public bool AutoSizeHeight { get; set; }
+        public bool DeSelectAfterLostFocus { get; set; }
+        public Control NextControl { get; set; }
+        public Control PerControl { get; set; }
+
         protected override bool ProcessDialogKey(Keys keyData)
         {
             if (keyData == Keys.Enter && OnKeyEnterPress != null)

@@ -13,6 +13,16 @@ namespace Lib
         public const int W070 = 70, W100 = 100, W150 = 150;
 
         /// <summary>
+        /// The program's look of a list grid: row headers shown or not, and every other row in
+        /// <paramref name="alternatingBackColor"/>.
+        /// </summary>
+        public static void SetDataGridView(DataGridView grid, bool rowHeadersVisible, System.Drawing.Color alternatingBackColor)
+        {
+            grid.RowHeadersVisible = rowHeadersVisible;
+            grid.AlternatingRowsDefaultCellStyle.BackColor = alternatingBackColor;
+        }
+
+        /// <summary>
         /// Lets the user check the columns of <paramref name="grid"/> to show, listed by header text
         /// and checked as the ';'-joined names in <paramref name="visibleNames"/>; returns the
         /// ';'-joined names left checked, or <paramref name="visibleNames"/> on cancel.

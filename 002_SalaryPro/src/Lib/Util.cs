@@ -55,6 +55,14 @@ namespace Lib
             get { return persian.GetMonth(DateTime.Now).ToString(); }
         }
 
+        /// <summary>
+        /// A combo box's selected value as text; "0" when nothing is selected.
+        /// </summary>
+        public static string ComboNotZero(object selectedValue)
+        {
+            return selectedValue == null || selectedValue == DBNull.Value ? "0" : selectedValue.ToString();
+        }
+
         private static string PersianDate(DateTime date)
         {
             return persian.GetYear(date) + "/" + persian.GetMonth(date).ToString("00") + "/" + persian.GetDayOfMonth(date).ToString("00");

@@ -27,6 +27,13 @@ namespace Lib
         /// </summary>
         public OpenState xOpenState { get; set; }
 
+        protected ToolTip toolTip1 = new ToolTip();
+
+        /// <summary>
+        /// What the current user may do on the form.
+        /// </summary>
+        public Permission.CanUser can { get; set; } = new Permission.CanUser();
+
         /// <summary>
         /// The report the navigator prints.
         /// </summary>

@@ -8,12 +8,16 @@ namespace Lib
 {
     /// <summary>
     /// The record tool strip of the program's forms: insert, edit, delete, save, cancel and move
-    /// through the records of its binding source. Saving and loading are done by the form's
-    /// UpdateAction and FillAction.
+    /// through the records of its binding source, and print. Saving and loading are done by the
+    /// form's UpdateAction and FillAction.
     /// </summary>
-    public class vshNavigator : ToolStrip
+    public class vshNavigator : BindingNavigator
     {
-        public enum NavigatorState { Normal, Simple }
+        /// <summary>Normal: one record edited at a time; Simple: records edited in the grid and saved together; View: records only shown.</summary>
+        public enum NavigatorState { Normal, Simple, View }
+        public enum NavigatorDisplayStyle { ImageAndText, Image, Text }
+        public enum ExportKind { Excel }
+        public enum ShowIOKind { None, Import, Export, Both }
         public enum CommandKind { Insert, Edit, Delete, Save, cmdSaveNew, Cancel, Refresh }
 
         private readonly ToolStripButton btnInsert = new ToolStripButton("جدید"), btnEdit = new ToolStripButton("ویرایش"),
@@ -29,7 +33,7 @@ namespace Lib
         public event CancelEventHandler BeforeInsert, BeforeSave, BeforeEditableChange, OnViewReport, BeforeImport;
         public event EventHandler AfterSave, AfterEditableChange, AfterPositionChange, OnRepeat;
 
-        public vshNavigator()
+        public vshNavigator() : base(false)
         {
             RightToLeft = RightToLeft.Yes;
             Items.AddRange(new ToolStripItem[] { btnInsert, btnEdit, btnDelete, btnSave, btnCancel, btnRefresh, btnFirst, btnPrevious, btnNext, btnLast, btnRepeat, btnPrint });
@@ -87,6 +91,58 @@ namespace Lib
         public int Curx_ { get; set; } = -1;
 
         public bool EnableInsert { get; set; } = true;
+
+        // The buttons shown.
+        public bool ShowInsert { get { return btnInsert.Visible; } set { btnInsert.Visible = value; } }
+        public bool ShowEdit { get { return btnEdit.Visible; } set { btnEdit.Visible = value; } }
+        public bool ShowDelete { get { return btnDelete.Visible; } set { btnDelete.Visible = value; } }
+        public bool ShowSave { get { return btnSave.Visible; } set { btnSave.Visible = btnCancel.Visible = value; } }
+        public bool ShowRefresh { get { return btnRefresh.Visible; } set { btnRefresh.Visible = value; } }
+        public bool ShowRepeat { get { return btnRepeat.Visible; } set { btnRepeat.Visible = value; } }
+        public bool ShowPrint { get { return btnPrint.Visible; } set { btnPrint.Visible = value; } }
+        public bool ShowNavigationButtons
+        {
+            get { return btnFirst.Visible; }
+            set { btnFirst.Visible = btnPrevious.Visible = btnNext.Visible = btnLast.Visible = value; }
+        }
+
+        // The buttons' state as the designer saw it; SetEnablityButtons sets it anew for the current record.
+        public bool EnableEdit { get { return btnEdit.Enabled; } set { btnEdit.Enabled = value; } }
+        public bool EnableDelete { get { return btnDelete.Enabled; } set { btnDelete.Enabled = value; } }
+        public bool EnableSave { get { return btnSave.Enabled; } set { btnSave.Enabled = value; } }
+        public bool EnableRefresh { get { return btnRefresh.Enabled; } set { btnRefresh.Enabled = value; } }
+        public bool EnablePrint { get { return btnPrint.Enabled; } set { btnPrint.Enabled = value; } }
+        public bool EnableFirst { get { return btnFirst.Enabled; } set { btnFirst.Enabled = value; } }
+        public bool EnablePrevious { get { return btnPrevious.Enabled; } set { btnPrevious.Enabled = value; } }
+        public bool EnableNext { get { return btnNext.Enabled; } set { btnNext.Enabled = value; } }
+        public bool EnableLast { get { return btnLast.Enabled; } set { btnLast.Enabled = value; } }
+        public bool EnableOnView { get; set; }
+
+        // Settings the designer keeps for the navigator that no job of the forms here acts on: they have no search box, record
+        // count, import or export.
+        public bool ShowSearch { get; set; }
+        public bool ShowCount { get; set; }
+        public ShowIOKind ShowIObuttons { get; set; }
+        public ExportKind ExportKindFormat { get; set; }
+        public DataGridView ExportGridView { get; set; }
+        public object ExportRadGridView { get; set; }
+        public string ExportFilePath { get; set; }
+        public string FilterForExport { get; set; }
+        public NavigatorDisplayStyle ButtonsDisplayStyle { get; set; }
+        public int BtnPading { get; set; }
+        public string RecordFarsi { get; set; }
+        public string LableMessage { get; set; }
+        public string MaintblName { get; set; }
+        public string Sort { get; set; }
+        public DataSet ds { get; set; }
+        public Permission.CanUser CanUser { get; set; }
+        public bool AskBeforeSave { get; set; }
+        public bool AutoSaveAndInsertNewRowOnLastRow { get; set; }
+        public bool btnInsertIsClickedNow { get; set; }
+        public bool CheckBeforeArticlePermission { get; set; }
+        public string CheckDeleteLastArticle { get; set; }
+        public bool GridViewIsReadOnly { get; set; }
+        public bool NotWorkInGrid { get; set; }
 
         /// <summary>
         /// Loads the form's records again and makes current the one whose key is Curx_, else the
@@ -155,11 +211,11 @@ namespace Lib
         /// </summary>
         public void SetEnablityButtons()
         {
-            bool hasRecord = bindingSource != null && bindingSource.Count > 0;
-            btnInsert.Enabled = EnableInsert && (!editable || State == NavigatorState.Simple);
+            bool hasRecord = bindingSource != null && bindingSource.Count > 0, view = State == NavigatorState.View;
+            btnInsert.Enabled = EnableInsert && !view && (!editable || State == NavigatorState.Simple);
             btnRepeat.Enabled = btnPrint.Enabled = !editable && hasRecord;
-            btnEdit.Enabled = !editable && hasRecord;
-            btnDelete.Enabled = hasRecord && (!editable || State == NavigatorState.Simple);
+            btnEdit.Enabled = !editable && hasRecord && !view;
+            btnDelete.Enabled = hasRecord && !view && (!editable || State == NavigatorState.Simple);
             btnSave.Enabled = btnCancel.Enabled = editable;
             btnRefresh.Enabled = !editable;
             btnFirst.Enabled = btnPrevious.Enabled = btnNext.Enabled = btnLast.Enabled = hasRecord && (!editable || State == NavigatorState.Simple);
