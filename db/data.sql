@@ -12,7 +12,8 @@ insert into tSearchTitle (xKind, xTitle, xIntValue) values
 insert into tSystemRecord (xKey, xValue) values ('Scm_EmployeeShare1', '7'), ('Scm_EmployeeShare2', '20');
 -- the reports of each print key
 insert into tReport (xKey, xTitle, xPath) values ('SalaryProFish', 'فیش حقوق', 'Salary\SalaryProFish.frx'),
-('SalaryCreditPro', 'لیست حقوق', 'Salary\SalaryCreditPro.frx');
+('SalaryCreditPro', 'لیست حقوق', 'Salary\SalaryCreditPro.frx'),
+('SalaryInsuranceListDisk', 'لیست بیمه', 'Salary\SalaryInsuranceListDisk.frx'), ('SalaryTax', 'لیست مالیات', 'Salary\SalaryTax.frx');
 
 -- Payroll document (002_SalaryPro): the salary items a plain payroll starts with (contract-based base salary: contract
 -- price times xActivityDays / 30; the other items are typed in).

@@ -471,7 +471,8 @@ language sql as $$
         left join tSalaryJob j on j.x_ = p.xJob_
     where e.xInsuranceAble order by p.xFamily, p.xName
 $$;
--- The employer's row of that list, with list number xListNo: the branch and the sums of its employees' rows.
+-- The employer's row of that list, with list number xListNo: the branch and the sums of its employees' rows; the rate is the
+-- employer's share and unemployment, 20 + 3 percent, as the payroll computes them.
 create function spSalaryExportDSKKAR00(xYear int, xMonth int, xDescription varchar, xBranch_ int, xListNo varchar) returns table (DSK_ID varchar,
     DSK_NAME varchar, DSK_FARM varchar, DSK_ADRS varchar, DSK_KIND int, DSK_YY int, DSK_MM int, DSK_LISTNO varchar, DSK_DISC varchar,
     DSK_NUM int, DSK_TDD int, DSK_TROOZ bigint, DSK_TMAH bigint, DSK_TMAZ bigint, DSK_TMASH bigint, DSK_TTOTL bigint, DSK_TBIME bigint,
@@ -482,7 +483,7 @@ language sql as $$
         coalesce(sum(w.DSW_MASH), 0)::bigint, coalesce(sum(w.DSW_TOTL), 0)::bigint, coalesce(sum(w.DSW_BIME), 0)::bigint,
         (select coalesce(sum(e.xMasterInsurancePrice), 0) from fSalaryExportPay($1, $2, $4, null) e where e.xInsuranceAble)::bigint,
         (select coalesce(sum(e.xUnemploymentPrice), 0) from fSalaryExportPay($1, $2, $4, null) e where e.xInsuranceAble)::bigint,
-        coalesce((select r.xValue::int from tSystemRecord r where r.xKey = 'Scm_EmployeeShare2'), 20) + 3, 0, 0, b.xContractNo
+        23, 0, 0, b.xContractNo
     from tSalaryBranch b left join spSalaryExportDSKWOR00($1, $2, $3, $4, null) w on true
     where b.x_ = $4 group by b.x_
 $$;

@@ -1292,7 +1292,7 @@ namespace SalaryPro
             this.vshNavigator1.ShowInsert = false;
             this.vshNavigator1.ShowIObuttons = Lib.vshNavigator.ShowIOKind.Both;
             this.vshNavigator1.ShowNavigationButtons = false;
-            this.vshNavigator1.ShowPrint = false;
+            this.vshNavigator1.ShowPrint = true;
             this.vshNavigator1.ShowRefresh = false;
             this.vshNavigator1.ShowRepeat = false;
             this.vshNavigator1.ShowSave = false;

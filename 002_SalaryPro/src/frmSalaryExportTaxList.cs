@@ -159,8 +159,8 @@ namespace SalaryPro
                 return;
 
             // Rebuilds the folder part with a trailing backslash by dropping the last path
-            // segment.
-            List<string> sv1 = sv.FileName.Split(new char[] { '\\' }).ToList();
+            // segment; the path may be split by '\\' or '/'.
+            List<string> sv1 = sv.FileName.Split(new char[] { '\\', '/' }).ToList();
             string xpath = "";
 
             for (int i = 0; i < sv1.Count - 1; i++)

@@ -77,7 +77,7 @@ namespace Accounting.Tests
         {
             Ui.Run(() =>
             {
-                Ui.Query("delete from tSalaryJob");
+                Ui.Query("update tPerson set xJob_ = null; delete from tSalaryJob");
                 var form = Open("frmSalaryJob");
                 Ui.Click(form.Navigator, "جدید");
                 SetCells(form, "xTitle", "حسابدار", "xClassName", 2, "xInsCode", "2411");

@@ -15,6 +15,11 @@ namespace Accounting.Tests
     {
         public PayrollTests()
         {
+            Seed();
+        }
+
+        internal static void Seed()
+        {
             Ui.Query(@"truncate tSalaryCreditPro, tSalaryCreditDetailsPro, tSalaryContract, tPersonAccount, tPerson, tSalaryTax, tArticle restart identity cascade;
                 insert into tPerson (xCode, xName, xFamily, xPersonelNo) values ('101', 'علی', 'رضایی', '1'), ('102', 'مینا', 'کریمی', '2');
                 insert into tPersonAccount (xPerson_, xCenter_) values (1, 1), (2, 1);
@@ -23,7 +28,7 @@ namespace Accounting.Tests
                 insert into tSalaryTax (xFromPrice, xToPrice, xTaxRate) values (0, 10000000, 0), (10000000, 99999999999, 10);");
         }
 
-        private static T Find<T>(Control form, string name) where T : Control
+        internal static T Find<T>(Control form, string name) where T : Control
         {
             return (T)form.Controls.Find(name, true).Single();
         }
@@ -50,7 +55,7 @@ namespace Accounting.Tests
         /// <summary>
         /// A new document of cost centre 1, saved.
         /// </summary>
-        private static frmBase SavedDocument()
+        internal static frmBase SavedDocument()
         {
             var form = NewDocument();
             Ui.Message(() => Ui.Click(form.Navigator, "ذخیره"));

@@ -105,10 +105,18 @@ namespace Accounting.Tests
             var texts = new System.Collections.Generic.List<string>();
             Dialog(action, box =>
             {
-                texts.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box));
+                texts.Add(Text(box));
                 box.Controls.OfType<Button>().FirstOrDefault(b => answer != null && b.Text.Replace("&", "") == answer)?.PerformClick();
             });
             return texts.ToArray();
+        }
+
+        /// <summary>
+        /// The text of a message box; null for another form.
+        /// </summary>
+        public static string Text(Form box)
+        {
+            return (string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(box);
         }
 
         public static void Click(vshNavigator navigator, string text)

@@ -63,7 +63,12 @@ namespace Lib
         /// </summary>
         private void Print()
         {
-            if (Form == null || string.IsNullOrEmpty(SelectPrintKey)) return;
+            if (Form == null) return;
+            if (string.IsNullOrEmpty(SelectPrintKey))
+            {
+                MsgLib.Note("هیچ گزارشی در مورد فرم زیر یافت نشد.");
+                return;
+            }
             var dialog = new AccountingGold.frmPayIOPrintDialog(SelectPrintKey) { OwnerForm = Form, frmnvgtr = this };
             if (dialog.ShowDialog() != DialogResult.OK) return;
             EndEdit();
