@@ -95,10 +95,6 @@ namespace SalaryPro
             public DataColumn x_Column { get { return columnx_; } }
             public DataColumn xDateColumn { get { return columnxDate; } }
             public DataColumn xPeriod_Column { get { return columnxPeriod_; } }
-            public DataColumn xArticle_Column { get { return columnxArticle_; } }
-            public DataColumn xBankCode_Column { get { return columnxBankCode_; } }
-            public DataColumn xBankUCColumn { get { return columnxBankUC; } }
-            public DataColumn xDescriptionColumn { get { return columnxDescription; } }
             public DataColumn xUser_Creator_Column { get { return columnxUser_Creator_; } }
         }
 
@@ -106,28 +102,10 @@ namespace SalaryPro
         {
             private DataColumn columnxActivityDays;
 
-            public DataColumn xPersonelNoColumn { get { return columnxPersonelNo; } }
-            public DataColumn xTaxableColumn { get { return columnxTaxable; } }
-            public DataColumn xInsuranceAbleColumn { get { return columnxInsuranceAble; } }
-            public DataColumn xHasUnemploymentColumn { get { return columnxHasUnemployment; } }
-            public DataColumn xUnemploymentPriceColumn { get { return columnxUnemploymentPrice; } }
-            public DataColumn xMasterInsurance20PercentPriceColumn { get { return columnxMasterInsurance20PercentPrice; } }
-            public DataColumn xFinalMasterInsurancePriceColumn { get { return columnxFinalMasterInsurancePrice; } }
-            public DataColumn xFinalMasterInsurance20PercentPriceColumn { get { return columnxFinalMasterInsurance20PercentPrice; } }
-            public DataColumn xTaxEidPriceColumn { get { return columnxTaxEidPrice; } }
-            /// <summary>The person's working days (a fixed column, not a salary item; formulas of kind 1 read it).</summary>
-            public DataColumn xActivityDaysColumn { get { return columnxActivityDays; } }
-
             [Browsable(false)]
             public int Count { get { return Rows.Count; } }
 
             public spSalaryCreditDetailsPro_SelectRow this[int index] { get { return (spSalaryCreditDetailsPro_SelectRow)Rows[index]; } }
-
-            public void AddspSalaryCreditDetailsPro_SelectRow(spSalaryCreditDetailsPro_SelectRow row) { Rows.Add(row); }
-
-            public spSalaryCreditDetailsPro_SelectRow NewspSalaryCreditDetailsPro_SelectRow() { return (spSalaryCreditDetailsPro_SelectRow)NewRow(); }
-
-            public void RemovespSalaryCreditDetailsPro_SelectRow(spSalaryCreditDetailsPro_SelectRow row) { Rows.Remove(row); }
 
             public spSalaryCreditDetailsPro_SelectRow FindByx_(int x_) { return (spSalaryCreditDetailsPro_SelectRow)Rows.Find(x_); }
 
@@ -218,44 +196,18 @@ namespace SalaryPro
         {
             internal spSalaryCreditPro_SelectRow(DataRowBuilder builder) : base(builder) { }
             public int x_ { get { return Get<int>("x_"); } }
-            public string xDate { get { return Get<string>("xDate"); } set { Set("xDate", value); } }
-            public int xPeriod_ { get { return Get<int>("xPeriod_"); } set { Set("xPeriod_", value); } }
-            public int xArticle_ { get { return Get<int>("xArticle_"); } set { Set("xArticle_", value); } }
-            public int xBankCode_ { get { return Get<int>("xBankCode_"); } set { Set("xBankCode_", value); } }
-            public string xBankUC { get { return Get<string>("xBankUC"); } set { Set("xBankUC", value); } }
-            public string xDescription { get { return Get<string>("xDescription"); } set { Set("xDescription", value); } }
-            public int xUser_Creator_ { get { return Get<int>("xUser_Creator_"); } set { Set("xUser_Creator_", value); } }
-            public int xUser_Editor_ { get { return Get<int>("xUser_Editor_"); } set { Set("xUser_Editor_", value); } }
-            public DateTime xRegistrationDate { get { return Get<DateTime>("xRegistrationDate"); } set { Set("xRegistrationDate", value); } }
-            public DateTime xModifyDate { get { return Get<DateTime>("xModifyDate"); } set { Set("xModifyDate", value); } }
-            public int xBankAd_ { get { return Get<int>("xBankAd_"); } set { Set("xBankAd_", value); } }
-            public int xDocNo { get { return Get<int>("xDocNo"); } set { Set("xDocNo", value); } }
-            public long xSumPrice { get { return Get<long>("xSumPrice"); } set { Set("xSumPrice", value); } }
-            public bool xIsCredit { get { return Get<bool>("xIsCredit"); } set { Set("xIsCredit", value); } }
-            public int xYear { get { return Get<int>("xYear"); } set { Set("xYear", value); } }
-            public int xMonth { get { return Get<int>("xMonth"); } set { Set("xMonth", value); } }
-            public int xTaxAd_ { get { return Get<int>("xTaxAd_"); } set { Set("xTaxAd_", value); } }
-            public int xInsuranceAd_ { get { return Get<int>("xInsuranceAd_"); } set { Set("xInsuranceAd_", value); } }
-            public int xMasterInsuranceAd_ { get { return Get<int>("xMasterInsuranceAd_"); } set { Set("xMasterInsuranceAd_", value); } }
-            public int xCenter_ { get { return Get<int>("xCenter_"); } set { Set("xCenter_", value); } }
-            public int xArticleNo { get { return Get<int>("xArticleNo"); } set { Set("xArticleNo", value); } }
         }
 
         public class spSalaryCreditDetailsPro_SelectRow : TypedDataRow
         {
             internal spSalaryCreditDetailsPro_SelectRow(DataRowBuilder builder) : base(builder) { }
             public int x_ { get { return Get<int>("x_"); } }
-            public int xSalaryCreditPro_ { get { return Get<int>("xSalaryCreditPro_"); } set { Set("xSalaryCreditPro_", value); } }
             public int xPersonel_ { get { return Get<int>("xPersonel_"); } set { Set("xPersonel_", value); } }
             public int xRow { get { return Get<int>("xRow"); } set { Set("xRow", value); } }
-            public int xCodeAd_ { get { return Get<int>("xCodeAd_"); } set { Set("xCodeAd_", value); } }
-            public int xCreditAd_ { get { return Get<int>("xCreditAd_"); } set { Set("xCreditAd_", value); } }
             public string xCode { get { return Get<string>("xCode"); } set { Set("xCode", value); } }
             public string xCode_Name { get { return Get<string>("xCode_Name"); } set { Set("xCode_Name", value); } }
-            public string xPersonelNo { get { return Get<string>("xPersonelNo"); } set { Set("xPersonelNo", value); } }
             public bool xInsuranceAble { get { return Get<bool>("xInsuranceAble"); } set { Set("xInsuranceAble", value); } }
             public bool xTaxable { get { return Get<bool>("xTaxable"); } set { Set("xTaxable", value); } }
-            public bool xHasUnemployment { get { return Get<bool>("xHasUnemployment"); } set { Set("xHasUnemployment", value); } }
             public decimal xActivityDays { get { return Get<decimal>("xActivityDays"); } set { Set("xActivityDays", value); } }
             public long xSumIncrement { get { return Get<long>("xSumIncrement"); } set { Set("xSumIncrement", value); } }
             public long xSumDecrement { get { return Get<long>("xSumDecrement"); } set { Set("xSumDecrement", value); } }
@@ -265,10 +217,7 @@ namespace SalaryPro
             public long xMasterInsurancePrice { get { return Get<long>("xMasterInsurancePrice"); } set { Set("xMasterInsurancePrice", value); } }
             public long xUnemploymentPrice { get { return Get<long>("xUnemploymentPrice"); } set { Set("xUnemploymentPrice", value); } }
             public long xMasterInsurance20PercentPrice { get { return Get<long>("xMasterInsurance20PercentPrice"); } set { Set("xMasterInsurance20PercentPrice", value); } }
-            public long xFinalMasterInsurancePrice { get { return Get<long>("xFinalMasterInsurancePrice"); } set { Set("xFinalMasterInsurancePrice", value); } }
-            public long xFinalMasterInsurance20PercentPrice { get { return Get<long>("xFinalMasterInsurance20PercentPrice"); } set { Set("xFinalMasterInsurance20PercentPrice", value); } }
             public long xTaxPrice { get { return Get<long>("xTaxPrice"); } set { Set("xTaxPrice", value); } }
-            public long xTaxEidPrice { get { return Get<long>("xTaxEidPrice"); } set { Set("xTaxEidPrice", value); } }
             public long xCreditPrice { get { return Get<long>("xCreditPrice"); } set { Set("xCreditPrice", value); } }
         }
 
@@ -289,15 +238,10 @@ namespace SalaryPro
             internal tPersonAccountRow(DataRowBuilder builder) : base(builder) { }
             public int x_ { get { return Get<int>("x_"); } }
             public int xPerson_ { get { return Get<int>("xPerson_"); } }
-            public int xCenter_ { get { return Get<int>("xCenter_"); } }
-            public int xCodeAd_ { get { return Get<int>("xCodeAd_"); } }
-            public int xCreditAd_ { get { return Get<int>("xCreditAd_"); } }
             public string xCode { get { return Get<string>("xCode"); } }
             public string xFullName { get { return Get<string>("xFullName"); } }
-            public string xPersonelNo { get { return Get<string>("xPersonelNo"); } }
             public bool xInsuranceAble { get { return Get<bool>("xInsuranceAble"); } }
             public bool xTaxable { get { return Get<bool>("xTaxable"); } }
-            public bool xHasUnemployment { get { return Get<bool>("xHasUnemployment"); } }
         }
 
         public class vShowPersonsDataTable : TypedDataTable<vShowPersonsRow>
@@ -312,14 +256,9 @@ namespace SalaryPro
             internal vShowPersonsRow(DataRowBuilder builder) : base(builder) { }
             public int xCode_ { get { return Get<int>("xCode_"); } }
             public string xCode { get { return Get<string>("xCode"); } }
-            public string xName { get { return Get<string>("xName"); } }
-            public string xFamily { get { return Get<string>("xFamily"); } }
             public string xFullName { get { return Get<string>("xFullName"); } }
-            public string xPersonelNo { get { return Get<string>("xPersonelNo"); } }
             public bool xInsuranceAble { get { return Get<bool>("xInsuranceAble"); } }
             public bool xTaxable { get { return Get<bool>("xTaxable"); } }
-            public bool xHasUnemployment { get { return Get<bool>("xHasUnemployment"); } }
-            public int xJob_ { get { return Get<int>("xJob_"); } }
         }
 
         /// <summary>
@@ -347,11 +286,7 @@ namespace SalaryPro
             public bool xTaxable { get { return Get<bool>("xTaxable"); } }
             public bool xCalculateBySalaryPercent { get { return Get<bool>("xCalculateBySalaryPercent"); } }
             public bool xEidIsOff { get { return Get<bool>("xEidIsOff"); } }
-            public int xCalculateForMinBase { get { return Get<int>("xCalculateForMinBase"); } }
-            public int xDenominatorsType { get { return Get<int>("xDenominatorsType"); } }
             public decimal xDenominator { get { return Get<decimal>("xDenominator"); } }
-            public decimal xCoefficient { get { return Get<decimal>("xCoefficient"); } }
-            public decimal xFixPoint { get { return Get<decimal>("xFixPoint"); } }
         }
 
         /// <summary>The formulas of the items computed from the salary (xBaseKind 1-5, see db/schema.sql).</summary>
@@ -383,8 +318,6 @@ namespace SalaryPro
             internal tSalaryContractRow(DataRowBuilder builder) : base(builder) { }
             public int x_ { get { return Get<int>("x_"); } }
             public int xPerson_ { get { return Get<int>("xPerson_"); } }
-            public string xDate { get { return Get<string>("xDate"); } }
-            public string xDescription { get { return Get<string>("xDescription"); } }
             public bool xIsActive { get { return Get<bool>("xIsActive"); } }
         }
 
@@ -430,9 +363,6 @@ namespace SalaryPro
         {
             internal _SearchTitle_SelectRow(DataRowBuilder builder) : base(builder) { }
             public int x_ { get { return Get<int>("x_"); } }
-            public int xKind { get { return Get<int>("xKind"); } }
-            public string xTitle { get { return Get<string>("xTitle"); } }
-            public int xIntValue { get { return Get<int>("xIntValue"); } }
         }
 
         #endregion
@@ -449,8 +379,6 @@ namespace SalaryPro
         {
             internal spSalaryCreditPro_RegArticleRow(DataRowBuilder builder) : base(builder) { }
             public string xMessage { get { return Get<string>("xMessage"); } }
-            public int xArticle_ { get { return Get<int>("xArticle_"); } }
-            public int xArticleNo { get { return Get<int>("xArticleNo"); } }
         }
 
         /// <summary>
@@ -489,12 +417,10 @@ namespace SalaryPro
         {
             internal spSalaryCreditDetailsProItems_SelectRow(DataRowBuilder builder) : base(builder) { }
             public int x_ { get { return Get<int>("x_"); } }
-            public int xItem_ { get { return Get<int>("xItem_"); } set { Set("xItem_", value); } }
             public int xSCDP_ { get { return Get<int>("xSCDP_"); } set { Set("xSCDP_", value); } }
             public string xTimeValue { get { return Get<string>("xTimeValue"); } set { Set("xTimeValue", value); } }
             public long xPrice { get { return Get<long>("xPrice"); } set { Set("xPrice", value); } }
             public decimal xDecimalValue { get { return Get<decimal>("xDecimalValue"); } set { Set("xDecimalValue", value); } }
-            public int xSalaryCreditPro_ { get { return Get<int>("xSalaryCreditPro_"); } }
             public string xENName { get { return Get<string>("xENName"); } }
             public int xType { get { return Get<int>("xType"); } }
         }
@@ -516,7 +442,6 @@ namespace SalaryPro
         {
             internal tSalaryCreditDetailsProTmpRow(DataRowBuilder builder) : base(builder) { }
             public int x_ { get { return Get<int>("x_"); } }
-            public int xSalaryCreditPro_ { get { return Get<int>("xSalaryCreditPro_"); } }
             public int xPersonel_ { get { return Get<int>("xPersonel_"); } }
         }
 
@@ -531,14 +456,10 @@ namespace SalaryPro
         public class spSalaryExmptionOfEmployersInsu_CalcRow : TypedDataRow
         {
             internal spSalaryExmptionOfEmployersInsu_CalcRow(DataRowBuilder builder) : base(builder) { }
-            public int xSalaryCreditDetailsPro_ { get { return Get<int>("xSalaryCreditDetailsPro_"); } }
             public int xPersonel_ { get { return Get<int>("xPersonel_"); } }
             public int xRow { get { return Get<int>("xRow"); } }
-            public bool xIsExempt { get { return Get<bool>("xIsExempt"); } }
             public long xMasterInsurance20PercentPrice { get { return Get<long>("xMasterInsurance20PercentPrice"); } }
             public long xUnemploymentPrice { get { return Get<long>("xUnemploymentPrice"); } }
-            public long xFinalMasterInsurance20PercentPrice { get { return Get<long>("xFinalMasterInsurance20PercentPrice"); } }
-            public long xFinalMasterInsurancePrice { get { return Get<long>("xFinalMasterInsurancePrice"); } }
         }
 
         #endregion

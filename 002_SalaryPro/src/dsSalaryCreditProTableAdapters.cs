@@ -62,11 +62,11 @@ namespace SalaryPro.dsSalaryCreditProTableAdapters
 
         public int Update(DataTable table) { using (var adapter = NewAdapter()) return adapter.Update(table); }
 
-        public int Update(DataRow[] rows) { return rows.Length == 0 ? 0 : Update(rows, NewAdapter()); }
-
-        public int Update(DataRow row) { return Update(new[] { row }); }
-
-        private static int Update(DataRow[] rows, SqlDataAdapter adapter) { using (adapter) return adapter.Update(rows); }
+        public int Update(DataRow[] rows)
+        {
+            if (rows.Length == 0) return 0;
+            using (var adapter = NewAdapter()) return adapter.Update(rows);
+        }
 
         private SqlDataAdapter NewAdapter()
         {

@@ -44,12 +44,36 @@ namespace Accounting.Tests
         /// </summary>
         private static frmBase NewDocument()
         {
-            var form = (frmBase)ShowForms.GetForm("frmSalaryCreditPro");
-            form.Show();
-            Ui.Click(form.Navigator, "جدید");
+            var form = Open(true);
             Find<ComboBox>(form, "cmxCenter").SelectedValue = 1;
             Find<Button>(form, "btnInsert").PerformClick();
             return form;
+        }
+
+        /// <summary>
+        /// Opens the form, on a new document when <paramref name="insert"/>.
+        /// </summary>
+        private static frmBase Open(bool insert = false)
+        {
+            var form = (frmBase)ShowForms.GetForm("frmSalaryCreditPro");
+            form.Show();
+            if (insert) Ui.Click(form.Navigator, "جدید");
+            return form;
+        }
+
+        /// <summary>
+        /// Adds a detail row and puts its code cell in edit; returns the row.
+        /// </summary>
+        private static int EditNewCode(frmBase form)
+        {
+            var grid = Find<DataGridView>(form, "dg");
+            Ui.Click(Find<vshNavigator>(form, "vshNavigator2"), "جدید");
+            int row = grid.CurrentCell.RowIndex;
+            Application.DoEvents();
+            grid.Focus();
+            grid.CurrentCell = grid["xCodeDataGridViewTextBoxColumn1", row];
+            grid.BeginEdit(true);
+            return row;
         }
 
         /// <summary>
@@ -89,8 +113,7 @@ namespace Accounting.Tests
                 .Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray)).ToArray());
             Ui.Run(() =>
             {
-                var form = (frmBase)ShowForms.GetForm("frmSalaryCreditPro");
-                form.Show();
+                var form = Open();
                 Assert.Equal(new[] { "101|30000000|2100000|6900000|1790000|26110000", "102|30000000|2100000|6900000|1790000|26110000" }, Pay(Find<DataGridView>(form, "dg")));
             });
         }
@@ -102,12 +125,7 @@ namespace Accounting.Tests
         private static string TypeCode(frmBase form, string code)
         {
             var grid = Find<DataGridView>(form, "dg");
-            Ui.Click(Find<vshNavigator>(form, "vshNavigator2"), "جدید");
-            int row = grid.CurrentCell.RowIndex;
-            Application.DoEvents();
-            grid.Focus();
-            grid.CurrentCell = grid["xCodeDataGridViewTextBoxColumn1", row];
-            grid.BeginEdit(true);
+            int row = EditNewCode(form);
             grid.EditingControl.Text = code;
             return Ui.Message(() => grid.CurrentCell = grid["xCodeNameDataGridViewTextBoxColumn", row]);
         }
@@ -117,9 +135,7 @@ namespace Accounting.Tests
         {
             Ui.Run(() =>
             {
-                var form = (frmBase)ShowForms.GetForm("frmSalaryCreditPro");
-                form.Show();
-                Ui.Click(form.Navigator, "جدید");
+                var form = Open(true);
                 Find<ComboBox>(form, "cmxCenter").SelectedValue = 1;
                 var grid = Find<DataGridView>(form, "dg");
                 Assert.Equal("", TypeCode(form, "101"));
@@ -149,8 +165,7 @@ namespace Accounting.Tests
         {
             Ui.Run(() =>
             {
-                var form = (frmBase)ShowForms.GetForm("frmSalaryCreditPro");
-                form.Show();
+                var form = Open();
                 var grid = Find<DataGridView>(form, "dg");
                 Find<RadioButton>(form, "rbShowEadi").Checked = true;
                 Assert.Equal(new[] { true, false, true, false }, new[] { "xEidPrice", "xBaseSalary", "xTaxPrice", "xYearsPrice" }.Select(c => grid.Columns[c].Visible));
@@ -188,8 +203,7 @@ namespace Accounting.Tests
             {
                 SavedDocument().Close();
                 Ui.Query("delete from tArticleDetails");
-                var form = (frmBase)ShowForms.GetForm("frmSalaryCreditPro");
-                form.Show();
+                var form = Open();
                 Assert.Equal("سند حسابداری به شماره1 با موفقیت بازنشانی شد.", Ui.Message(() => Find<Button>(form, "btnResetArticle").PerformClick()));
             });
             Assert.Equal(new object[] { 1, 73800000m, 73800000m }, Ui.Query(@"select a.xArticleNo, sum(d.xDebit), sum(d.xCredit) from tArticle a join tArticleDetails d on d.xArticle_ = a.x_
@@ -247,8 +261,7 @@ namespace Accounting.Tests
         {
             Ui.Run(() =>
             {
-                var form = (frmBase)ShowForms.GetForm("frmSalaryCreditPro");
-                form.Show();
+                var form = Open();
                 var grid = Find<DataGridView>(form, "dg");
                 Ui.Dialog(() => Find<ToolStrip>(form, "toolStrip1").Items["btnCols"].PerformClick(), dialog =>
                 {
@@ -268,16 +281,9 @@ namespace Accounting.Tests
         {
             Ui.Run(() =>
             {
-                var form = (frmBase)ShowForms.GetForm("frmSalaryCreditPro");
-                form.Show();
-                Ui.Click(form.Navigator, "جدید");
+                var form = Open(true);
                 var grid = Find<DataGridView>(form, "dg");
-                Ui.Click(Find<vshNavigator>(form, "vshNavigator2"), "جدید");
-                int row = grid.CurrentCell.RowIndex;
-                Application.DoEvents();
-                grid.Focus();
-                grid.CurrentCell = grid["xCodeDataGridViewTextBoxColumn1", row];
-                grid.BeginEdit(true);
+                int row = EditNewCode(form);
                 Ui.Dialog(() => PressEnter(grid), dialog =>
                 {
                     var list = (frmCodeListBase)dialog;

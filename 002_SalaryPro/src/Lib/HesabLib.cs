@@ -57,7 +57,7 @@ namespace Lib
             if (xCode_ != 0) bs.Position = Math.Max(0, bs.Find("x_", xCode_));
 
             tbSearch.TextChanged += (o, e) => bs.Filter = tbSearch.Text == "" ? null
-                : string.Format("xCode like '%{0}%' or xFullName like '%{0}%'", tbSearch.Text.Replace("'", "''").Replace("[", "[[]").Replace("%", "[%]").Replace("*", "[*]"));
+                : string.Format("xCode like '%{0}%' or xFullName like '%{0}%'", vshMultiFilterViewPro.LikeText(tbSearch.Text));
             dg.OnKeyEnterPress += (o, e) => Pick();
             dg.CellDoubleClick += (o, e) => { if (e.RowIndex >= 0) Pick(); };
             btnOk.Click += (o, e) => Pick();

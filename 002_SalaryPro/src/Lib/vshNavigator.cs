@@ -15,9 +15,9 @@ namespace Lib
     {
         /// <summary>Normal: one record edited at a time; Simple: records edited in the grid and saved together; View: records only shown.</summary>
         public enum NavigatorState { Normal, Simple, View }
-        public enum NavigatorDisplayStyle { ImageAndText, Image, Text }
+        public enum NavigatorDisplayStyle { ImageAndText }
         public enum ExportKind { Excel }
-        public enum ShowIOKind { None, Import, Export, Both }
+        public enum ShowIOKind { None, Export, Both }
         public enum CommandKind { Insert, Edit, Delete, Save, cmdSaveNew, Cancel, Refresh }
 
         private readonly ToolStripButton btnInsert = new ToolStripButton("جدید"), btnEdit = new ToolStripButton("ویرایش"),
@@ -69,9 +69,8 @@ namespace Lib
                 MsgLib.Note("هیچ گزارشی در مورد فرم زیر یافت نشد.");
                 return;
             }
-            var dialog = new AccountingGold.frmPayIOPrintDialog(SelectPrintKey) { OwnerForm = Form, frmnvgtr = this };
+            var dialog = new AccountingGold.frmPayIOPrintDialog(SelectPrintKey);
             if (dialog.ShowDialog() != DialogResult.OK) return;
-            EndEdit();
             var report = new FastReport.Report();
             report.Load(Util.FReportPath + dialog.xReportPath);
             report.PrintSettings.Printer = dialog.SelectedPrinter;
