@@ -99,11 +99,7 @@ namespace Accounting.Tests
                     Rows(list, "xPersonelNoDataGridViewTextBoxColumn", "xPersonelNameDataGridViewTextBoxColumn",
                     "xMostamerIncDataGridViewTextBoxColumn1", "xIncInMonthDataGridViewTextBoxColumn", "xAllYearIncDataGridViewTextBoxColumn",
                     "xTaxPriceDataGridViewTextBoxColumn", "xYearTaxDataGridViewTextBoxColumn"));
-                Ui.Dialog(() => Ui.Click(PayrollTests.Find<vshNavigator>(form, "vshNavigator1"), "چاپ"), dialog =>
-                {
-                    if (dialog is AccountingGold.frmPayIOPrintDialog print) ((Button)print.Controls.Find("btnOk", true)[0]).PerformClick();
-                    else pages = ((frmShowFReport)dialog).tbPages.Text;
-                });
+                pages = Ui.Print(PayrollTests.Find<vshNavigator>(form, "vshNavigator1"));
             });
             Assert.Contains("xBranchName: واحد مالیاتی", pages);
             Assert.Contains("\n2 | 2 | مینا کریمی | 30000000 |", pages.Replace("\r", ""));

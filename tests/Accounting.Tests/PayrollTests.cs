@@ -214,15 +214,7 @@ namespace Accounting.Tests
         public void The_navigators_print_shows_the_report_with_the_documents_rows_and_parameters()
         {
             string pages = null;
-            Ui.Run(() =>
-            {
-                var form = SavedDocument();
-                Ui.Dialog(() => Ui.Click(form.Navigator, "چاپ"), dialog =>
-                {
-                    if (dialog is AccountingGold.frmPayIOPrintDialog print) ((Button)print.Controls.Find("btnOk", true)[0]).PerformClick();
-                    else pages = ((frmShowFReport)dialog).tbPages.Text;
-                });
-            });
+            Ui.Run(() => pages = Ui.Print(SavedDocument().Navigator));
             Assert.Contains("SalaryCreditPro", pages);
             Assert.Contains("xDate: " + Util.xCurDate, pages);
             Assert.Contains("xFormTitle: ", pages);

@@ -119,6 +119,21 @@ namespace Accounting.Tests
             return (string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(box);
         }
 
+        /// <summary>
+        /// Presses <paramref name="navigator"/>'s print, takes the print dialog's first report and
+        /// returns the pages the viewer shows.
+        /// </summary>
+        public static string Print(vshNavigator navigator)
+        {
+            string pages = null;
+            Dialog(() => Click(navigator, "چاپ"), dialog =>
+            {
+                if (dialog is AccountingGold.frmPayIOPrintDialog print) ((Button)print.Controls.Find("btnOk", true)[0]).PerformClick();
+                else pages = ((frmShowFReport)dialog).tbPages.Text;
+            });
+            return pages;
+        }
+
         public static void Click(vshNavigator navigator, string text)
         {
             navigator.Items.Cast<ToolStripItem>().First(i => i.Text == text).PerformClick();
