@@ -454,20 +454,21 @@ language sql as $$
     where c.xYear = $1 and c.xMonth = $2 and ($4 is null or c.xPeriod_ = $4)
     group by d.x_, c.xMonth
 $$;
--- The insured employees' rows of the insurance list of month xMonth, branch xBranch_ (DSW_YY: the year's last two digits).
-create function spSalaryExportDSKWOR00(xYear int, xMonth int, xDescription varchar, xBranch_ int, xPeriod_ int) returns table (DSW_ID varchar,
+-- The insured employees' rows of the insurance list of month xMonth, branch xBranch_, list number xListNo (DSW_YY: the year's
+-- last two digits).
+create function spSalaryExportDSKWOR00(xYear int, xMonth int, xDescription varchar, xBranch_ int, xListNo varchar) returns table (DSW_ID varchar,
     DSW_YY int, DSW_MM int, DSW_LISTNO varchar, DSW_ID1 varchar, DSW_FNAME varchar, DSW_LNAME varchar, DSW_DNAME varchar, DSW_IDNO varchar,
     DSW_IDPLC varchar, DSW_IDATE varchar, DSW_BDATE varchar, DSW_SEX varchar, DSW_NAT varchar, DSW_OCP varchar, DSW_SDATE varchar,
     DSW_EDATE varchar, DSW_DD int, DSW_ROOZ bigint, DSW_MAH bigint, DSW_MAZ bigint, DSW_MASH bigint, DSW_TOTL bigint, DSW_BIME bigint,
     xDecPrice bigint, xPaidPrice bigint, DSW_PRATE int, DSW_JOB varchar, PER_NATCOD varchar)
 language sql as $$
-    select b.xIDNo, $1 % 100, $2, null::varchar, p.xInsuranceCode, p.xName, p.xFamily, p.xFatherName, p.xIDNo, p.xIDRegLocation,
+    select b.xIDNo, $1 % 100, $2, $5, p.xInsuranceCode, p.xName, p.xFamily, p.xFatherName, p.xIDNo, p.xIDRegLocation,
         replace(p.xIDDate, '/', ''), replace(p.xBirthDate, '/', ''), p.xSex, p.xNationality, j.xTitle,
         replace(p.xEmploymentStartDate, '/', ''), replace(p.xEmploymentEndDate, '/', ''), round(e.xActivityDays)::int,
         case when e.xActivityDays > 0 then round(coalesce(e.xBaseSalary, 0) / e.xActivityDays)::bigint else 0 end, coalesce(e.xBaseSalary, 0),
         coalesce(e.xDutyWithInsurance, 0) - coalesce(e.xBaseSalary, 0), coalesce(e.xDutyWithInsurance, 0), coalesce(e.xSumIncrement, 0),
         coalesce(e.xInsurancePrice, 0), coalesce(e.xSumDecrement, 0), coalesce(e.xCreditPrice, 0), 0, j.xInsCode, p.xNationalCode
-    from fSalaryExportPay($1, $2, $4, $5) e join tSalaryBranch b on b.x_ = $4 join tPerson p on p.x_ = e.xPersonel_
+    from fSalaryExportPay($1, $2, $4, null) e join tSalaryBranch b on b.x_ = $4 join tPerson p on p.x_ = e.xPersonel_
         left join tSalaryJob j on j.x_ = p.xJob_
     where e.xInsuranceAble order by p.xFamily, p.xName
 $$;

@@ -80,9 +80,9 @@ namespace SalaryPro.dsSalaryProTableAdapters
 
     public class spSalaryExportDSKWOR00TableAdapter : Base
     {
-        public int Fill(DataTable table, int xYear, int xMonth, string xDescription, int xBranch_, int xPeriod_)
+        public int Fill(DataTable table, int xYear, int xMonth, string xDescription, int xBranch_, string xListNo)
         {
-            return FillBy(table, "spSalaryExportDSKWOR00", "xYear", xYear, "xMonth", xMonth, "xDescription", xDescription, "xBranch_", xBranch_, "xPeriod_", xPeriod_);
+            return FillBy(table, "spSalaryExportDSKWOR00", "xYear", xYear, "xMonth", xMonth, "xDescription", xDescription, "xBranch_", xBranch_, "xListNo", xListNo);
         }
     }
 

@@ -85,9 +85,8 @@ namespace SalaryPro {
             // The month and branch combos must hold numeric values, or int.Parse throws. The list
             // number is passed as text. ClearBeforeFill is set, so each press replaces the
             // previous rows instead of appending.
-            spSalaryExportDSKKAR00TableAdapter.Fill(this.dsSalaryPro.spSalaryExportDSKKAR00, int.Parse(Util.xCurPeriodYaer), int.Parse(Util.ComboNotZero(((System.Windows.Forms.ListControl)(this.xMonthTextBox)).SelectedValue)), "", int.Parse(Util.ComboNotZero(((System.Windows.Forms.ListControl)(this.cmxTaxUnit)).SelectedValue)), tbListNo.Text);
-            // This fill takes the current period instead of the list number.
-            spSalaryExportDSKWOR00TableAdapter.Fill(this.dsSalaryPro.spSalaryExportDSKWOR00, int.Parse(Util.xCurPeriodYaer), int.Parse(Util.ComboNotZero(((System.Windows.Forms.ListControl)(this.xMonthTextBox)).SelectedValue)), "", int.Parse(Util.ComboNotZero(((System.Windows.Forms.ListControl)(this.cmxTaxUnit)).SelectedValue)), Util.xCurPeriod_);
+            spSalaryExportDSKKAR00TableAdapter.Fill(this.dsSalaryPro.spSalaryExportDSKKAR00, int.Parse(Util.xCurPeriodYaer), int.Parse(Util.ComboNotZero(((System.Windows.Forms.ListControl)(this.xMonthTextBox)).SelectedValue)), tbComments.Text, int.Parse(Util.ComboNotZero(((System.Windows.Forms.ListControl)(this.cmxTaxUnit)).SelectedValue)), tbListNo.Text);
+            spSalaryExportDSKWOR00TableAdapter.Fill(this.dsSalaryPro.spSalaryExportDSKWOR00, int.Parse(Util.xCurPeriodYaer), int.Parse(Util.ComboNotZero(((System.Windows.Forms.ListControl)(this.xMonthTextBox)).SelectedValue)), tbComments.Text, int.Parse(Util.ComboNotZero(((System.Windows.Forms.ListControl)(this.cmxTaxUnit)).SelectedValue)), tbListNo.Text);
         }
 
         private void button1_Click(object sender, System.EventArgs e) {

@@ -45,16 +45,17 @@ namespace Accounting.Tests
                 PayrollTests.Find<Button>(form, "button2").PerformClick();
                 Assert.Equal(0, workers.RowCount);
                 Assert.True(listNo.Focused);
-                listNo.Text = "1";
+                listNo.Text = "77";
+                PayrollTests.Find<TextBox>(form, "tbComments").Text = "لیست آذر";
                 PayrollTests.Find<Button>(form, "button2").PerformClick();
-                Assert.Equal(new[] { "1234567|" + Util.xCurMonth + "|9101|علی|رضایی|حسن|30|1000000|30000000|0|30000000|2100000|241101|0010100000",
-                    "1234567|" + Util.xCurMonth + "|9102|مینا|کریمی|حسن|30|1000000|30000000|0|30000000|2100000|241101|0010200000" },
-                    Rows(workers, "dSWIDDataGridViewTextBoxColumn", "dSWMMDataGridViewTextBoxColumn", "dSWID1DataGridViewTextBoxColumn", "dSWFNAMEDataGridViewTextBoxColumn",
+                Assert.Equal(new[] { "1234567|" + Util.xCurMonth + "|77|9101|علی|رضایی|حسن|30|1000000|30000000|0|30000000|2100000|241101|0010100000",
+                    "1234567|" + Util.xCurMonth + "|77|9102|مینا|کریمی|حسن|30|1000000|30000000|0|30000000|2100000|241101|0010200000" },
+                    Rows(workers, "dSWIDDataGridViewTextBoxColumn", "dSWMMDataGridViewTextBoxColumn", "dSWLISTNODataGridViewTextBoxColumn", "dSWID1DataGridViewTextBoxColumn", "dSWFNAMEDataGridViewTextBoxColumn",
                         "dSWLNAMEDataGridViewTextBoxColumn", "dSWDNAMEDataGridViewTextBoxColumn", "dSWDDDataGridViewTextBoxColumn", "dSWROOZDataGridViewTextBoxColumn",
                         "dSWMAHDataGridViewTextBoxColumn", "dSWMAZDataGridViewTextBoxColumn", "dSWMASHDataGridViewTextBoxColumn", "dSWBIMEDataGridViewTextBoxColumn",
                         "dSWJOBDataGridViewTextBoxColumn", "pERNATCODDataGridViewTextBoxColumn"));
-                Assert.Equal(new[] { "1234567|شعبه بیمه|1|2|60|60000000|4200000|13800000|001" }, Rows(PayrollTests.Find<DataGridView>(form, "dgDSK"),
-                    "dSKIDDataGridViewTextBoxColumn", "dSKNAMEDataGridViewTextBoxColumn", "dSKLISTNODataGridViewTextBoxColumn", "dSKNUMDataGridViewTextBoxColumn",
+                Assert.Equal(new[] { "1234567|شعبه بیمه|77|لیست آذر|2|60|60000000|4200000|13800000|001" }, Rows(PayrollTests.Find<DataGridView>(form, "dgDSK"),
+                    "dSKIDDataGridViewTextBoxColumn", "dSKNAMEDataGridViewTextBoxColumn", "dSKLISTNODataGridViewTextBoxColumn", "dSKDISCDataGridViewTextBoxColumn", "dSKNUMDataGridViewTextBoxColumn",
                     "dSKTDDDataGridViewTextBoxColumn", "dSKTMAHDataGridViewTextBoxColumn", "dSKTBIMEDataGridViewTextBoxColumn", "dSKTKOSODataGridViewTextBoxColumn",
                     "mONPYMDataGridViewTextBoxColumn"));
             });
