@@ -32,13 +32,16 @@ create table wFactorDetails (id int primary key, xFactor int not null references
 create table wp_Product (ID int, post_title text, meta_value text);
 create table wp_Order (id int, date timestamp, amount bigint, status text, gateway text, user_data text, notes text, cart_items text);
 
--- Goods of the program not yet on the web (-1) and changed prices or stock of linked ones
+-- Changed prices or stock of linked goods, and the goods not linked whose id the shop holds as a product of their name
+-- that no good is linked to (-1): a PUT creates no product, and no good is written over a different one
 create view vwMatterToUpload as
 select coalesce(w.id, m.x_) as xNewId, m.x_, m.xName as xMatterName, case when w.id is null then -1 else 1 end as xMatterStatus,
     m.xSellPrice1, m.xCustomerPrice, r.xAmountRem as xRemain,
     case when w.id is not null and w.xSellPrice1 is distinct from m.xSellPrice1 then 1 else 0 end as xSellPriceStatus,
-    case when w.id is not null and w.xRemain is distinct from r.xAmountRem then 1 else 0 end as xRemStatus
-from tMatter m join vMatterRemain r on r.xMatter_ = m.x_ left join wMatter w on w.x_ = m.x_;
+    case when w.id is not null and w.xRemain is distinct from r.xAmountRem then 1 else 0 end as xRemStatus,
+    case when w.id is not null and w.xCustomerPrice is distinct from m.xCustomerPrice then 1 else 0 end as xCustomerPriceStatus
+from tMatter m join vMatterRemain r on r.xMatter_ = m.x_ left join wMatter w on w.x_ = m.x_
+where w.id is not null or exists (select 1 from wMatter s where s.id = m.x_ and s.x_ is null and s.xMatterName = m.xName);
 
 -- The service's products with their goods here (0: not in wMatter yet, 1: linked), then the goods not yet on the web (-1);
 -- the last customer price is the service's, a tenth of the program's

@@ -353,13 +353,13 @@ namespace AccWebSiteSynch
             if (matterId.HasValue)
             {
                 DataTier.GetTableData("update wMatter set id = " + matterId.Value + " where x_ = " + dr["x_"].ToString());
-                var Remain = DataTier.GetTableData("select sum(isnull(xAmountRem, 0)) as xRemain from vMatterRemain r where r.xMatter_ = " + dr["x_"]).Rows[0][0];
+                var Remain = (long)(decimal)DataTier.GetTableData("select sum(isnull(xAmountRem, 0)) as xRemain from vMatterRemain r where r.xMatter_ = " + dr["x_"]).Rows[0][0];
                 // Halves no digits: the sell price is divided by 10 and rounded. Example: 125000
                 // becomes 12500.
                 price1 = (long)Math.Round(((decimal)dr["xSellPrice1"]) / 10);
                 // Builds the meta string in the same a:2 layout that ReplaceJsonValue reads. Here
                 // it is wrapped in single quotes, and the stock is the summed remaining amount for
-                // x_.
+                // x_ as a whole number.
                 var po = "'a:2:{s:8:\"quantity\";i:" + Remain + ";s:5:\"price\";i:" + price1 + ";}'";
                 try
                 {
@@ -586,8 +586,8 @@ namespace AccWebSiteSynch
                     row[prop.Name] = prop.GetValue(item) ?? DBNull.Value;
                 table.Rows.Add(row);
                 // Each web product is stored with no local x_. Price and regular price are cast to
-                // long, and a null price throws.
-                wMatter_SelectTableAdapter.Insert(item.id, null, item.name, (long)item.price.Value, (long)item.regular_price.Value, item.stock_quantity, DateTime.Now);
+                // long, and a missing price is stored as 0.
+                wMatter_SelectTableAdapter.Insert(item.id, null, item.name, (long)(item.price ?? 0), (long)(item.regular_price ?? 0), item.stock_quantity, DateTime.Now);
             }
             if (xWebSettings.xEnableAutoRegMatterFromWeb == "1")
                 wMatter_SelectTableAdapter.wMatterSynchTMatter(xUser_);
@@ -603,9 +603,9 @@ namespace AccWebSiteSynch
             {
                 await wc.Product.UpdateWithNull((int)dr.xNewId, new Product { sale_price = dr.xSellPrice1 });
             }
-            foreach (var dr in dsIO1.wMatterToUpload.Where(x => x.xCustomerPrice == 1))
+            foreach (var dr in dsIO1.wMatterToUpload.Where(x => x.xCustomerPriceStatus == 1))
             {
-                await wc.Product.UpdateWithNull((int)dr.xNewId, new Product { regular_price = dr.xSellPrice1 });
+                await wc.Product.UpdateWithNull((int)dr.xNewId, new Product { regular_price = dr.xCustomerPrice });
             }
             foreach (var dr in dsIO1.wMatterToUpload.Where(x => x.xRemStatus == 1))
             {
@@ -640,10 +640,10 @@ namespace AccWebSiteSynch
             {
                 PersianCalendar pc = new PersianCalendar();
                 DateTime dc = d.date_created.Value;
-                // Builds a Persian-calendar date string in which the month is padded to two digits
-                // and the day is not.
-                var d1 = pc.GetYear(dc) + "/" + pc.GetMonth(dc).ToString("00") + "/" + pc.GetDayOfMonth(dc);
-                wFactorTableAdapter.Insert(d.id, null, d1, d.date_created, d.customer_id, d.shipping.first_name + " " + d.shipping.last_name, d.shipping.postcode, d.shipping.address_1, (long)d.shipping_total.Value, d.status, d.payment_method_title);
+                // Builds a Persian-calendar date string in which the month and the day are padded
+                // to two digits.
+                var d1 = pc.GetYear(dc) + "/" + pc.GetMonth(dc).ToString("00") + "/" + pc.GetDayOfMonth(dc).ToString("00");
+                wFactorTableAdapter.Insert(d.id, null, d1, d.date_created, d.customer_id, d.shipping.first_name + " " + d.shipping.last_name, d.shipping.postcode, d.shipping.address_1, (long)d.total.Value, d.status, d.payment_method_title);
                 foreach (var d2 in d.line_items)
                     wFactorDetailsTableAdapter.Insert(d2.id, d.id, d2.product_id, d2.name, (long)d2.price.Value, d2.quantity, "item", null, "", null); //کالا و قیمت
             }

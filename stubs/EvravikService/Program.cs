@@ -14,6 +14,7 @@ using System.Text;
 using System.Text.Encodings.Web;
 using System.Text.Json;
 using System.Text.Json.Nodes;
+using System.Text.RegularExpressions;
 using System.Xml;
 using System.Xml.Linq;
 using System.Xml.Serialization;
@@ -169,6 +170,11 @@ class Service
                     // sometimes quotes it ('a:2:{...}'): the quotes are not part of the value.
                     if (meta.Length >= 2 && meta[0] == '\'' && meta[^1] == '\'')
                         meta = meta[1..^1];
+                    // The shop reads it with PHP's unserialize, which refuses what is not PHP serialization.
+                    var latin = Encoding.Latin1.GetString(Encoding.UTF8.GetBytes(meta));
+                    int at = 0;
+                    if (!Php(latin, ref at))
+                        throw new Fault($"unserialize(): Error at offset {at} of {latin.Length} bytes");
                     if (p["stores"] is not JsonObject stores)
                         p["stores"] = stores = new JsonObject();
                     stores[Arg(op, "storeId") ?? ""] = meta;
@@ -212,6 +218,26 @@ class Service
             default:
                 throw new Fault($"Unknown operation '{action}'");
         }
+    }
+
+    static readonly Regex PhpHead = new(@"\G(N;|b:[01];|i:[+-]?\d+;|d:(NAN|-?INF|[+-]?(\d+\.?\d*|\.\d+)([eE][+-]?\d+)?);|s:(?<s>\d+):""|a:(?<a>\d+):\{)");
+
+    /// <summary>Reads one PHP-serialized value at pos (text as Latin-1 of its UTF-8 bytes) as strictly as PHP's
+    /// unserialize: an i: value is a whole number, an s: length counts bytes, array keys are i: or s:.</summary>
+    static bool Php(string text, ref int pos, bool key = false)
+    {
+        var m = PhpHead.Match(text, pos);
+        if (!m.Success || (key && text[pos] != 'i' && text[pos] != 's')) return false;
+        pos += m.Length;
+        if (m.Groups["s"].Success)
+        {
+            pos += int.Parse(m.Groups["s"].Value);
+            if (pos + 1 >= text.Length || text[pos] != '"' || text[pos + 1] != ';') return false;
+            pos += 2;
+        }
+        for (int n = m.Groups["a"].Success ? int.Parse(m.Groups["a"].Value) : 0; n > 0; n--)
+            if (!Php(text, ref pos, true) || !Php(text, ref pos)) return false;
+        return !m.Groups["a"].Success || (pos < text.Length && text[pos++] == '}');
     }
 
     JsonObject Product(string id) =>

@@ -169,6 +169,7 @@ namespace WooCommerceNET.WooCommerce.v2
         public int? customer_id { get; set; }
         public OrderShipping shipping { get; set; }
         public decimal? shipping_total { get; set; }
+        public decimal? total { get; set; }
         public string status { get; set; }
         public string payment_method_title { get; set; }
         public List<OrderLineItem> line_items { get; set; }

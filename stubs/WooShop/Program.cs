@@ -47,7 +47,8 @@ void Handle(HttpListenerContext context)
             (status, answer) = Error(404, "rest_no_route", "No route was found matching the URL and request method.");
         else if (parts.Length == 1 && method == "GET")
             (status, answer) = GetPage(context, name, request.QueryString["per_page"], request.QueryString["page"]);
-        else if (parts.Length == 2 && (method == "PUT" || method == "POST") && int.TryParse(parts[1], out var id))
+        else if ((parts.Length == 2 && (method == "PUT" || method == "POST") || parts.Length == 1 && method == "POST")
+            && int.TryParse(parts.Length == 2 ? parts[1] : "0", out var id))
         {
             string body;
             using (var reader = new StreamReader(request.InputStream, Encoding.UTF8)) body = reader.ReadToEnd();
@@ -55,7 +56,7 @@ void Handle(HttpListenerContext context)
             try { item = JsonNode.Parse(body) as JsonObject; } catch (JsonException) { }
             (status, answer) = item == null
                 ? Error(400, "rest_invalid_json", "Invalid JSON body passed.")
-                : (200, Update(name, id, item));
+                : Update(name, id, item);
         }
         else
             (status, answer) = Error(404, "rest_no_route", "No route was found matching the URL and request method.");
@@ -89,18 +90,20 @@ void Handle(HttpListenerContext context)
     }
 }
 
-// Merges the body's non-null members into the item with that id (or adds one), a product's price following its sale and
-// regular prices as in WooCommerce, writes the file
-// back and answers the item as stored.
-string Update(string name, int id, JsonObject body)
+// Merges the body's non-null members into the item with that id (POST to the list, id 0: adds one with the next id;
+// an id the shop doesn't hold is refused, as WooCommerce does), a product's price following its sale and regular prices as in
+// WooCommerce, writes the file back and answers the item as stored.
+(int, string) Update(string name, int id, JsonObject body)
 {
     lock (gate)
     {
         var list = (JsonArray)data[name];
         var item = list.OfType<JsonObject>().FirstOrDefault(x => x["id"] is JsonValue v && v.TryGetValue<int>(out var i) && i == id);
+        if (item == null && id != 0)
+            return Error(400, name == "customers" ? "woocommerce_rest_invalid_id" : "woocommerce_rest_" + (name == "orders" ? "shop_order" : "product") + "_invalid_id", "Invalid ID.");
         if (item == null)
         {
-            item = new JsonObject { ["id"] = id };
+            item = new JsonObject { ["id"] = list.Count == 0 ? 1 : list.Max(x => (int)x["id"]) + 1 };
             list.Add(item);
         }
         foreach (var (key, value) in body)
@@ -110,7 +113,7 @@ string Update(string name, int id, JsonObject body)
         if (name == "products")
             item["price"] = (item["sale_price"] is JsonValue sale && sale.ToString() != "" ? sale : item["regular_price"])?.DeepClone();
         File.WriteAllText(file, data.ToJsonString(jsonOptions));
-        return item.ToJsonString(jsonOptions);
+        return (200, item.ToJsonString(jsonOptions));
     }
 }
 

@@ -75,35 +75,31 @@ namespace Accounting.Tests
         private const string Shop = @"{
  'products': [
   { 'id': 11, 'name': 'چای', 'price': '100', 'regular_price': '120', 'sale_price': '', 'stock_quantity': 5 },
-  { 'id': 12, 'name': 'قهوه', 'price': '300', 'regular_price': '300', 'sale_price': '', 'stock_quantity': 2 } ],
+  { 'id': 12, 'name': 'قهوه', 'price': '300', 'regular_price': '300', 'sale_price': '', 'stock_quantity': 2 },
+  { 'id': 13, 'name': 'نان', 'price': '', 'regular_price': '', 'sale_price': '', 'stock_quantity': 1 } ],
  'customers': [ { 'id': 1, 'first_name': 'Ali', 'last_name': 'Rezaei', 'shipping': { 'address_1': 'Tehran, Street 1' } } ],
  'orders': [ { 'id': 57, 'date_created': '2026-11-20T10:15:00', 'customer_id': 1, 'status': 'processing', 'payment_method_title': 'Cash',
-   'shipping_total': '50', 'shipping': { 'first_name': 'Ali', 'last_name': 'Rezaei', 'postcode': '12345', 'address_1': 'Tehran, Street 1' },
+   'shipping_total': '50', 'total': '250', 'shipping': { 'first_name': 'Ali', 'last_name': 'Rezaei', 'postcode': '12345', 'address_1': 'Tehran, Street 1' },
    'line_items': [ { 'id': 5, 'product_id': 11, 'name': 'چای', 'price': 100, 'quantity': 2 } ] } ] }";
 
         [Fact]
         public void Product_sync_stores_the_shops_goods_and_uploads_the_programs()
         {
             ResetTables("'1', '0', '7', '3'");
-            Ui.Query("insert into tMatter (x_, xName, xSellPrice1, xCustomerPrice, xRemain) values (101, 'چای', 150, 170, 9), (102, 'عسل', 5000, 5500, 4)");
+            // Good 12 shares its id with the shop's coffee, and honey is not in the shop: neither is written there.
+            Ui.Query("insert into tMatter (x_, xName, xSellPrice1, xCustomerPrice, xRemain) values (101, 'چای', 150, 170, 9), (102, 'عسل', 5000, 5500, 4), (12, 'شکر', 80, 90, 6)");
             StartShop(Shop.Replace('\'', '"'));
             Ui.Run(() =>
             {
-                var form = OpenSync(frmWebSiteSynch.ServiceType.Woocomerce);
-                Ui.Until(() => ShopData["products"].Count() == 3 && (int)ShopData["products"][0]["stock_quantity"] == 9);
-                // The next sync reads the uploaded good back and links it to the program's good.
-                ((Button)form.Controls["btnWooSynchMatter"]).PerformClick();
-                Ui.Until(() => Convert.ToInt32(Ui.Scalar("select count(*) from wMatter")) == 3);
+                OpenSync(frmWebSiteSynch.ServiceType.Woocomerce);
+                Ui.Until(() => (int)ShopData["products"][0]["stock_quantity"] == 9);
             });
             var matters = Rows("select w.id, w.x_, m.xName, m.xSellPrice1, m.xCustomerPrice, m.xRemain from wMatter w join tMatter m on m.x_ = w.x_ order by w.id");
-            Assert.Equal(new[] { "11|101|چای|150|170|9.000", "12|1|قهوه|300|300|2.000", "102|102|عسل|5000|5500|4.000" }, matters);
+            Assert.Equal(new[] { "11|101|چای|150|170|9.000", "12|1|قهوه|300|300|2.000", "13|2|نان|0|0|1.000" }, matters);
             Assert.Equal(0, Convert.ToInt32(Ui.Scalar("select count(*) from tPerson")) + Convert.ToInt32(Ui.Scalar("select count(*) from tOrder")));
-            var products = ShopData["products"];
-            Assert.Equal(9, (int)products[0]["stock_quantity"]);
-            Assert.Equal(new[] { "150", "120", "150" }, new[] { (string)products[0]["sale_price"], (string)products[0]["regular_price"], (string)products[0]["price"] });
-            var honey = products[2];
-            Assert.Equal(new object[] { 102, "عسل", "5000", "5500", "5000", 4 }, new object[] { (int)honey["id"], (string)honey["name"],
-                (string)honey["sale_price"], (string)honey["regular_price"], (string)honey["price"], (int)honey["stock_quantity"] });
+            // id, name, price, regular, sale price, stock
+            Assert.Equal(new[] { "11|چای|150|170|150|9", "12|قهوه|300|300||2", "13|نان||||1" },
+                ShopData["products"].Select(p => string.Join("|", p.Values())).ToArray());
         }
 
         [Fact]
@@ -117,15 +113,15 @@ namespace Accounting.Tests
                 Ui.Until(() => Convert.ToInt32(Ui.Scalar("select count(*) from tOrder")) == 1);
 
                 var order = JObject.Parse(Shop.Replace('\'', '"'))["orders"][0];
-                order["id"] = 58;
+                order["date_created"] = "2026-11-24T10:15:00";
                 order["line_items"][0]["id"] = 6;
                 order["line_items"][0]["quantity"] = 3;
-                new WebClient { Encoding = System.Text.Encoding.UTF8 }.UploadString("http://localhost:6000/orders/58", "PUT", order.ToString());
+                new WebClient { Encoding = System.Text.Encoding.UTF8 }.UploadString("http://localhost:6000/orders", "POST", order.ToString());
                 ((Button)form.Controls["button8"]).PerformClick();
             });
             Assert.Equal("Ali Rezaei|Tehran, Street 1||W1", Ui.Scalar("select c.xFamily || '|' || c.xAddress || '|' || coalesce(c.xPlack, '') || '|' || p.xCode from wCustomer c join tPerson p on p.x_ = c.xPerson_"));
             var factors = Rows("select id, xDate, xCustomer, xName, xAmount, xStatus, xGateway from wFactor order by id");
-            Assert.Equal(new[] { "57|1405/08/29|1|Ali Rezaei|50|processing|Cash", "58|1405/08/29|1|Ali Rezaei|50|processing|Cash" }, factors);
+            Assert.Equal(new[] { "57|1405/08/29|1|Ali Rezaei|250|processing|Cash", "58|1405/09/03|1|Ali Rezaei|250|processing|Cash" }, factors);
             var orders = Rows("select o.xWebFactor, o.xUser_, o.xDepot_, m.xName, d.xAmount, d.xPrice from tOrder o join tOrderDetails d on d.xOrder_ = o.x_ join tMatter m on m.x_ = d.xMatter_ order by o.x_");
             Assert.Equal(new[] { "57|7|3|چای|2.000|100", "58|7|3|چای|3.000|100" }, orders);
         }
@@ -163,7 +159,7 @@ namespace Accounting.Tests
                 Assert.Equal(17, (int)ServiceProduct(11)["main_price"]);
                 Assert.Equal("", (string)ServiceProduct(12)["stores"]["186"]);
                 var honey = ServiceProduct(13);
-                Assert.Equal(new object[] { "عسل", 550, true, "a:2:{s:8:\"quantity\";i:4.000;s:5:\"price\";i:500;}" },
+                Assert.Equal(new object[] { "عسل", 550, true, "a:2:{s:8:\"quantity\";i:4;s:5:\"price\";i:500;}" },
                     new object[] { (string)honey["post_title"], (int)honey["main_price"], (bool)honey["linked"], (string)honey["stores"]["186"] });
 
                 Assert.False(frmWebSiteSynch.ConnectionError);

@@ -96,7 +96,7 @@ namespace AccWebSiteSynch.ds
         {
             public wMatterToUploadDataTable() : base("wMatterToUpload", "xNewId", typeof(long), "x_", typeof(int), "xMatterName", typeof(string),
                 "xMatterStatus", typeof(int), "xSellPrice1", typeof(long), "xCustomerPrice", typeof(long), "xRemain", typeof(decimal),
-                "xSellPriceStatus", typeof(int), "xRemStatus", typeof(int)) { }
+                "xSellPriceStatus", typeof(int), "xRemStatus", typeof(int), "xCustomerPriceStatus", typeof(int)) { }
         }
 
         public class wMatterToUploadRow : Lib.TypedDataRow
@@ -110,6 +110,7 @@ namespace AccWebSiteSynch.ds
             public decimal xRemain { get { return Get<decimal>("xRemain"); } }
             public int xSellPriceStatus { get { return Get<int>("xSellPriceStatus"); } }
             public int xRemStatus { get { return Get<int>("xRemStatus"); } }
+            public int xCustomerPriceStatus { get { return Get<int>("xCustomerPriceStatus"); } }
         }
     }
 }

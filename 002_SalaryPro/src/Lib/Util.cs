@@ -157,7 +157,6 @@ namespace Lib
                 case 'i':
                 case 'd':
                     {
-                        // The program writes stock amounts with decimals into its i: values too.
                         var number = ReadPhpUntil(text, ref position, ';');
                         return long.TryParse(number, out var whole) ? new JValue(whole) : new JValue(decimal.Parse(number, CultureInfo.InvariantCulture));
                     }
