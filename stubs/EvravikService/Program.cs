@@ -170,7 +170,7 @@ class Service
                     // sometimes quotes it ('a:2:{...}'): the quotes are not part of the value.
                     if (meta.Length >= 2 && meta[0] == '\'' && meta[^1] == '\'')
                         meta = meta[1..^1];
-                    // The shop reads it with PHP's unserialize, which refuses what is not PHP serialization.
+                    // The service reads it back with PHP's unserialize, which refuses what is not PHP serialization.
                     var latin = Encoding.Latin1.GetString(Encoding.UTF8.GetBytes(meta));
                     int at = 0;
                     if (!Php(latin, ref at))
