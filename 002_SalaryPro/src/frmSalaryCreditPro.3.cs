@@ -66,9 +66,9 @@ namespace SalaryPro
                     foreach (dsSalaryCreditPro.tSalaryItemFormulaRow f in dsSalaryCreditPro1.tSalaryItemFormula.Where(w => w.xSalaryItem_ == item.x_ && w.xBaseKind == 3))
                     {
                         long tempL = 0;
-                        if (dsSalaryCreditPro1.tSalaryContractItems.Any(d => d.xSalaryItem_ == f.xBasedOn))
+                        if (dsSalaryCreditPro1.tSalaryContractItems.Any(d => d.xSalaryItem_ == f.xBasedOn && d.xPerson_ == r.xPersonel_))
                         {
-                            dsSalaryCreditPro.tSalaryContractItemsRow v = dsSalaryCreditPro1.tSalaryContractItems.First(d => d.xSalaryItem_ == f.xBasedOn);
+                            dsSalaryCreditPro.tSalaryContractItemsRow v = dsSalaryCreditPro1.tSalaryContractItems.First(d => d.xSalaryItem_ == f.xBasedOn && d.xPerson_ == r.xPersonel_);
                             long.TryParse(v["xPrice"].ToString(), out tempL);
                             sDutyPrice += tempL;
                         }
@@ -78,9 +78,9 @@ namespace SalaryPro
                     foreach (dsSalaryCreditPro.tSalaryItemFormulaRow f in dsSalaryCreditPro1.tSalaryItemFormula.Where(w => w.xSalaryItem_ == item.x_ && w.xBaseKind == 4))
                     {
                         long tempL = 0;
-                        if (dsSalaryCreditPro1.tSalaryContractItems.Any(d => d.xSalaryItem_ == f.xBasedOn))
+                        if (dsSalaryCreditPro1.tSalaryContractItems.Any(d => d.xSalaryItem_ == f.xBasedOn && d.xPerson_ == r.xPersonel_))
                         {
-                            dsSalaryCreditPro.tSalaryContractItemsRow v = dsSalaryCreditPro1.tSalaryContractItems.First(d => d.xSalaryItem_ == f.xBasedOn);
+                            dsSalaryCreditPro.tSalaryContractItemsRow v = dsSalaryCreditPro1.tSalaryContractItems.First(d => d.xSalaryItem_ == f.xBasedOn && d.xPerson_ == r.xPersonel_);
                             long.TryParse(v["xPrice"].ToString(), out tempL);
                             sSurplusPrice += tempL;
                         }
@@ -130,9 +130,9 @@ namespace SalaryPro
                     foreach (dsSalaryCreditPro.tSalaryItemFormulaRow f in dsSalaryCreditPro1.tSalaryItemFormula.Where(w => w.xSalaryItem_ == item.x_ && w.xBaseKind == 5))
                     {
                         long tempL = 0;
-                        if (dsSalaryCreditPro1.tSalaryContractItems.Any(d => d.xSalaryItem_ == f.xBasedOn))
+                        if (dsSalaryCreditPro1.tSalaryContractItems.Any(d => d.xSalaryItem_ == f.xBasedOn && d.xPerson_ == r.xPersonel_))
                         {
-                            dsSalaryCreditPro.tSalaryContractItemsRow v = dsSalaryCreditPro1.tSalaryContractItems.First(d => d.xSalaryItem_ == f.xBasedOn);
+                            dsSalaryCreditPro.tSalaryContractItemsRow v = dsSalaryCreditPro1.tSalaryContractItems.First(d => d.xSalaryItem_ == f.xBasedOn && d.xPerson_ == r.xPersonel_);
                             long.TryParse(v["xPrice"].ToString(), out tempL);
                             r[f.xENName] = tempL;
                         }
