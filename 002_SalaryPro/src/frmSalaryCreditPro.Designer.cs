@@ -225,8 +225,9 @@ namespace SalaryPro
 
         /// <summary>
         /// Fills detail row <paramref name="row"/> for person <paramref name="xPerson_"/>: the code,
-        /// name and personnel number from the people, whether the pay is insured, taxed and has
-        /// unemployment cover from the person's contract (else from the person), and the values of the
+        /// name and personnel number from the people, his accounts in the document's cost centre,
+        /// whether the pay is insured, taxed and has unemployment cover from the person's contract
+        /// (else from the person), and the values of the
         /// contract's salary items into the item columns.
         /// </summary>
         private void SetCodeNames(int xPerson_, DataRow row)
@@ -243,6 +244,13 @@ namespace SalaryPro
                 SetValue(row, "xCode_Name", Value(person, "xFullName"));
                 SetValue(row, "xPersonelNo", Value(person, "xPersonelNo"));
             }
+            // The person's accounts in the document's cost centre: the article's lines of his pay.
+            int center = cmxCenter.SelectedValue as int? ?? -1;
+            if (!dsSalaryCreditPro1.tPersonAccount.Any(a => Equals(a["xCenter_"], center)))
+                tPersonAccountTableAdapter.Fill(dsSalaryCreditPro1.tPersonAccount, center);
+            var account = dsSalaryCreditPro1.tPersonAccount.FirstOrDefault(a => a.xPerson_ == xPerson_ && Equals(a["xCenter_"], center));
+            foreach (var ad in new[] { "xCodeAd_", "xCreditAd_" })
+                SetValue(row, ad, account == null ? DBNull.Value : account[ad]);
 
             var contract = PersonContract(xPerson_);
             foreach (var flag in new[] { "xInsuranceAble", "xTaxable", "xHasUnemployment" })
