@@ -39,6 +39,9 @@ namespace SalaryPro
             if (old == DBNull.Value || e.ProposedValue == null || e.ProposedValue == DBNull.Value || Equals(old, e.ProposedValue)) return;
             foreach (var d in spSalaryCreditDetailsPro_Select.Where(d => d.RowState != DataRowState.Deleted && Equals(d[spSalaryCreditDetailsPro_Select.xSalaryCreditPro_Column], old)).ToList())
                 d[spSalaryCreditDetailsPro_Select.xSalaryCreditPro_Column] = e.ProposedValue;
+            // So do the rows added after it, which take the header's key as their default.
+            if (Equals(spSalaryCreditDetailsPro_Select.xSalaryCreditPro_Column.DefaultValue, old))
+                spSalaryCreditDetailsPro_Select.xSalaryCreditPro_Column.DefaultValue = e.ProposedValue;
         }
 
         public spSalaryCreditPro_SelectDataTable spSalaryCreditPro_Select { get; } = new spSalaryCreditPro_SelectDataTable();

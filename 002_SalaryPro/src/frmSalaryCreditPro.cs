@@ -431,8 +431,8 @@ namespace SalaryPro
             // For a new document, the header is saved first so that it has a key. Only added
             // detail rows are then written, followed by the bulk detail save. For an existing
             // document, details go first, including deletions, and the header last.
-            if (dsSalaryCreditPro1.spSalaryCreditPro_Select.First().RowState == DataRowState.Added ||
-                dsSalaryCreditPro1.spSalaryCreditPro_Select.First().RowState == DataRowState.Detached)
+            if (CurrentHeader.RowState == DataRowState.Added ||
+                CurrentHeader.RowState == DataRowState.Detached)
             {
                 int xArticleNo = 0;
                 int.TryParse(tbArticleNo.Text, out xArticleNo);
@@ -459,6 +459,10 @@ namespace SalaryPro
             if (cmx != vshNavigator.CommandKind.cmdSaveNew)
             {
                 spSalaryCreditPro_RegArticleTableAdapter.Fill(dsSalaryCreditPro1.spSalaryCreditPro_RegArticle, (int)Navigator["x_"], false);
+                // The header is read back as stored (its article number, its sum), the other headers kept.
+                spSalaryCreditPro_SelectTableAdapter.ClearBeforeFill = false;
+                spSalaryCreditPro_SelectTableAdapter.Fill(dsSalaryCreditPro1.spSalaryCreditPro_Select, null, (int)Navigator["x_"]);
+                spSalaryCreditPro_SelectTableAdapter.ClearBeforeFill = true;
                 if (dsSalaryCreditPro1.spSalaryCreditPro_RegArticle.Count > 0)
                     MsgLib.Alarm(dsSalaryCreditPro1.spSalaryCreditPro_RegArticle.First().xMessage);
             }
