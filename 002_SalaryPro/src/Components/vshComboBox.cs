@@ -85,6 +85,15 @@ namespace Components
             row.AcceptChanges();
         }
 
+        protected override void OnSelectedIndexChanged(EventArgs e)
+        {
+            int index = SelectedIndex;
+            base.OnSelectedIndexChanged(e);
+            // Mono moves the list's position to the box's index even when that is -1 (no item, e.g. a new record's empty
+            // value): the list goes to its first item unless it is there already, and the box takes that item. It keeps none.
+            if (index == -1 && SelectedIndex != -1) SelectedIndex = -1;
+        }
+
         protected override void OnEnter(EventArgs e)
         {
             base.OnEnter(e);
