@@ -8,8 +8,8 @@ using Xunit;
 namespace Accounting.Tests
 {
     /// <summary>
-    /// The monthly salary document: two employees of cost centre 1, a contract with a base salary of
-    /// 30,000,000 and tax brackets of 0% up to 10,000,000 and 10% above.
+    /// The monthly salary document: two employees of cost centre 1, each with accounts there and a
+    /// contract with a base salary of 30,000,000, and tax brackets of 0% up to 10,000,000 and 10% above.
     /// </summary>
     public class PayrollTests
     {
@@ -22,9 +22,9 @@ namespace Accounting.Tests
         {
             Ui.Query(@"truncate tSalaryCreditPro, tSalaryCreditDetailsPro, tSalaryContract, tPersonAccount, tPerson, tSalaryTax, tArticle restart identity cascade;
                 insert into tPerson (xCode, xName, xFamily, xPersonelNo) values ('101', 'علی', 'رضایی', '1'), ('102', 'مینا', 'کریمی', '2');
-                insert into tPersonAccount (xPerson_, xCenter_) values (1, 1), (2, 1);
-                insert into tSalaryContract (xPerson_, xDate) values (1, '1405/01/01');
-                insert into tSalaryContractItems (xSalaryContract_, xSalaryItem_, xPrice) select 1, x_, 30000000 from tSalaryItem where xENName = 'xBaseSalary';
+                insert into tPersonAccount (xPerson_, xCenter_, xCodeAd_, xCreditAd_) values (1, 1, 801, 301), (2, 1, 802, 302);
+                insert into tSalaryContract (xPerson_, xDate) values (1, '1405/01/01'), (2, '1405/01/01');
+                insert into tSalaryContractItems (xSalaryContract_, xSalaryItem_, xPrice) select c.x_, s.x_, 30000000 from tSalaryContract c, tSalaryItem s where s.xENName = 'xBaseSalary';
                 insert into tSalaryTax (xFromPrice, xToPrice, xTaxRate) values (0, 10000000, 0), (10000000, 99999999999, 10);");
         }
 
@@ -158,6 +158,43 @@ namespace Accounting.Tests
                 Assert.Equal("محاسبه مجدد حقوق و مزایا ، انجام شد.", Ui.Message(() => Find<ToolStrip>(form, "toolStrip1").Items["toolStripButton1"].PerformClick()));
                 Assert.Equal(new[] { "101|40000000|2800000|9200000|2720000|34480000", "102|40000000|2800000|9200000|2720000|34480000" }, Pay(Find<DataGridView>(form, "dg")));
             });
+        }
+
+        [Fact]
+        public void Each_persons_pay_follows_his_own_contract_and_his_article_lines_take_his_accounts()
+        {
+            Ui.Query("update tSalaryContractItems set xPrice = 15000000 where xSalaryContract_ = 2");
+            Ui.Run(() =>
+            {
+                var form = NewDocument();
+                var grid = Find<DataGridView>(form, "dg");
+                var pay = new[] { "101|30000000|2100000|6900000|1790000|26110000", "102|15000000|1050000|3450000|395000|13555000" };
+                Assert.Equal(pay, Pay(grid));
+                Ui.Message(() => Find<ToolStrip>(form, "toolStrip1").Items["toolStripButton1"].PerformClick());
+                Assert.Equal(pay, Pay(grid));
+                Assert.Equal("سند حسابداری به شماره 1 ثبت شد.", Ui.Message(() => Ui.Click(form.Navigator, "ذخیره")));
+                Assert.Equal("1", Find<TextBox>(form, "tbArticleNo").Text);
+            });
+            Assert.Equal(new[] { "801|30000000|0", "802|15000000|0", "301|0|26110000", "302|0|13555000" },
+                Ui.Query("select xAd_, xDebit, xCredit from tArticleDetails where xAd_ is not null order by xRow").Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray)).ToArray());
+        }
+
+        [Fact]
+        public void A_second_new_document_and_a_row_added_after_saving_are_stored()
+        {
+            Ui.Run(() =>
+            {
+                var form = SavedDocument();
+                Ui.Click(form.Navigator, "جدید");
+                Find<ComboBox>(form, "cmxCenter").SelectedValue = 1;
+                TypeCode(form, "101");
+                Assert.Equal("سند حسابداری به شماره 2 ثبت شد.", Ui.Message(() => Ui.Click(form.Navigator, "ذخیره")));
+                Ui.Click(form.Navigator, "ویرایش");
+                TypeCode(form, "102");
+                Ui.Message(() => Ui.Click(form.Navigator, "ذخیره"));
+            });
+            Assert.Equal(new[] { "1|" + int.Parse(Util.xCurMonth) + "|2", "2|" + int.Parse(Util.xCurMonth) + "|2" }, Ui.Query(@"select c.xDocNo, c.xMonth, count(*) from tSalaryCreditPro c
+                join tSalaryCreditDetailsPro d on d.xSalaryCreditPro_ = c.x_ group by c.xDocNo, c.xMonth order by 1").Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray)).ToArray());
         }
 
         [Fact]
