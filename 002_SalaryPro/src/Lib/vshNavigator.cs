@@ -235,6 +235,9 @@ namespace Lib
             if (!editable) return;
             EndEdit();
             bindingSource.Position = bindingSource.IndexOf(bindingSource.AddNew());
+            // A grid's new record is committed at once: Mono's grid rebinds when it is committed, and
+            // later (amid an edit, or moving to another row) that leaves its current cell on a row gone.
+            if (GridView != null) bindingSource.EndEdit();
             // The new record's first visible cell takes the focus in the grid.
             var cell = GridView?.Rows[bindingSource.Position].Cells.Cast<DataGridViewCell>().FirstOrDefault(c => c.Visible);
             if (cell != null) GridView.CurrentCell = cell;
