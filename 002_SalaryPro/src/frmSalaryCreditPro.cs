@@ -480,8 +480,10 @@ namespace SalaryPro
             }
             foreach (DataGridViewRow item in xDeleteRow)
             {
+                // Removed through the binding source, so that its data row goes too (Mono's
+                // dg.Rows.Remove drops only the grid row).
                 if (item.Index > -1)
-                    dg.Rows.Remove(item);
+                    bsSalaryCreditDetailsPro.Remove(item.DataBoundItem);
             }
         }
 
