@@ -49,14 +49,16 @@ namespace Lib
         }
 
         /// <summary>
-        /// Shows exactly the columns named in the ';'-joined <paramref name="names"/> and remembers
-        /// each column's choice (read back by GetIsVisible).
+        /// Shows the columns named in the ';'-joined <paramref name="names"/> and hides the shown
+        /// ones not named, remembering each such choice (read back by GetIsVisible). A column hidden
+        /// already and not named is left as it is: it was not unticked by the user, only not shown.
         /// </summary>
         public static void ApplyColumnVisibilityFromString(DataGridView grid, string names)
         {
             var visible = new HashSet<string>((names ?? "").Split(';'));
             foreach (DataGridViewColumn column in grid.Columns)
-                column.Visible = column.SetIsVisible(visible.Contains(column.Name));
+                if (column.Visible || visible.Contains(column.Name))
+                    column.Visible = column.SetIsVisible(visible.Contains(column.Name));
         }
     }
 
