@@ -19,7 +19,8 @@ namespace AccountingGold
 
         public ComboBox cbReport = new ComboBox { Name = "cbReport", DropDownStyle = ComboBoxStyle.DropDownList, Width = 250 };
         public ComboBox cbPrinter = new ComboBox { Name = "cbPrinter", DropDownStyle = ComboBoxStyle.DropDownList, Width = 250 };
-        public NumericUpDown nudCopies = new NumericUpDown { Name = "nudCopies", Minimum = 1, Maximum = 99, Width = 80 };
+        // Left to right: Mono's number box draws no digits when it inherits the dialog's right to left.
+        public NumericUpDown nudCopies = new NumericUpDown { Name = "nudCopies", Minimum = 1, Maximum = 99, Width = 80, RightToLeft = RightToLeft.No };
         public RadioButton rbShow = new RadioButton { Name = "rbShow", Text = "نمایش پیش از چاپ", Checked = true, AutoSize = true };
         public RadioButton rbDirect = new RadioButton { Name = "rbDirect", Text = "چاپ مستقیم", AutoSize = true };
 
