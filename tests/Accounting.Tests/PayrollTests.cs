@@ -127,7 +127,7 @@ namespace Accounting.Tests
             var grid = Find<DataGridView>(form, "dg");
             int row = EditNewCode(form);
             grid.EditingControl.Text = code;
-            return Ui.Message(() => grid.CurrentCell = grid["xCodeNameDataGridViewTextBoxColumn", row]);
+            return string.Join("|", Ui.Messages(() => grid.CurrentCell = grid["xCodeNameDataGridViewTextBoxColumn", row]));
         }
 
         [Fact]
@@ -145,6 +145,11 @@ namespace Accounting.Tests
                 Ui.Message(() => Find<ToolStrip>(form, "toolStrip1").Items["toolStripButton1"].PerformClick());
                 Assert.Equal(new[] { "101|30000000|2100000|6900000|1790000|26110000" }, Pay(grid).Where(r => r != "|||||").ToArray());
                 Assert.Equal("کد وارد شده صحیح نیست.", TypeCode(form, "999"));
+                // The refused code corrected, then another row clicked.
+                int added = grid.CurrentCell.RowIndex;
+                grid.EditingControl.Text = "102";
+                grid.CurrentCell = grid["xCodeNameDataGridViewTextBoxColumn", row.Index];
+                Assert.Equal("مینا کریمی", grid["xCodeNameDataGridViewTextBoxColumn", added].Value);
             });
         }
 
@@ -237,6 +242,7 @@ namespace Accounting.Tests
                 {
                     var print = (AccountingGold.frmPayIOPrintDialog)dialog;
                     print.CopyCount = 2;
+                    Assert.True(Drawn(print.nudCopies), "The copies box shows no digits.");
                     print.rbDirect.Checked = true;
                     ((Button)print.Controls.Find("btnOk", true)[0]).PerformClick();
                 });
@@ -263,9 +269,43 @@ namespace Accounting.Tests
                 });
                 Assert.False(grid.Columns["xTaxPrice"].Visible);
                 Find<RadioButton>(form, "rbShowEadi").Checked = true;
+                Assert.True(grid.Columns["xEidPrice"].Visible);
+                Ui.Dialog(() => Find<ToolStrip>(form, "toolStrip1").Items["btnCols"].PerformClick(), dialog => dialog.AcceptButton.PerformClick());
                 Find<RadioButton>(form, "rbShowSalary").Checked = true;
                 Assert.Equal(new[] { false, true }, new[] { "xTaxPrice", "xBaseSalary" }.Select(c => grid.Columns[c].Visible));
             });
+        }
+
+        /// <summary>
+        /// Whether <paramref name="box"/> shows dark pixels (text) on the screen.
+        /// </summary>
+        private static bool Drawn(Control box)
+        {
+            box.Refresh();
+            Application.DoEvents();
+            using (var shot = new System.Drawing.Bitmap(box.Width - 24, box.Height - 6))
+            {
+                using (var g = System.Drawing.Graphics.FromImage(shot))
+                    g.CopyFromScreen(box.PointToScreen(new System.Drawing.Point(3, 3)), System.Drawing.Point.Empty, shot.Size);
+                return Enumerable.Range(0, shot.Width * shot.Height).Any(i => shot.GetPixel(i % shot.Width, i / shot.Width).GetBrightness() < 0.3);
+            }
+        }
+
+        [Fact]
+        public void Empty_rows_are_dropped_and_the_document_saved()
+        {
+            Ui.Run(() =>
+            {
+                var form = Open(true);
+                Find<Button>(form, "btnInsert").PerformClick();
+                Find<ComboBox>(form, "cmxCenter").SelectedValue = 1;
+                Find<Button>(form, "btnInsert").PerformClick();
+                Ui.Click(Find<vshNavigator>(form, "vshNavigator2"), "جدید");
+                Ui.Message(() => Find<ToolStrip>(form, "toolStrip1").Items["toolStripButton1"].PerformClick());
+                Assert.Equal(2, Find<DataGridView>(form, "dg").Rows.Count);
+                Ui.Message(() => Ui.Click(form.Navigator, "ذخیره"));
+            });
+            Assert.Equal(new object[] { 1, 2 }, Ui.Query("select xPersonel_ from tSalaryCreditDetailsPro order by xRow").Rows.Cast<DataRow>().Select(r => r[0]));
         }
 
         [Fact]
