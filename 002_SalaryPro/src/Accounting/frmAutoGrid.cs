@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
@@ -54,7 +55,7 @@ namespace Accounting.util
                 if (column.Kind == ColumnType.ComboBox)
                     gridColumn = new DataGridViewComboBoxColumn
                     {
-                        DisplayMember = column.DisplayMember, ValueMember = column.ValueMember, DataSource = fp.Tables[column.LookupIndex],
+                        CellTemplate = new LookupCell(), DisplayMember = column.DisplayMember, ValueMember = column.ValueMember, DataSource = fp.Tables[column.LookupIndex],
                         DisplayStyle = DataGridViewComboBoxDisplayStyle.Nothing
                     };
                 else
@@ -68,6 +69,7 @@ namespace Accounting.util
                 dataGridView1.Columns.Add(gridColumn);
             }
             dataGridView1.CellFormatting += ShowLookupTitle;
+            dataGridView1.MouseClick += MakeClickedRowCurrent;
         }
 
         /// <summary>
@@ -80,6 +82,39 @@ namespace Accounting.util
             if (item == null) return;
             e.Value = item[column.DisplayMember];
             e.FormattingApplied = true;
+        }
+
+        /// <summary>
+        /// The row whose header is clicked becomes current, as in .NET (Mono's grid only selects it and
+        /// raises no RowHeaderMouseClick), so that the navigator deletes that one.
+        /// </summary>
+        private void MakeClickedRowCurrent(object sender, MouseEventArgs e)
+        {
+            var hit = dataGridView1.HitTest(e.X, e.Y);
+            if (hit.Type == DataGridViewHitTestType.RowHeader)
+                dataGridView1.CurrentCell = dataGridView1[dataGridView1.CurrentCell?.ColumnIndex ?? fp.Columns.FindIndex(c => c.Visible), hit.RowIndex];
+        }
+
+        /// <summary>
+        /// A combo cell that stores the value of the item picked in its list and opens its list on the
+        /// stored one (Mono's takes the shown title as the value and opens on the first item).
+        /// </summary>
+        private class LookupCell : DataGridViewComboBoxCell
+        {
+            public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle, TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
+            {
+                var item = ((DataTable)DataSource).Rows.Cast<DataRow>().FirstOrDefault(r => Equals(r[DisplayMember], formattedValue));
+                return item != null ? item[ValueMember] : base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter);
+            }
+
+            public override void InitializeEditingControl(int rowIndex, object initialFormattedValue, DataGridViewCellStyle dataGridViewCellStyle)
+            {
+                base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
+                var list = (ComboBox)DataGridView.EditingControl;
+                // A position of its own in the lookup: under Mono one shared with the last edit puts an empty value on that item.
+                list.BindingContext = new BindingContext();
+                list.SelectedValue = GetValue(rowIndex);
+            }
         }
 
         /// <summary>
