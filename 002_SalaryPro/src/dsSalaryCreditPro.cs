@@ -262,6 +262,7 @@ namespace SalaryPro
             public string xFullName { get { return Get<string>("xFullName"); } }
             public bool xInsuranceAble { get { return Get<bool>("xInsuranceAble"); } }
             public bool xTaxable { get { return Get<bool>("xTaxable"); } }
+            public bool xHasUnemployment { get { return Get<bool>("xHasUnemployment"); } }
         }
 
         /// <summary>
@@ -321,6 +322,7 @@ namespace SalaryPro
             internal tSalaryContractRow(DataRowBuilder builder) : base(builder) { }
             public int x_ { get { return Get<int>("x_"); } }
             public int xPerson_ { get { return Get<int>("xPerson_"); } }
+            public string xDate { get { return Get<string>("xDate"); } }
             public bool xIsActive { get { return Get<bool>("xIsActive"); } }
         }
 

@@ -225,9 +225,8 @@ namespace SalaryPro
 
         /// <summary>
         /// Fills detail row <paramref name="row"/> for person <paramref name="xPerson_"/>: the code,
-        /// name and personnel number from the people, his accounts in the document's cost centre,
-        /// whether the pay is insured, taxed and has unemployment cover from the person's contract
-        /// (else from the person), and the values of the
+        /// name, personnel number and whether the pay is insured, taxed and has unemployment cover
+        /// from the people, his accounts in the document's cost centre, and the prices of his
         /// contract's salary items into the item columns.
         /// </summary>
         private void SetCodeNames(int xPerson_, DataRow row)
@@ -237,84 +236,45 @@ namespace SalaryPro
             if (!Equals(row["xPersonel_"], xPerson_))
                 row["xPersonel_"] = xPerson_;
 
-            var person = dsSalaryCreditPro1.vShowPersons.Rows.Cast<DataRow>().FirstOrDefault(p => Value(p, "xCode_").ToString() == xPerson_.ToString());
+            var person = dsSalaryCreditPro1.vShowPersons.FirstOrDefault(p => p.xCode_ == xPerson_);
             if (person != null)
             {
-                SetValue(row, "xCode", Value(person, "xCode"));
-                SetValue(row, "xCode_Name", Value(person, "xFullName"));
-                SetValue(row, "xPersonelNo", Value(person, "xPersonelNo"));
+                row["xCode"] = person.xCode;
+                row["xCode_Name"] = person.xFullName;
+                row["xPersonelNo"] = person["xPersonelNo"];
             }
+            row["xInsuranceAble"] = person != null && person.xInsuranceAble;
+            row["xTaxable"] = person != null && person.xTaxable;
+            row["xHasUnemployment"] = person != null && person.xHasUnemployment;
             // The person's accounts in the document's cost centre: the article's lines of his pay.
             int center = cmxCenter.SelectedValue as int? ?? -1;
             if (!dsSalaryCreditPro1.tPersonAccount.Any(a => Equals(a["xCenter_"], center)))
                 tPersonAccountTableAdapter.Fill(dsSalaryCreditPro1.tPersonAccount, center);
             var account = dsSalaryCreditPro1.tPersonAccount.FirstOrDefault(a => a.xPerson_ == xPerson_ && Equals(a["xCenter_"], center));
             foreach (var ad in new[] { "xCodeAd_", "xCreditAd_" })
-                SetValue(row, ad, account == null ? DBNull.Value : account[ad]);
+                row[ad] = account == null ? DBNull.Value : account[ad];
 
             var contract = PersonContract(xPerson_);
-            foreach (var flag in new[] { "xInsuranceAble", "xTaxable", "xHasUnemployment" })
-            {
-                object value = contract == null ? DBNull.Value : Value(contract, flag);
-                if (value == DBNull.Value && person != null) value = Value(person, flag);
-                SetValue(row, flag, value == DBNull.Value ? (object)false : value);
-            }
             if (contract == null) return;
-
             // The contract's items: each into the detail column its salary item names.
-            var contractKey = Value(contract, "x_").ToString();
-            string itemsContract = new[] { "xSalaryContract_", "xContract_" }.FirstOrDefault(c => dsSalaryCreditPro1.tSalaryContractItems.Columns.Contains(c));
-            if (itemsContract == null) return;
-            foreach (var contractItem in dsSalaryCreditPro1.tSalaryContractItems.Rows.Cast<DataRow>()
-                .Where(ci => ci.RowState != DataRowState.Deleted && Value(ci, itemsContract).ToString() == contractKey))
+            foreach (var contractItem in dsSalaryCreditPro1.tSalaryContractItems.Where(ci => ci.xSalaryContract_ == contract.x_))
             {
-                var item = dsSalaryCreditPro1.tSalaryItem.Rows.Cast<DataRow>().FirstOrDefault(i => Value(i, "x_").ToString() == Value(contractItem, "xSalaryItem_").ToString());
-                var name = item == null ? "" : Value(item, "xENName").ToString();
-                if (name == "" || !row.Table.Columns.Contains(name)) continue;
-                var type = row.Table.Columns[name].DataType;
-                object value = type == typeof(string) ? Value(contractItem, "xTimeValue")
-                    : type == typeof(decimal) ? Value(contractItem, "xDecimalValue") : DBNull.Value;
-                if (value == DBNull.Value) value = Value(contractItem, "xPrice");
-                SetValue(row, name, value);
+                var item = dsSalaryCreditPro1.tSalaryItem.FirstOrDefault(i => i.x_ == contractItem.xSalaryItem_);
+                if (item != null && row.Table.Columns.Contains(item.xENName))
+                    row[item.xENName] = contractItem.xPrice;
             }
         }
 
         /// <summary>
         /// The contract of person <paramref name="xPerson_"/> the document's date falls in: the latest
-        /// starting on or before it (by its start date, and end date where the contracts have one),
-        /// else the person's latest; null for none.
+        /// dated on or before it, else the person's latest; null for none.
         /// </summary>
-        private DataRow PersonContract(int xPerson_)
+        private dsSalaryCreditPro.tSalaryContractRow PersonContract(int xPerson_)
         {
-            var contracts = dsSalaryCreditPro1.tSalaryContract;
-            string personColumn = new[] { "xPerson_", "xPersonel_", "xCode_" }.FirstOrDefault(c => contracts.Columns.Contains(c));
-            if (personColumn == null) return null;
-            var own = contracts.Rows.Cast<DataRow>()
-                .Where(c => c.RowState != DataRowState.Deleted && Value(c, personColumn).ToString() == xPerson_.ToString())
-                .OrderByDescending(c => Value(c, "x_") is int key ? key : 0).ToList();
-            string date = tbDate.Date, from = new[] { "xFromDate", "xStartDate", "xDate" }.FirstOrDefault(c => contracts.Columns.Contains(c)),
-                to = new[] { "xToDate", "xEndDate" }.FirstOrDefault(c => contracts.Columns.Contains(c));
-            if (date != "" && from != null)
-            {
-                var current = own.OrderByDescending(c => Value(c, from).ToString(), StringComparer.Ordinal).FirstOrDefault(c => string.CompareOrdinal(Value(c, from).ToString(), date) <= 0
-                    && (to == null || Value(c, to) == DBNull.Value || Value(c, to).ToString() == "" || string.CompareOrdinal(Value(c, to).ToString(), date) >= 0));
-                if (current != null) return current;
-            }
-            return own.FirstOrDefault();
-        }
-
-        private static object Value(DataRow row, string column)
-        {
-            return row.Table.Columns.Contains(column) ? row[column] : DBNull.Value;
-        }
-
-        private static void SetValue(DataRow row, string column, object value)
-        {
-            if (!row.Table.Columns.Contains(column) || row.Table.Columns[column].ReadOnly) return;
-            var type = row.Table.Columns[column].DataType;
-            if (value != null && value != DBNull.Value && value.GetType() != type)
-                value = type == typeof(string) ? value.ToString() : Convert.ChangeType(value, type, System.Globalization.CultureInfo.InvariantCulture);
-            row[column] = value ?? DBNull.Value;
+            var own = dsSalaryCreditPro1.tSalaryContract.Where(c => c.xPerson_ == xPerson_).OrderByDescending(c => c.x_).ToList();
+            string date = tbDate.Date;
+            var current = date == "" ? null : own.OrderByDescending(c => c.xDate, StringComparer.Ordinal).FirstOrDefault(c => string.CompareOrdinal(c.xDate, date) <= 0);
+            return current ?? own.FirstOrDefault();
         }
 
         /// <summary>

@@ -282,6 +282,7 @@ namespace SalaryPro
 
                     RefreshCodeSimple();
                     dr["xPersonel_"] = xCode_ = f.xCode_.ToString();
+                    SetCodeNames(f.xCode_, dr);
                     SetNames(f.xCode_, e.RowIndex);
                     this.xCode_ = f.xCode_;
                     dg.EndEdit();
@@ -302,7 +303,9 @@ namespace SalaryPro
                         dg.EditingControl.Tag = "";
                         // At least one row is kept so the grid still has a row to edit.
                         if (dg.RowCount <= 1) return;
-                        bsSalaryCreditDetailsPro.RemoveAt(e.RowIndex);
+                        // Mono's grid still ends the edit of this row's cell after the validation: the row goes once it has.
+                        var emptyRow = bsSalaryCreditDetailsPro[e.RowIndex];
+                        BeginInvoke(new Action(() => { if (bsSalaryCreditDetailsPro.IndexOf(emptyRow) >= 0) bsSalaryCreditDetailsPro.Remove(emptyRow); }));
                     }
                     else
                     {

@@ -351,6 +351,7 @@ namespace Accounting.Tests
             Ui.Run(() =>
             {
                 var form = Open(true);
+                Find<ComboBox>(form, "cmxCenter").SelectedValue = 1;
                 var grid = Find<DataGridView>(form, "dg");
                 int row = EditNewCode(form);
                 Ui.Dialog(() => PressEnter(grid), dialog =>
@@ -362,13 +363,17 @@ namespace Accounting.Tests
                 grid.EndEdit();
                 Assert.Equal(new object[] { "102", "مینا کریمی" }, new[] { "xCodeDataGridViewTextBoxColumn1", "xCodeNameDataGridViewTextBoxColumn" }.Select(c => grid[c, row].Value));
                 var detail = ((DataRowView)grid.Rows[row].DataBoundItem).Row;
-                Assert.Equal(2, detail["xPersonel_"]);
-                grid.CurrentCell = grid["xCodeDataGridViewTextBoxColumn1", row];
-                grid.BeginEdit(true);
-                grid.EditingControl.Text = "";
+                Assert.Equal(new object[] { 2, "2", 802, 302, true, true }, new[] { "xPersonel_", "xPersonelNo", "xCodeAd_", "xCreditAd_", "xInsuranceAble", "xTaxable" }.Select(c => detail[c]));
+                grid["xActivityDays", row].Value = 30m;
+                // A second row's list cancelled: the row is cleared, and the document is recalculated and saved without it.
+                int cancelled = EditNewCode(form);
                 Ui.Dialog(() => PressEnter(grid), dialog => dialog.CancelButton.PerformClick());
-                Assert.Equal(DBNull.Value, detail["xPersonel_"]);
+                Assert.Equal(DBNull.Value, ((DataRowView)grid.Rows[cancelled].DataBoundItem).Row["xPersonel_"]);
+                Ui.Message(() => Find<ToolStrip>(form, "toolStrip1").Items["toolStripButton1"].PerformClick());
+                Ui.Message(() => Ui.Click(form.Navigator, "ذخیره"));
             });
+            Assert.Equal(new[] { "2|2|802|302|2100000|1790000|26110000" }, Ui.Query("select xPersonel_, xPersonelNo, xCodeAd_, xCreditAd_, xInsurancePrice, xTaxPrice, xCreditPrice from tSalaryCreditDetailsPro")
+                .Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray)).ToArray());
         }
     }
 }
