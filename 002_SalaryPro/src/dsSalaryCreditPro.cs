@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
-using System.ComponentModel;
 using System.Data;
 using System.Linq;
 using System.Reflection;
-using System.Runtime.Serialization;
 using Lib;
 
 namespace SalaryPro
@@ -86,15 +84,6 @@ namespace SalaryPro
                 columnxRegistrationDate.DefaultValue = columnxModifyDate.DefaultValue = DateTime.Now;
             }
 
-            internal spSalaryCreditPro_SelectDataTable(DataTable table)
-            {
-                TableName = table.TableName;
-                Prefix = table.Prefix;
-                MinimumCapacity = table.MinimumCapacity;
-            }
-
-            protected spSalaryCreditPro_SelectDataTable(SerializationInfo info, StreamingContext context) : base(info, context) { InitVars(); }
-
             public DataColumn x_Column { get { return columnx_; } }
             public DataColumn xDateColumn { get { return columnxDate; } }
             public DataColumn xPeriod_Column { get { return columnxPeriod_; } }
@@ -103,15 +92,6 @@ namespace SalaryPro
 
         public partial class spSalaryCreditDetailsPro_SelectDataTable
         {
-            private DataColumn columnxActivityDays;
-
-            [Browsable(false)]
-            public int Count { get { return Rows.Count; } }
-
-            public spSalaryCreditDetailsPro_SelectRow this[int index] { get { return (spSalaryCreditDetailsPro_SelectRow)Rows[index]; } }
-
-            public spSalaryCreditDetailsPro_SelectRow FindByx_(int x_) { return (spSalaryCreditDetailsPro_SelectRow)Rows.Find(x_); }
-
             public override DataTable Clone()
             {
                 var clone = (spSalaryCreditDetailsPro_SelectDataTable)base.Clone();
@@ -152,7 +132,6 @@ namespace SalaryPro
                 columnxFinalMasterInsurancePrice = Columns["xFinalMasterInsurancePrice"];
                 columnxFinalMasterInsurance20PercentPrice = Columns["xFinalMasterInsurance20PercentPrice"];
                 columnxTaxEidPrice = Columns["xTaxEidPrice"];
-                columnxActivityDays = Columns["xActivityDays"];
             }
 
             private void InitClass()
@@ -183,7 +162,7 @@ namespace SalaryPro
                 columnxFinalMasterInsurancePrice = Add("xFinalMasterInsurancePrice", typeof(long));
                 columnxFinalMasterInsurance20PercentPrice = Add("xFinalMasterInsurance20PercentPrice", typeof(long));
                 columnxTaxEidPrice = Add("xTaxEidPrice", typeof(long));
-                columnxActivityDays = Add("xActivityDays", typeof(decimal));
+                Add("xActivityDays", typeof(decimal));
                 Constraints.Add(new UniqueConstraint("Constraint1", new[] { columnx_ }, true));
                 columnx_.AutoIncrement = true;
                 columnx_.AutoIncrementSeed = -1;
@@ -198,7 +177,6 @@ namespace SalaryPro
         public class spSalaryCreditPro_SelectRow : TypedDataRow
         {
             internal spSalaryCreditPro_SelectRow(DataRowBuilder builder) : base(builder) { }
-            public int x_ { get { return Get<int>("x_"); } }
         }
 
         public class spSalaryCreditDetailsPro_SelectRow : TypedDataRow
@@ -209,19 +187,10 @@ namespace SalaryPro
             public int xRow { get { return Get<int>("xRow"); } set { Set("xRow", value); } }
             public string xCode { get { return Get<string>("xCode"); } set { Set("xCode", value); } }
             public string xCode_Name { get { return Get<string>("xCode_Name"); } set { Set("xCode_Name", value); } }
-            public bool xInsuranceAble { get { return Get<bool>("xInsuranceAble"); } set { Set("xInsuranceAble", value); } }
-            public bool xTaxable { get { return Get<bool>("xTaxable"); } set { Set("xTaxable", value); } }
-            public decimal xActivityDays { get { return Get<decimal>("xActivityDays"); } set { Set("xActivityDays", value); } }
             public long xSumIncrement { get { return Get<long>("xSumIncrement"); } set { Set("xSumIncrement", value); } }
             public long xSumDecrement { get { return Get<long>("xSumDecrement"); } set { Set("xSumDecrement", value); } }
             public long xDutyWithInsurance { get { return Get<long>("xDutyWithInsurance"); } set { Set("xDutyWithInsurance", value); } }
             public long xDutyWithTax { get { return Get<long>("xDutyWithTax"); } set { Set("xDutyWithTax", value); } }
-            public long xInsurancePrice { get { return Get<long>("xInsurancePrice"); } set { Set("xInsurancePrice", value); } }
-            public long xMasterInsurancePrice { get { return Get<long>("xMasterInsurancePrice"); } set { Set("xMasterInsurancePrice", value); } }
-            public long xUnemploymentPrice { get { return Get<long>("xUnemploymentPrice"); } set { Set("xUnemploymentPrice", value); } }
-            public long xMasterInsurance20PercentPrice { get { return Get<long>("xMasterInsurance20PercentPrice"); } set { Set("xMasterInsurance20PercentPrice", value); } }
-            public long xTaxPrice { get { return Get<long>("xTaxPrice"); } set { Set("xTaxPrice", value); } }
-            public long xCreditPrice { get { return Get<long>("xCreditPrice"); } set { Set("xCreditPrice", value); } }
         }
 
         #endregion
@@ -239,12 +208,7 @@ namespace SalaryPro
         public class tPersonAccountRow : TypedDataRow
         {
             internal tPersonAccountRow(DataRowBuilder builder) : base(builder) { }
-            public int x_ { get { return Get<int>("x_"); } }
             public int xPerson_ { get { return Get<int>("xPerson_"); } }
-            public string xCode { get { return Get<string>("xCode"); } }
-            public string xFullName { get { return Get<string>("xFullName"); } }
-            public bool xInsuranceAble { get { return Get<bool>("xInsuranceAble"); } }
-            public bool xTaxable { get { return Get<bool>("xTaxable"); } }
         }
 
         public class vShowPersonsDataTable : TypedDataTable<vShowPersonsRow>
@@ -303,7 +267,6 @@ namespace SalaryPro
         public class tSalaryItemFormulaRow : TypedDataRow
         {
             internal tSalaryItemFormulaRow(DataRowBuilder builder) : base(builder) { }
-            public int x_ { get { return Get<int>("x_"); } }
             public int xSalaryItem_ { get { return Get<int>("xSalaryItem_"); } }
             public int xBaseKind { get { return Get<int>("xBaseKind"); } }
             public string xENName { get { return Get<string>("xENName"); } }
@@ -323,7 +286,6 @@ namespace SalaryPro
             public int x_ { get { return Get<int>("x_"); } }
             public int xPerson_ { get { return Get<int>("xPerson_"); } }
             public string xDate { get { return Get<string>("xDate"); } }
-            public bool xIsActive { get { return Get<bool>("xIsActive"); } }
         }
 
         /// <summary>The items of the active contracts, with the contract's person.</summary>
@@ -336,7 +298,6 @@ namespace SalaryPro
         public class tSalaryContractItemsRow : TypedDataRow
         {
             internal tSalaryContractItemsRow(DataRowBuilder builder) : base(builder) { }
-            public int x_ { get { return Get<int>("x_"); } }
             public int xSalaryContract_ { get { return Get<int>("xSalaryContract_"); } }
             public int xSalaryItem_ { get { return Get<int>("xSalaryItem_"); } }
             public long xPrice { get { return Get<long>("xPrice"); } }
@@ -352,7 +313,6 @@ namespace SalaryPro
         public class spSalaryTax_SelectRow : TypedDataRow
         {
             internal spSalaryTax_SelectRow(DataRowBuilder builder) : base(builder) { }
-            public int x_ { get { return Get<int>("x_"); } }
             public decimal xFromPrice { get { return Get<decimal>("xFromPrice"); } }
             public decimal xToPrice { get { return Get<decimal>("xToPrice"); } }
             public decimal xTaxRate { get { return Get<decimal>("xTaxRate"); } }
@@ -367,7 +327,6 @@ namespace SalaryPro
         public class _SearchTitle_SelectRow : TypedDataRow
         {
             internal _SearchTitle_SelectRow(DataRowBuilder builder) : base(builder) { }
-            public int x_ { get { return Get<int>("x_"); } }
         }
 
         #endregion
@@ -421,11 +380,10 @@ namespace SalaryPro
         public class spSalaryCreditDetailsProItems_SelectRow : TypedDataRow
         {
             internal spSalaryCreditDetailsProItems_SelectRow(DataRowBuilder builder) : base(builder) { }
-            public int x_ { get { return Get<int>("x_"); } }
-            public int xSCDP_ { get { return Get<int>("xSCDP_"); } set { Set("xSCDP_", value); } }
-            public string xTimeValue { get { return Get<string>("xTimeValue"); } set { Set("xTimeValue", value); } }
-            public long xPrice { get { return Get<long>("xPrice"); } set { Set("xPrice", value); } }
-            public decimal xDecimalValue { get { return Get<decimal>("xDecimalValue"); } set { Set("xDecimalValue", value); } }
+            public int xSCDP_ { get { return Get<int>("xSCDP_"); } }
+            public string xTimeValue { get { return Get<string>("xTimeValue"); } }
+            public long xPrice { get { return Get<long>("xPrice"); } }
+            public decimal xDecimalValue { get { return Get<decimal>("xDecimalValue"); } }
             public string xENName { get { return Get<string>("xENName"); } }
             public int xType { get { return Get<int>("xType"); } }
         }
@@ -446,8 +404,6 @@ namespace SalaryPro
         public class tSalaryCreditDetailsProTmpRow : TypedDataRow
         {
             internal tSalaryCreditDetailsProTmpRow(DataRowBuilder builder) : base(builder) { }
-            public int x_ { get { return Get<int>("x_"); } }
-            public int xPersonel_ { get { return Get<int>("xPersonel_"); } }
         }
 
         /// <summary>The employer-insurance exemption of a document, one row per detail row.</summary>
@@ -461,10 +417,6 @@ namespace SalaryPro
         public class spSalaryExmptionOfEmployersInsu_CalcRow : TypedDataRow
         {
             internal spSalaryExmptionOfEmployersInsu_CalcRow(DataRowBuilder builder) : base(builder) { }
-            public int xPersonel_ { get { return Get<int>("xPersonel_"); } }
-            public int xRow { get { return Get<int>("xRow"); } }
-            public long xMasterInsurance20PercentPrice { get { return Get<long>("xMasterInsurance20PercentPrice"); } }
-            public long xUnemploymentPrice { get { return Get<long>("xUnemploymentPrice"); } }
         }
 
         #endregion

@@ -446,7 +446,6 @@ namespace SalaryPro
             this.vshNavigator1.OnViewReport += new System.ComponentModel.CancelEventHandler(this.vshNavigator1_OnViewReport);
             this.vshNavigator1.AfterPositionChange += new System.EventHandler(this.vshNavigator1_AfterPositionChange);
             this.vshNavigator1.OnRepeat += new System.EventHandler(this.vshNavigator1_OnRepeat);
-            this.vshNavigator1.BeforeImport += new System.ComponentModel.CancelEventHandler(this.vshNavigator1_BeforeImport);
             // 
             // panel2
             // 

@@ -54,17 +54,12 @@ namespace WooCommerceNET
         }
     }
 
-    /// <summary>A non-success answer from the shop, with its status and body.</summary>
+    /// <summary>A non-success answer from the shop; its message holds the status and body.</summary>
     public class WooCommerceException : Exception
     {
-        public HttpStatusCode StatusCode { get; }
-        public string Body { get; }
-
         public WooCommerceException(HttpStatusCode status, string body, string request)
             : base(request + " failed: " + (int)status + " " + status + ": " + body)
         {
-            StatusCode = status;
-            Body = body;
         }
     }
 
@@ -158,8 +153,6 @@ namespace WooCommerceNET.WooCommerce.v2
 
     public class ProductImage
     {
-        public int? id { get; set; }
-        public string src { get; set; }
     }
 
     public class Order

@@ -24,7 +24,6 @@ namespace AccountingGold
         public RadioButton rbShow = new RadioButton { Name = "rbShow", Text = "نمایش پیش از چاپ", Checked = true, AutoSize = true };
         public RadioButton rbDirect = new RadioButton { Name = "rbDirect", Text = "چاپ مستقیم", AutoSize = true };
 
-        public string Key { get; }
         public Form OwnerForm { get; set; }
         public vshNavigator frmnvgtr { get; set; }
 
@@ -42,7 +41,6 @@ namespace AccountingGold
 
         public frmPayIOPrintDialog(string key)
         {
-            Key = key;
             Text = "چاپ";
             AutoSize = true;
             AutoSizeMode = AutoSizeMode.GrowAndShrink;

@@ -17,12 +17,10 @@ namespace Components
         {
             public DataGridViewMergeColumn(string name, string caption, List<DataGridViewColumn> columns)
             {
-                Name = name;
                 Caption = caption;
                 Columns = columns;
             }
 
-            public string Name { get; }
             public string Caption { get; }
             public List<DataGridViewColumn> Columns { get; }
         }

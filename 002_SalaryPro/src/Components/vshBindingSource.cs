@@ -10,10 +10,6 @@ namespace Components
     /// </summary>
     public class vshBindingSource : BindingSource
     {
-        public vshBindingSource()
-        {
-        }
-
         public vshBindingSource(IContainer container) : base(container)
         {
         }

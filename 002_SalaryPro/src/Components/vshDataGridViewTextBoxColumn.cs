@@ -7,11 +7,6 @@ namespace Components
     /// </summary>
     public class vshDataGridViewTextBoxColumn : DataGridViewTextBoxColumn
     {
-        public vshDataGridViewTextBoxColumn()
-        {
-            CellTemplate = new vshDataGridViewTextBoxCell();
-        }
-
         /// <summary>
         /// Which keys the column's cells take while edited; Default and None both take any key.
         /// </summary>
@@ -28,18 +23,6 @@ namespace Components
             column.CellKeyPress = CellKeyPress;
             column.GroupHeaderText = GroupHeaderText;
             return column;
-        }
-    }
-
-    /// <summary>
-    /// The cell of <see cref="vshDataGridViewTextBoxColumn"/>.
-    /// </summary>
-    public class vshDataGridViewTextBoxCell : DataGridViewTextBoxCell
-    {
-        public override void InitializeEditingControl(int rowIndex, object initialFormattedValue, DataGridViewCellStyle dataGridViewCellStyle)
-        {
-            base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
-            if (DataGridView?.EditingControl != null) GridCellKeys.Attach(DataGridView.EditingControl);
         }
     }
 }

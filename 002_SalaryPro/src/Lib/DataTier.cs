@@ -34,16 +34,13 @@ namespace Lib
         }
 
         /// <summary>
-        /// The lookup rows (xTitle, xIntValue) of one search-title group, with an empty row first
-        /// when <paramref name="withEmptyRow"/> is set.
+        /// The lookup rows (xTitle, xIntValue) of one search-title group; every caller passes false
+        /// for <paramref name="withEmptyRow"/>.
         /// </summary>
         public static DataTable GetSearchTitleTable(bool withEmptyRow, string xKind)
         {
-            var table = GetTableData("select xTitle, xIntValue from tSearchTitle where xKind = @xKind order by xIntValue",
+            return GetTableData("select xTitle, xIntValue from tSearchTitle where xKind = @xKind order by xIntValue",
                 CommandType.Text, new SqlParameter("@xKind", int.Parse(xKind)));
-            if (withEmptyRow)
-                table.Rows.InsertAt(table.NewRow(), 0);
-            return table;
         }
 
         /// <summary>

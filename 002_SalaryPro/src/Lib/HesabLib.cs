@@ -11,8 +11,8 @@ namespace Lib
     public static class HesabLib
     {
         /// <summary>
-        /// The list <paramref name="which"/>, with the row of key <paramref name="xCode_"/> current
-        /// (0: the first row).
+        /// The list <paramref name="which"/>, its first row current; its caller passes 0 for
+        /// <paramref name="xCode_"/>.
         /// </summary>
         public static frmCodeListBase frmCodeListNew(int xCode_, frmCodeListBase.WhichList which)
         {
@@ -34,12 +34,10 @@ namespace Lib
 
         /// <summary>The picked row's key.</summary>
         public int xCode_ { get; set; }
-        public WhichList List { get; }
 
         public frmCodeListBase(int xCode_, WhichList which)
         {
             this.xCode_ = xCode_;
-            List = which;
             Text = "فهرست اشخاص";
             Size = new System.Drawing.Size(500, 450);
             var buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, AutoSize = true };
@@ -54,7 +52,6 @@ namespace Lib
             table.Columns.Add("xFullName", typeof(string), "TRIM(ISNULL(xName, '') + ' ' + ISNULL(xFamily, ''))");
             bs.DataSource = table;
             dg.DataSource = bs;
-            if (xCode_ != 0) bs.Position = Math.Max(0, bs.Find("x_", xCode_));
 
             tbSearch.TextChanged += (o, e) => bs.Filter = tbSearch.Text == "" ? null
                 : string.Format("xCode like '%{0}%' or xFullName like '%{0}%'", vshMultiFilterViewPro.LikeText(tbSearch.Text));

@@ -27,8 +27,6 @@ namespace Lib
         [Browsable(false)]
         public int Count { get { return Rows.Count; } }
 
-        public TRow this[int index] { get { return (TRow)Rows[index]; } }
-
         /// <summary>The key column x_ numbers new rows -1, -2...</summary>
         protected void KeyAutoIncrement()
         {

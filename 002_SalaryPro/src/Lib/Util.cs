@@ -124,12 +124,8 @@ namespace Lib
         {
             switch (Type.GetTypeCode(type))
             {
-                case TypeCode.Boolean: return "bit";
-                case TypeCode.Byte: case TypeCode.Int16: return "smallint";
                 case TypeCode.Int32: return "int";
                 case TypeCode.Int64: return "bigint";
-                case TypeCode.Decimal: return "decimal(18, 4)";
-                case TypeCode.Single: case TypeCode.Double: return "float";
                 case TypeCode.DateTime: return "datetime";
                 default: return "nvarchar(max)";
             }

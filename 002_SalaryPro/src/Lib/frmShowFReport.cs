@@ -21,14 +21,10 @@ namespace Lib
         public Button btnPrint = new Button { Name = "btnPrint", Text = "چاپ", Dock = DockStyle.Top };
 
         public Report Report { get; }
-        public Form OwnerForm { get; }
-        public vshNavigator Navigator { get; }
 
         public frmShowFReport(Report report, Form ownerForm, vshNavigator navigator, string title)
         {
             Report = report;
-            OwnerForm = ownerForm;
-            Navigator = navigator;
             Text = title;
             RightToLeft = RightToLeft.Yes;
             Size = new System.Drawing.Size(800, 600);

@@ -30,7 +30,7 @@ namespace Lib
 
         private CommandKind command = CommandKind.Edit;
 
-        public event CancelEventHandler BeforeInsert, BeforeSave, BeforeEditableChange, OnViewReport, BeforeImport;
+        public event CancelEventHandler BeforeInsert, BeforeSave, BeforeEditableChange, OnViewReport;
         public event EventHandler AfterSave, AfterEditableChange, AfterPositionChange, OnRepeat;
 
         public vshNavigator() : base(false)
