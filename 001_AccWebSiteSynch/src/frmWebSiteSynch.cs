@@ -159,9 +159,9 @@ namespace AccWebSiteSynch
                 // no longer appears in wp_Product.
                 DataTier.GetTableData("delete from wMatter where id not in (select id from wp_Product)");
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                Lib.Error.Handle("", ex);
 
             }
         }
@@ -172,11 +172,15 @@ namespace AccWebSiteSynch
             var tbl = Util.CreateTABLE(tblName, dt);
             DataTier.GetTableData(tbl);
             SqlBulkCopy xBulkCopy = null;
-            var cn = new SqlConnection(DataTier.Connection);
-            cn.Open();
-            xBulkCopy = new SqlBulkCopy(cn, SqlBulkCopyOptions.FireTriggers, null);
-            xBulkCopy.DestinationTableName = tblName;
-            xBulkCopy.WriteToServer(dt);
+            using (var cn = new SqlConnection(DataTier.Connection))
+            {
+                cn.Open();
+                using (xBulkCopy = new SqlBulkCopy(cn, SqlBulkCopyOptions.FireTriggers, null))
+                {
+                    xBulkCopy.DestinationTableName = tblName;
+                    xBulkCopy.WriteToServer(dt);
+                }
+            }
         }
         private void SynchWMatter()
         {
@@ -262,7 +266,7 @@ namespace AccWebSiteSynch
             // ConnectionError records the failure.
             newDr.meta_value = xJson;
             if (field == "price")
-                newDr.xLastSellPrice = long.TryParse(NewVal, out price) ? price : 0;
+                newDr.xLastSellPrice = price;
             decimal rem = 0;
             if (field == "Rem")
                 newDr.xLastInventory = decimal.TryParse(NewVal, out rem) ? rem : 0;
@@ -322,6 +326,7 @@ namespace AccWebSiteSynch
                 {
                     Lib.Error.Handle("", ex);
                     ConnectionError = true;
+                    return;
                 }
             }
             else if (_ServiceType == ServiceType.Woocomerce)
@@ -546,9 +551,18 @@ namespace AccWebSiteSynch
             return tocart;
         }
 
-        private void btnWooSynchMatter_Click(object sender, EventArgs e)
+        private async void btnWooSynchMatter_Click(object sender, EventArgs e)
         {
-            SynchProductWoocomerce();
+            try
+            {
+                await SynchProductWoocomerce();
+                ConnectionError = false;
+            }
+            catch (Exception ex)
+            {
+                Lib.Error.Handle("", ex);
+                ConnectionError = true;
+            }
         }
 
         #region Woocomerce

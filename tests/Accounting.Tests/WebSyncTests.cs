@@ -140,6 +140,15 @@ namespace Accounting.Tests
     'notes': '',
     'cart_items': 'a:2:{i:0;a:4:{s:2:\'id\';i:11;s:5:\'title\';s:3:\'tea\';s:5:\'price\';i:100;s:8:\'quantity\';i:1;}i:1;a:4:{s:2:\'id\';i:12;s:5:\'title\';s:6:\'coffee\';s:5:\'price\';i:30;s:8:\'quantity\';i:3;}}' } ] }";
 
+        /// <summary>
+        /// The connections to the database that are open and not idle in the pool.
+        /// </summary>
+        private static object OpenConnections()
+        {
+            System.Data.SqlClient.SqlConnection.ClearAllPools();
+            return Ui.Scalar("select count(*) from pg_stat_activity where datname = current_database()");
+        }
+
         private JToken ServiceProduct(int id)
         {
             return ShopData["products"].First(p => (int)p["ID"] == id);
@@ -166,7 +175,10 @@ namespace Accounting.Tests
                 using (var key = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(Regedit.KeyPath))
                     Assert.Equal("Connected", key.GetValue("ConnectionStatus"));
                 Ui.Query("update tMatter set xSellPrice1 = 6000 where x_ = 102");
+                // The sync's imports give their connections back: none it opens stays open.
+                var connections = OpenConnections();
                 ((Button)form.Controls["btnTootSynchMatter"]).PerformClick();
+                Assert.Equal(connections, OpenConnections());
                 Assert.Equal("a:2:{s:8:\"quantity\";i:4;s:5:\"price\";i:600;}", (string)ServiceProduct(13)["stores"]["186"]);
             });
         }
@@ -199,12 +211,30 @@ namespace Accounting.Tests
         public void Evravik_sync_records_a_failed_call_and_goes_on()
         {
             ResetTables("'1', '1', '7', '3'");
+            Ui.Query("insert into tMatter (x_, xName, xSellPrice1, xCustomerPrice, xRemain) values (102, 'عسل', 5000, 5500, 4)");
             Ui.Run(() =>
             {
                 OpenSync(frmWebSiteSynch.ServiceType.Evravik);
                 Assert.True(frmWebSiteSynch.ConnectionError);
             });
-            Assert.Equal(0, Convert.ToInt32(Ui.Scalar("select count(*) from wFactor")));
+            // The good the service did not take stays unsent, with no web id.
+            Assert.Equal(0, Convert.ToInt32(Ui.Scalar("select count(*) from wFactor")) + Convert.ToInt32(Ui.Scalar("select count(*) from wMatter")));
+        }
+
+        [Fact]
+        public void A_product_update_the_shop_refuses_is_recorded()
+        {
+            ResetTables("'1', '0', '7', '3'");
+            // Good 101 is linked to shop product 14, which the shop no longer holds: its new sell price is refused.
+            Ui.Query("insert into tMatter (x_, xName, xSellPrice1, xCustomerPrice, xRemain) values (101, 'چای', 150, 170, 9);"
+                + " insert into wMatter (id, x_, xMatterName, xSellPrice1, xCustomerPrice, xRemain) values (14, 101, 'چای', 100, 170, 9)");
+            StartShop(Shop.Replace('\'', '"'));
+            frmWebSiteSynch.ConnectionError = false;
+            Ui.Run(() =>
+            {
+                OpenSync(frmWebSiteSynch.ServiceType.Woocomerce);
+                Ui.Until(() => frmWebSiteSynch.ConnectionError, 10);
+            });
         }
     }
 }
