@@ -447,10 +447,10 @@ namespace SalaryPro
             }
             else
             {
-                spSalaryCreditDetailsPro_SelectTableAdapter.Update(dsSalaryCreditPro1.spSalaryCreditDetailsPro_Select.Where(x => x.RowState == DataRowState.Added || x.RowState == DataRowState.Detached || x.RowState == DataRowState.Deleted).ToArray());
+                spSalaryCreditDetailsPro_SelectTableAdapter.Update(dsSalaryCreditPro1.spSalaryCreditDetailsPro_Select.Where(x => x.RowState == DataRowState.Added || x.RowState == DataRowState.Detached || x.RowState == DataRowState.Deleted || x.RowState == DataRowState.Modified).ToArray());
 
                 // With save-and-new, the bulk detail save and the article registration below are
-                // skipped.
+                // skipped; the edited rows are written above.
                 if (cmx != vshNavigator.CommandKind.cmdSaveNew)
                     UpdateDetailsAction();
 

@@ -1267,7 +1267,7 @@ namespace SalaryPro
             this.vshNavigator1.EnableRefresh = false;
             this.vshNavigator1.EnableSave = false;
             this.vshNavigator1.ExportFilePath = null;
-            this.vshNavigator1.ExportGridView = this.dgWP;
+            this.vshNavigator1.ExportGridView = this.dgSalaryTax;
             this.vshNavigator1.ExportKindFormat = default(Lib.vshNavigator.ExportKind);
             this.vshNavigator1.ExportRadGridView = null;
             this.vshNavigator1.FilterForExport = null;

@@ -173,8 +173,9 @@ namespace SalaryPro
             string xpathWp = xpath + "WP" + xYearTextBox.Text + ((long)xMonthTextBox.SelectedValue).ToString("00") + sv1.Last();
             string xpathWh = xpath + "WH" + xYearTextBox.Text + ((long)xMonthTextBox.SelectedValue).ToString("00") + sv1.Last();
             
-            // Writes whatever the last Show click loaded into the two tables. Nothing is refetched
-            // here, so changing the month or unit without clicking Show again exports stale rows.
+            // The two tables are loaded again for the chosen month and unit (the file tab is the one
+            // shown while this button is visible), then written.
+            button2_Click_1(sender, e);
             CreateAndFilltxtFile(xpathWp, dsSalaryPro.spSalaryExportWP);
             CreateAndFilltxtFile(xpathWh, dsSalaryPro.spSalaryExportWH);
             MsgLib.Note("فایل های مالیات با موفقیت ایجاد شد.");

@@ -61,14 +61,14 @@ namespace SalaryPro
         {
             // The tax table form is looked up by name, so renaming frmSalaryTaxPrices breaks this
             // button.
-            Form frm = ShowForms.GetForm("frmSalaryTaxPrices");
-            frm.ShowDialog();
+            using (Form frm = ShowForms.GetForm("frmSalaryTaxPrices"))
+                frm.ShowDialog();
         }
 
         private void button2_Click(object sender, EventArgs e)
         {
-            frmSalaryRulesInYear frm = new frmSalaryRulesInYear();
-            frm.ShowDialog();
+            using (frmSalaryRulesInYear frm = new frmSalaryRulesInYear())
+                frm.ShowDialog();
         }
     }
 }

@@ -83,15 +83,23 @@ namespace Accounting.Tests
                 filter.tbText.Text = "";
                 Assert.Equal(new[] { "1|30000000|2100000|30000000", "2|30000000|2100000|30000000" }, Rows(PayrollTests.Find<DataGridView>(form, "dgWH"),
                     "xPersonelDataGridViewTextBoxColumn", "xMostamerIncDataGridViewTextBoxColumn", "xInsurancePriceDataGridViewTextBoxColumn", "xTotalIncDataGridViewTextBoxColumn"));
-                string note = null;
-                Ui.Dialog(() => PayrollTests.Find<Button>(form, "button1").PerformClick(), dialog =>
+                Func<string> export = () =>
                 {
-                    note = Ui.Text(dialog);
-                    if (note != null) return;
-                    All(dialog).OfType<ComboBox>().Single(c => c.GetType() == typeof(ComboBox) && c.Text == "").Text = Path.Combine(folder, "tax.txt");
-                    All(dialog).OfType<Button>().Single(b => b.Text == "Save").PerformClick();
-                });
-                Assert.Equal("فایل های مالیات با موفقیت ایجاد شد.", note);
+                    string note = null;
+                    Ui.Dialog(() => PayrollTests.Find<Button>(form, "button1").PerformClick(), dialog =>
+                    {
+                        note = Ui.Text(dialog);
+                        if (note != null) return;
+                        All(dialog).OfType<ComboBox>().Single(c => c.GetType() == typeof(ComboBox) && c.Text == "").Text = Path.Combine(folder, "tax.txt");
+                        All(dialog).OfType<Button>().Single(b => b.Text == "Save").PerformClick();
+                    });
+                    return note;
+                };
+                Assert.Equal("فایل های مالیات با موفقیت ایجاد شد.", export());
+                // Another month chosen, without Show: its files hold that month's rows.
+                PayrollTests.Find<ComboBox>(form, "xMonthTextBox").SelectedValue = long.Parse(Util.xCurMonth) % 12 + 1;
+                export();
+                PayrollTests.Find<ComboBox>(form, "xMonthTextBox").SelectedValue = long.Parse(Util.xCurMonth);
                 PayrollTests.Find<RadioButton>(form, "radioButton1").Checked = true;
                 PayrollTests.Find<Button>(form, "button2").PerformClick();
                 var list = PayrollTests.Find<Components.DataGridViewMrg>(form, "dgSalaryTax");
@@ -108,6 +116,7 @@ namespace Accounting.Tests
             Assert.Equal(new[] { "ایرانی,0010100000,علی,رضایی,حسن,1370/01/02,101,,,1,9101,,,,,,,,حسابدار,,1400/01/01,,", "ایرانی,0010200000,مینا,کریمی,حسن,1370/01/02,102,,,1,9102,,,,,,,,حسابدار,,1400/01/01,," },
                 File.ReadAllLines(Path.Combine(folder, "WP" + month + "tax.txt")));
             Assert.Equal(2, File.ReadAllLines(Path.Combine(folder, "WH" + month + "tax.txt")).Count(l => l.StartsWith("0010") && l.Contains(",30000000,") && l.EndsWith(",2100000,0,30000000")));
+            Assert.Empty(File.ReadAllLines(Path.Combine(folder, "WH" + Util.xCurPeriodYaer + (int.Parse(Util.xCurMonth) % 12 + 1).ToString("00") + "tax.txt")));
         }
 
         private static System.Collections.Generic.IEnumerable<Control> All(Control parent)

@@ -203,6 +203,21 @@ namespace Accounting.Tests
         }
 
         [Fact]
+        public void Save_and_new_stores_the_edited_rows_of_a_stored_document()
+        {
+            Ui.Run(() =>
+            {
+                var form = SavedDocument();
+                Ui.Click(form.Navigator, "ویرایش");
+                Find<DataGridView>(form, "dg")["xActivityDays", 0].Value = 15m;
+                Ui.Message(() => Find<ToolStrip>(form, "toolStrip1").Items["toolStripButton1"].PerformClick());
+                Assert.True(form.Navigator.Save(vshNavigator.CommandKind.cmdSaveNew));
+            });
+            Assert.Equal(new[] { "1|15.00|13555000", "2|30.00|26110000" }, Ui.Query("select xPersonel_, xActivityDays, xCreditPrice from tSalaryCreditDetailsPro order by xRow")
+                .Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray)).ToArray());
+        }
+
+        [Fact]
         public void The_view_buttons_switch_the_item_columns()
         {
             Ui.Run(() =>
