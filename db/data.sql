@@ -15,7 +15,7 @@ insert into tReport (xKey, xTitle, xPath) values ('SalaryProFish', 'فیش حق�
 ('SalaryCreditPro', 'لیست حقوق', 'Salary\SalaryCreditPro.frx'),
 ('SalaryInsuranceListDisk', 'لیست بیمه', 'Salary\SalaryInsuranceListDisk.frx'), ('SalaryTax', 'لیست مالیات', 'Salary\SalaryTax.frx');
 
--- Payroll document (002_SalaryPro): the salary items a plain payroll starts with (contract-based base salary: contract
+-- Payroll document (SalaryPro): the salary items a plain payroll starts with (contract-based base salary: contract
 -- price times xActivityDays / 30; the other items are typed in).
 insert into tSalaryItem (xItemName, xENName, xType, xClass, xSort, xIsIncrement, xInsuranceAble, xTaxable, xCalculateBySalaryPercent,
     xCalculateForMinBase, xDenominatorsType, xDenominator) values

@@ -16,7 +16,7 @@ create table tOrder (x_ serial primary key, xPerson_ int not null references tPe
 create table tOrderDetails (x_ serial primary key, xOrder_ int not null references tOrder on delete cascade, xMatter_ int not null references tMatter,
     xAmount numeric(18, 3) not null, xPrice bigint not null);
 
--- Web shop sync (001_AccWebSiteSynch)
+-- Web shop sync (AccWebSiteSynch)
 create table wWebSettings (xEnableAutoRegMatterFromWeb varchar(1), xEnableAutoRegCustomerFromWeb varchar(1),
     xWebPanelUser_ varchar(20), xWebPanelDepot_ varchar(20));
 create table wMatter (id int primary key, x_ int references tMatter, xMatterName varchar(200), xSellPrice1 bigint,
@@ -133,7 +133,7 @@ begin
     end loop;
 end $$;
 
--- Insurance and tax branches; jobs (002_SalaryPro)
+-- Insurance and tax branches; jobs (SalaryPro)
 create table tSalaryBranch (x_ serial primary key, xTitle varchar(100) not null, xKind int not null, xIDNo varchar(100),
     xContractNo varchar(100), xExemptOfInsCount int, xCenter_ int not null references tCenter);
 create table tSalaryJob (x_ serial primary key, xTitle varchar(100) not null, xClass int not null, xInsCode varchar(100));
@@ -154,15 +154,15 @@ begin
 end $$;
 create function spSalaryJob_Delete(x_ int) returns void language sql as $$ delete from tSalaryJob where tSalaryJob.x_ = $1 $$;
 
--- Settings, tax brackets and the yearly salary rules (002_SalaryPro)
+-- Settings, tax brackets and the yearly salary rules (SalaryPro)
 create table tSystemRecord (xKey varchar(100) primary key, xValue text);
 create table tSalaryTax (x_ serial primary key, xFromPrice numeric(18, 0) not null, xToPrice numeric(18, 0) not null, xTaxRate numeric(5, 2) not null);
 create table tSalaryRulesInYear (x_ serial primary key, xYear int not null, xTitle varchar(100) not null, xPrice numeric(18, 0) not null);
 
--- Reports (002_SalaryPro): the report files a print key offers, relative to the reports folder
+-- Reports (SalaryPro): the report files a print key offers, relative to the reports folder
 create table tReport (x_ serial primary key, xKey varchar(100) not null, xTitle varchar(200) not null, xPath varchar(400) not null);
 
--- Payroll document (002_SalaryPro)
+-- Payroll document (SalaryPro)
 -- Persons as employees; their accounts per cost centre (xCodeAd_: the account debited with the pay,
 -- xCreditAd_: the account credited with the net pay); vShowPersons for the code boxes.
 alter table tPerson add column if not exists xPersonelNo varchar(50),
@@ -419,7 +419,7 @@ $$;
 create table tPeriod (x_ serial primary key, xYear int not null unique, xStartDate varchar(10) not null, xEndDate varchar(10) not null,
     xIsClosed boolean not null default false);
 
--- Insurance disk list and tax list (002_SalaryPro): the persons' identity data, the branches of a kind, and the lists built
+-- Insurance disk list and tax list (SalaryPro): the persons' identity data, the branches of a kind, and the lists built
 -- from the saved payroll documents of a month whose cost centre is the branch's.
 alter table tPerson add column if not exists xFatherName varchar(100), add column if not exists xNationalCode varchar(10),
     add column if not exists xIDNo varchar(15), add column if not exists xIDRegLocation varchar(100), add column if not exists xIDDate varchar(10),

@@ -1,5 +1,5 @@
 // Stand-in of the Evravik web service for local runs and tests: serves the operations the program's
-// proxy (001_AccWebSiteSynch/src/TFWCFService/Reference.cs, IService1) calls, as SOAP 1.1 over basic
+// proxy (AccWebSiteSynch/TFWCFService/Reference.cs, IService1) calls, as SOAP 1.1 over basic
 // HTTP (POST /Service1.svc, SOAPAction http://tempuri.org/IService1/<Operation>), over a JSON file
 //   {"products":[{"ID":1,"post_title":"چای","main_price":12,"linked":false,"stores":{"186":"a:2:{...}"}}],
 //    "orders":[{"id":57,"date":"2026-11-20T10:15:00","amount":150,"status":"processing","gateway":"Cash",
