@@ -32,7 +32,7 @@ namespace AccWebSiteSynch
             this.btnTootSynchMatter = new System.Windows.Forms.Button();
             this.btnTootSynchFactor = new System.Windows.Forms.Button();
             this.btnWooSynchMatter = new System.Windows.Forms.Button();
-            this.button8 = new System.Windows.Forms.Button();
+            this.btnWooSynchFactor = new System.Windows.Forms.Button();
             this.timer1 = new System.Windows.Forms.Timer(this.components);
             this.dsIO1 = new AccWebSiteSynch.ds.dsIO();
             this.wp_ProductTableAdapter = new AccWebSiteSynch.ds.dsIOTableAdapters.wp_ProductTableAdapter();
@@ -80,16 +80,16 @@ namespace AccWebSiteSynch
             this.btnWooSynchMatter.UseVisualStyleBackColor = true;
             this.btnWooSynchMatter.Click += new System.EventHandler(this.btnWooSynchMatter_Click);
             // 
-            // button8
+            // btnWooSynchFactor
             // 
-            this.button8.Location = new System.Drawing.Point(1, 1);
-            this.button8.Name = "button8";
-            this.button8.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
-            this.button8.Size = new System.Drawing.Size(110, 30);
-            this.button8.TabIndex = 32;
-            this.button8.Text = "به روزرساني فاكتور";
-            this.button8.UseVisualStyleBackColor = true;
-            this.button8.Click += new System.EventHandler(this.btnWooSynchProduct_Click);
+            this.btnWooSynchFactor.Location = new System.Drawing.Point(1, 1);
+            this.btnWooSynchFactor.Name = "btnWooSynchFactor";
+            this.btnWooSynchFactor.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
+            this.btnWooSynchFactor.Size = new System.Drawing.Size(110, 30);
+            this.btnWooSynchFactor.TabIndex = 32;
+            this.btnWooSynchFactor.Text = "به روزرساني فاكتور";
+            this.btnWooSynchFactor.UseVisualStyleBackColor = true;
+            this.btnWooSynchFactor.Click += new System.EventHandler(this.btnWooSynchFactor_Click);
             // 
             // timer1
             // 
@@ -143,7 +143,7 @@ namespace AccWebSiteSynch
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.ClientSize = new System.Drawing.Size(116, 22);
             this.ControlBox = false;
-            this.Controls.Add(this.button8);
+            this.Controls.Add(this.btnWooSynchFactor);
             this.Controls.Add(this.btnWooSynchMatter);
             this.Controls.Add(this.btnTootSynchFactor);
             this.Controls.Add(this.btnTootSynchMatter);
@@ -171,7 +171,7 @@ namespace AccWebSiteSynch
         private ds.dsIOTableAdapters.wCustomerTableAdapter wCustomerTableAdapter;
         private ds.dsIOTableAdapters.wMatter_SelectTableAdapter wMatter_SelectTableAdapter;
         private System.Windows.Forms.Button btnWooSynchMatter;
-        private System.Windows.Forms.Button button8;
+        private System.Windows.Forms.Button btnWooSynchFactor;
         private ds.dsIOTableAdapters.wMatterToUploadTableAdapter wMatterToUploadTableAdapter;
         private System.Windows.Forms.Timer timer1;
         private ds.dsIOTableAdapters.wpOrderStatusMustChange wpOrderStatusMustChange;

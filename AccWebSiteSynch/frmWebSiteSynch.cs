@@ -20,8 +20,8 @@ namespace AccWebSiteSynch
     {
         #region Private Fields
 
-        private TFWCFService.Service1Client client; private int tu_ = 27; private int sid = 186;
-        private static ServiceType st = ServiceType.Woocomerce;
+        private TFWCFService.Service1Client client; private int tfUser = 27; private int storId = 186;
+        private static ServiceType serviceType = ServiceType.Woocomerce;
         /// <summary>
         /// Timer interval in milliseconds, applied in the constructor.
         /// </summary>
@@ -59,18 +59,18 @@ namespace AccWebSiteSynch
         #endregion Public Constructors
         #region Public Properties
 
-        public static ServiceType _ServiceType { get { return st; } set { st = value; } }
+        public static ServiceType _ServiceType { get { return serviceType; } set { serviceType = value; } }
 
-        public static int xUser_ { get { return u_; } set { u_ = value; } }
+        public static int xUser_ { get { return user; } set { user = value; } }
 
-        public static int xDepot_ { get { return xdpt_; } set { xdpt_ = value; } }
+        public static int xDepot_ { get { return depot; } set { depot = value; } }
 
-        public int tf_User { get { return tu_; } set { tu_ = value; } }
+        public int tf_User { get { return tfUser; } set { tfUser = value; } }
 
-        public int StorId { get { return sid; } set { sid = value; } }
+        public int StorId { get { return storId; } set { storId = value; } }
 
 
-        private static int u_ = 0, xdpt_ = 50046;
+        private static int user = 0, depot = 50046;
         #endregion Public Properties
         #region Private Methods
 
@@ -95,7 +95,7 @@ namespace AccWebSiteSynch
             SynchWMatter();
             wp_ProductTableAdapter.Fill(dsIO1.wp_Product);
             foreach (var dr in dsIO1.wp_Product.Where(x => x.xMatterStatus == -1))
-                UploadMatterasProduct(dr);
+                UploadMatterAsProduct(dr);
             long price = 0; decimal inv = 0;
             // Picks rows whose last-synced price or stock differs from the current value.
             // Unparsable values count as 0, and stock is truncated to a whole number before
@@ -130,7 +130,7 @@ namespace AccWebSiteSynch
             {
                 try
                 {
-                    var xc = client.GetCountOrder();
+                    client.GetCountOrder();
                     ConnectionError = false;
                 }
                 catch (Exception ex)
@@ -171,11 +171,10 @@ namespace AccWebSiteSynch
             // FireTriggers lets the table's insert triggers run for the copied rows.
             var tbl = Util.CreateTABLE(tblName, dt);
             DataTier.GetTableData(tbl);
-            SqlBulkCopy xBulkCopy = null;
             using (var cn = new SqlConnection(DataTier.Connection))
             {
                 cn.Open();
-                using (xBulkCopy = new SqlBulkCopy(cn, SqlBulkCopyOptions.FireTriggers, null))
+                using (var xBulkCopy = new SqlBulkCopy(cn, SqlBulkCopyOptions.FireTriggers, null))
                 {
                     xBulkCopy.DestinationTableName = tblName;
                     xBulkCopy.WriteToServer(dt);
@@ -196,8 +195,8 @@ namespace AccWebSiteSynch
 
 
                 var json = Util.GetSimpleJson(dr["meta_value"].ToString());
-                var price = GetValueOfFiled(json, "price");
-                var quantity = GetValueOfFiled(json, "quantity");
+                var price = GetValueOfField(json, "price");
+                var quantity = GetValueOfField(json, "quantity");
 
                 long cPrice = 0;
                 decimal Qty = 0;
@@ -303,8 +302,8 @@ namespace AccWebSiteSynch
         /// Only a successful call writes the "Connected" status to the registry. Setting true only
         /// changes the flag.
         /// </summary>
-        public static bool ConnectionError { get { return ce; } set { ce = value; if (!value) Regedit.SetConnectionStatus("Connected", "سرويس فعال است."); } } static bool ce = false;
-        private void UploadMatterasProduct(ds.dsIO.wp_ProductRow dr)
+        public static bool ConnectionError { get { return connectionError; } set { connectionError = value; if (!value) Regedit.SetConnectionStatus("Connected", "سرويس فعال است."); } } static bool connectionError = false;
+        private void UploadMatterAsProduct(ds.dsIO.wp_ProductRow dr)
         {
             // Stays -1 unless the Evravik InsertNewMatter call succeeds. At the .Value read below
             // it must hold a value, and a null return makes .Value throw.
@@ -434,26 +433,26 @@ namespace AccWebSiteSynch
             foreach (var dr in dsIO1.wp_Order)
             {
                 var xUserData = Util.GetSimpleJson(dr.user_data);
-                var xUserId = GetValueOfFiled(xUserData, "id");
-                var _family = GetValueOfFiled(xUserData, "last_name");
-                var xMob = GetValueOfFiled(xUserData, "mobile");
-                var xMat = GetValueOfFiled(xUserData, "type");
-                var xState = GetValueOfFiled(xUserData, "state");
-                var xPart = GetValueOfFiled(xUserData, "part");
-                var xPlack = GetValueOfFiled(xUserData, "else") ?? "";
-                var xBuild = GetValueOfFiled(xUserData, "building");
-                var xFloor = GetValueOfFiled(xUserData, "floor");
-                var xDoor = GetValueOfFiled(xUserData, "door");
-                var xAddress = GetValueOfFiled(xUserData, "location");
+                var xUserId = GetValueOfField(xUserData, "id");
+                var _family = GetValueOfField(xUserData, "last_name");
+                var xMob = GetValueOfField(xUserData, "mobile");
+                var xMat = GetValueOfField(xUserData, "type");
+                var xState = GetValueOfField(xUserData, "state");
+                var xPart = GetValueOfField(xUserData, "part");
+                var xPlack = GetValueOfField(xUserData, "else") ?? "";
+                var xBuild = GetValueOfField(xUserData, "building");
+                var xFloor = GetValueOfField(xUserData, "floor");
+                var xDoor = GetValueOfField(xUserData, "door");
+                var xAddress = GetValueOfField(xUserData, "location");
 
 
                 wCustomerTableAdapter.wCustomer_Insert(int.Parse(xUserId), null, _family, xMob, xPlack, xBuild, xFloor, xDoor, xAddress);
                 var notes = Util.GetSimpleJson(dr.notes);
-                var Descr = GetValueOfFiled(notes, "text");
-                var tarikh = GetValueOfFiled(notes, "date");
+                var Descr = GetValueOfField(notes, "text");
+                var tarikh = GetValueOfField(notes, "date");
 
                 // The order amount is stored times 10, the same scale as local prices.
-                var g = wFactorTableAdapter.wFactor_Insert((int)dr.id, null, tarikh, dr.date, int.Parse(xUserId), _family, xMob, xPlack, dr.amount * 10, dr.status, dr.gateway);
+                wFactorTableAdapter.wFactor_Insert((int)dr.id, null, tarikh, dr.date, int.Parse(xUserId), _family, xMob, xPlack, dr.amount * 10, dr.status, dr.gateway);
 
                 var xCard = Util.GetSimpleJson(dr.cart_items);
                 var xJobj = (JObject)JsonConvert.DeserializeObject(xCard);
@@ -478,7 +477,7 @@ namespace AccWebSiteSynch
                     i++;
                     // Detail ids are the order id times 10 plus a 1-based item counter. Example:
                     // order 57 with two items gives 571 and 572.
-                    var res = wFactorDetailsTableAdapter.Insert((int)dr.id * 10 + i, (int)dr.id, int.Parse(xcarid), xcarName, cPrice1, decimal.TryParse(Qty, out Qty1) ? Qty1 : 0, xcarType, null, xcarDesc, null); //کالا و قیمت
+                    wFactorDetailsTableAdapter.Insert((int)dr.id * 10 + i, (int)dr.id, int.Parse(xcarid), xcarName, cPrice1, decimal.TryParse(Qty, out Qty1) ? Qty1 : 0, xcarType, null, xcarDesc, null); //کالا و قیمت
 
 
                 }
@@ -495,7 +494,7 @@ namespace AccWebSiteSynch
 
 
         #endregion سيستم فاكتور
-        private string GetValueOfFiled(string SafeJSon, string field)
+        private string GetValueOfField(string SafeJSon, string field)
         {
             // Empty input yields "" without parsing.
             if (SafeJSon == "") return "";
@@ -518,14 +517,14 @@ namespace AccWebSiteSynch
             }
             else
             {
-                var xd1 = o.Properties();
+                var props = o.Properties();
 
-                foreach (var xd2 in xd1)
+                foreach (var prop in props)
                 {
-                    if (xd2.Value.HasValues)
+                    if (prop.Value.HasValues)
                     {
 
-                        res += GetValueString(xd2.Value, Field);
+                        res += GetValueString(prop.Value, Field);
 
 
                     }
@@ -539,23 +538,23 @@ namespace AccWebSiteSynch
         /// </summary>
         private string GetValueString(JToken o, string Field)
         {
-            string tocart = "";
+            string res = "";
             if (o.Cast<JProperty>().ToList().Any(x => x.Name == Field))
             {
                 var xData = o.Cast<JProperty>().ToList().First(x => x.Name == Field);
-                if ((xData as JContainer).Count == 1) tocart = xData.Value.ToString();
-                else tocart = GetValueString(xData, Field);
+                if (xData.Count == 1) res = xData.Value.ToString();
+                else res = GetValueString(xData, Field);
             }
 
 
-            return tocart;
+            return res;
         }
 
         private async void btnWooSynchMatter_Click(object sender, EventArgs e)
         {
             try
             {
-                await SynchProductWoocomerce();
+                await SynchProductWooCommerce();
                 ConnectionError = false;
             }
             catch (Exception ex)
@@ -565,20 +564,20 @@ namespace AccWebSiteSynch
             }
         }
 
-        #region Woocomerce
+        #region WooCommerce
         public string Link { get; set; } = "http://localhost:6000/";
         public string Key { get; set; } = "ck_YOUR_CONSUMER_KEY";
         public string Secret { get; set; } = "cs_YOUR_CONSUMER_SECRET";
         #region "Product"
 
-        public async Task SynchProductWoocomerce()
+        public async Task SynchProductWooCommerce()
         {
             WCObject wc = new WCObject(rest);
             try
             {
                 // This first GetAll's result is discarded and any exception from it is swallowed.
                 // The call below repeats it without a catch.
-                List<Product> pr = wc.Product.GetAll().Result;
+                wc.Product.GetAll().Wait();
             }
             catch (Exception)
             {
@@ -612,7 +611,6 @@ namespace AccWebSiteSynch
             {
                 await wc.Product.UpdateWithNull((int)dr.xNewId, new Product { name = dr.xMatterName, sale_price = dr.xSellPrice1, regular_price = dr.xCustomerPrice, stock_quantity = (int)dr.xRemain, images = new List<ProductImage>() });
             }
-            ProductImage img = new ProductImage();
             foreach (var dr in dsIO1.wMatterToUpload.Where(x => x.xSellPriceStatus == 1))
             {
                 await wc.Product.UpdateWithNull((int)dr.xNewId, new Product { sale_price = dr.xSellPrice1 });
@@ -632,11 +630,11 @@ namespace AccWebSiteSynch
         #endregion
 
         #region "Order"
-        private void btnWooSynchProduct_Click(object sender, EventArgs e)
+        private void btnWooSynchFactor_Click(object sender, EventArgs e)
         {
-            SynchOrderWoocomece();
+            SynchOrderWooCommerce();
         }
-        private void SynchOrderWoocomece()
+        private void SynchOrderWooCommerce()
         {
             WCObject wc = new WCObject(rest);
 
@@ -666,7 +664,7 @@ namespace AccWebSiteSynch
         }
         #endregion
 
-        #endregion Woocomerce
+        #endregion WooCommerce
 
         #endregion Private Methods
         private void timer1_Tick(object sender, EventArgs e)
@@ -675,9 +673,9 @@ namespace AccWebSiteSynch
             // An empty setting keeps the previous user or depot. wWebSettings must hold a row,
             // because xWebSettings is null otherwise.
             if (xWebSettings.xWebPanelUser_ != "")
-                xUser_ = int.Parse(xWebSettings.xWebPanelUser_.ToString());
+                xUser_ = int.Parse(xWebSettings.xWebPanelUser_);
             if (xWebSettings.xWebPanelDepot_ != "")
-                xDepot_ = int.Parse(xWebSettings.xWebPanelDepot_.ToString());
+                xDepot_ = int.Parse(xWebSettings.xWebPanelDepot_);
 
             // Evravik syncs through the WCF client, and any other service type syncs through the
             // WooCommerce REST API.
@@ -689,7 +687,7 @@ namespace AccWebSiteSynch
             else
             {
                 btnWooSynchMatter_Click(sender, e);
-                SynchOrderWoocomece();
+                SynchOrderWooCommerce();
             }
         }
     }

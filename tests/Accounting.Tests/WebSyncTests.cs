@@ -117,7 +117,7 @@ namespace Accounting.Tests
                 order["line_items"][0]["id"] = 6;
                 order["line_items"][0]["quantity"] = 3;
                 new WebClient { Encoding = System.Text.Encoding.UTF8 }.UploadString("http://localhost:6000/orders", "POST", order.ToString());
-                ((Button)form.Controls["button8"]).PerformClick();
+                ((Button)form.Controls["btnWooSynchFactor"]).PerformClick();
             });
             Assert.Equal("Ali Rezaei|Tehran, Street 1||W1", Ui.Scalar("select c.xFamily || '|' || c.xAddress || '|' || coalesce(c.xPlack, '') || '|' || p.xCode from wCustomer c join tPerson p on p.x_ = c.xPerson_"));
             var factors = Rows("select id, xDate, xCustomer, xName, xAmount, xStatus, xGateway from wFactor order by id");
