@@ -25,7 +25,7 @@ namespace AccountingGold
         public RadioButton rbDirect = new RadioButton { Name = "rbDirect", Text = "چاپ مستقیم", AutoSize = true };
 
         public Form OwnerForm { get; set; }
-        public vshNavigator frmnvgtr { get; set; }
+        public vshNavigator FormNavigator { get; set; }
 
         public int CopyCount
         {

@@ -6,12 +6,12 @@ using System.Windows.Forms;
 namespace Components
 {
     /// <summary>
-    /// A grid with caption groups: each MergedColomns entry draws its caption across the upper half of its columns' headers,
+    /// A grid with caption groups: each MergedColumns entry draws its caption across the upper half of its columns' headers,
     /// whose own captions go to the lower half.
     /// </summary>
     public class DataGridViewMrg : vshDataGridView
     {
-        public List<DataGridViewMergeColumn> MergedColomns { get; set; }
+        public List<DataGridViewMergeColumn> MergedColumns { get; set; }
 
         public class DataGridViewMergeColumn
         {
@@ -27,7 +27,7 @@ namespace Components
 
         private DataGridViewMergeColumn GroupOf(int columnIndex)
         {
-            return MergedColomns?.FirstOrDefault(m => m.Columns.Any(c => c.Index == columnIndex));
+            return MergedColumns?.FirstOrDefault(m => m.Columns.Any(c => c.Index == columnIndex));
         }
 
         protected override void OnCellPainting(DataGridViewCellPaintingEventArgs e)
@@ -44,7 +44,7 @@ namespace Components
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
-            foreach (var group in MergedColomns ?? new List<DataGridViewMergeColumn>())
+            foreach (var group in MergedColumns ?? new List<DataGridViewMergeColumn>())
             {
                 var cells = group.Columns.Where(c => c.Visible).Select(c => GetCellDisplayRectangle(c.Index, -1, true)).Where(r => r.Width > 0).ToList();
                 if (cells.Count == 0) continue;

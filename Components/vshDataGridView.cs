@@ -8,7 +8,7 @@ namespace Components
 {
     /// <summary>
     /// The program's grid: Enter raises OnKeyEnterPress instead of moving down; without such a handler,
-    /// when OrderColomns is set, Enter moves to the next of those columns (then to the next row's
+    /// when OrderColumns is set, Enter moves to the next of those columns (then to the next row's
     /// first). Insert raises OnKeyInsertPress, with isInsertBetween set while it runs. Enter is raised
     /// once per visit of the focus, under Mono too.
     /// </summary>
@@ -39,7 +39,7 @@ namespace Components
         /// The columns Enter visits, in order; null or empty: Enter moves down as usual.
         /// </summary>
         [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        public List<DataGridViewColumn> OrderColomns { get; set; }
+        public List<DataGridViewColumn> OrderColumns { get; set; }
 
         // Settings the designer keeps for the grid that no job of the forms here acts on.
         public bool AutoNavigateToNextControlOnLastRow { get; set; }
@@ -89,15 +89,15 @@ namespace Components
         }
 
         /// <summary>
-        /// Moves the current cell to the next visible, editable column of OrderColomns, or to the first
+        /// Moves the current cell to the next visible, editable column of OrderColumns, or to the first
         /// of them on the next row; on the last row's last column the edit is only committed. False when
         /// there is no order to follow.
         /// </summary>
         private bool MoveToNextOrderedCell()
         {
             var current = CurrentCell;
-            if (current == null || OrderColomns == null) return false;
-            var order = OrderColomns.Where(c => c.DataGridView == this && c.Visible && !c.ReadOnly).ToList();
+            if (current == null || OrderColumns == null) return false;
+            var order = OrderColumns.Where(c => c.DataGridView == this && c.Visible && !c.ReadOnly).ToList();
             if (order.Count == 0) return false;
 
             DataGridViewCell target = null;

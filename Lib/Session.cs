@@ -38,9 +38,9 @@ namespace Lib
     /// <summary>
     /// A key and a row number.
     /// </summary>
-    public class f<T1, T2>
+    public class KeyAndRow<T1, T2>
     {
-        public f(T1 key, T2 row)
+        public KeyAndRow(T1 key, T2 row)
         {
             x_ = key;
             xRow = row;

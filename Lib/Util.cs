@@ -71,7 +71,7 @@ namespace Lib
         /// <summary>
         /// The current period's year, key, first and last dates and whether it is closed, from tPeriod.
         /// </summary>
-        public static string xCurPeriodYaer
+        public static string xCurPeriodYear
         {
             get { return Login.CrdBase.Period.ToString(); }
         }

@@ -28,8 +28,6 @@ namespace SalaryPro
 
             long S;
             bool b;
-            decimal rate;
-            long from;
 
             if (!OnlyPrice)
             {
@@ -40,16 +38,14 @@ namespace SalaryPro
 
                     foreach (dsSalaryCreditPro.tSalaryItemFormulaRow f in dsSalaryCreditPro1.tSalaryItemFormula.Where(w => w.xSalaryItem_ == item.x_ && w.xBaseKind == 1))
                     {
-                        decimal s = 0, i = 0;
+                        decimal i = 0;
                         decimal.TryParse(r[f.xENName].ToString(), out i);
-                        decimal.TryParse(f["xRate"].ToString(), out s);
                         baseSalary += i * f.xRate;
                     }
                     foreach (dsSalaryCreditPro.tSalaryItemFormulaRow f in dsSalaryCreditPro1.tSalaryItemFormula.Where(w => w.xSalaryItem_ == item.x_ && w.xBaseKind == 2))
                     {
-                        decimal s = 0, i = 0;
+                        decimal i = 0;
                         decimal.TryParse(r[f.xENName].ToString(), out i);
-                        decimal.TryParse(f["xRate"].ToString(), out s);
                         if (Registery.SystemRecord[Registery.SR.SalaryContractBasedOn] != "1")
                             i = Math.Floor(i) + Math.Round((i - Math.Floor(i)) * 100 / 60, 2);
                         baseIncome += i * f.xRate;
@@ -61,7 +57,6 @@ namespace SalaryPro
                         salary = baseSalary * 7.33M + baseIncome; ;
 
 
-                    List<dsSalaryCreditPro.tSalaryItemFormulaRow> dutyFormulas = dsSalaryCreditPro1.tSalaryItemFormula.Where(w => w.xSalaryItem_ == item.x_ && w.xBaseKind == 3).ToList();
                     decimal sDutyPrice = 0;
                     foreach (dsSalaryCreditPro.tSalaryItemFormulaRow f in dsSalaryCreditPro1.tSalaryItemFormula.Where(w => w.xSalaryItem_ == item.x_ && w.xBaseKind == 3))
                     {
@@ -221,8 +216,6 @@ namespace SalaryPro
 
 
 
-            rate = 0;
-            from = 0;
             decimal XTax = 0;
 
             if (bool.TryParse(r["xInsuranceAble"].ToString(), out b) ? b : false)
@@ -266,21 +259,21 @@ namespace SalaryPro
             {
                 // The zero-rate bracket's upper bound acts as the tax-free ceiling. With no such
                 // bracket it is 0.
-                decimal TaxFreePriceLimited = (decimal)dsSalaryCreditPro1.spSalaryTax_Select.Where(w => w.xTaxRate == 0).Select(w => w.xToPrice).FirstOrDefault();
+                decimal TaxFreePriceLimited = dsSalaryCreditPro1.spSalaryTax_Select.Where(w => w.xTaxRate == 0).Select(w => w.xToPrice).FirstOrDefault();
                 if (DutyWithTax <= TaxFreePriceLimited)
                     TaxPrice = 0;
 
                 foreach (var item in dsSalaryCreditPro1.tSalaryItem.Where(w => w.xTaxable))
                     temp3 += long.TryParse(r[item.xENName].ToString(), out temp) ? temp : 0;
 
-                decimal final = (decimal)DutyWithTax - TaxFreePriceLimited;
+                decimal final = DutyWithTax - TaxFreePriceLimited;
                 if (final > 0)
                 {
                     // The taxable item total, capped at the amount above the tax-free limit, is
                     // taxed at a flat 10%. Only the remainder goes through the rate brackets.
                     decimal T0 = Math.Min(temp3, final);
                     decimal normalPart = final - T0 + TaxFreePriceLimited;
-                    TaxPrice += (T0 * (decimal)10) / 100;
+                    TaxPrice += (T0 * 10) / 100;
 
                     var items = dsSalaryCreditPro1.spSalaryTax_Select
                         .Where(w => w.xTaxRate != 0)
@@ -385,7 +378,7 @@ namespace SalaryPro
         {
             long creditId = 0;
             long.TryParse(Convert.ToString(Navigator["x_"]), out creditId);
-            DataTable dtb = DataTier.GetTableData("Exec spSalaryCreditPro_ResetArticle @x_ = " + creditId, CommandType.Text);
+            DataTier.GetTableData("Exec spSalaryCreditPro_ResetArticle @x_ = " + creditId, CommandType.Text);
             MsgLib.Note("سند حسابداری به شماره" + this.tbArticleNo.Text + " با موفقیت بازنشانی شد.");
         }
         #endregion Events

@@ -367,7 +367,7 @@ namespace SalaryPro
             this.tbSumCredit = new Components.MslPrice();
             this.lblCount = new System.Windows.Forms.Label();
             this.dg = new Components.vshDataGridView();
-            this.PtinPrint = new System.Windows.Forms.DataGridViewButtonColumn();
+            this.PrintSlip = new System.Windows.Forms.DataGridViewButtonColumn();
             this.xRowDataGridViewTextBoxColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.xPersonelNoDataGridViewTextBoxColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.xCodeDataGridViewTextBoxColumn1 = new Components.vshDataGridViewTextBoxColumn();
@@ -704,7 +704,7 @@ namespace SalaryPro
             this.dg.BackgroundColor = System.Drawing.SystemColors.Control;
             this.dg.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dg.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
-            this.PtinPrint,
+            this.PrintSlip,
             this.xRowDataGridViewTextBoxColumn,
             this.xPersonelNoDataGridViewTextBoxColumn,
             this.xCodeDataGridViewTextBoxColumn1,
@@ -734,14 +734,14 @@ namespace SalaryPro
             this.dg.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridView1_CellContentClick);
             this.dg.OnKeyInsertPress += new System.Windows.Forms.KeyPressEventHandler(this.dataGridView1_OnKeyInsertPress);
             // 
-            // PtinPrint
+            // PrintSlip
             // 
-            this.PtinPrint.HeaderText = "فیش";
-            this.PtinPrint.Name = "PtinPrint";
-            this.PtinPrint.ReadOnly = true;
-            this.PtinPrint.Text = "چاپ";
-            this.PtinPrint.UseColumnTextForButtonValue = true;
-            this.PtinPrint.Width = 45;
+            this.PrintSlip.HeaderText = "فیش";
+            this.PrintSlip.Name = "PrintSlip";
+            this.PrintSlip.ReadOnly = true;
+            this.PrintSlip.Text = "چاپ";
+            this.PrintSlip.UseColumnTextForButtonValue = true;
+            this.PrintSlip.Width = 45;
             // 
             // xRowDataGridViewTextBoxColumn
             // 
@@ -1099,7 +1099,7 @@ namespace SalaryPro
         private Components.MslPrice tbSumCredit;
         private System.Windows.Forms.Label lblCount;
         private Components.vshDataGridView dg;
-        private System.Windows.Forms.DataGridViewButtonColumn PtinPrint;
+        private System.Windows.Forms.DataGridViewButtonColumn PrintSlip;
         private System.Windows.Forms.DataGridViewTextBoxColumn xRowDataGridViewTextBoxColumn;
         private System.Windows.Forms.DataGridViewTextBoxColumn xPersonelNoDataGridViewTextBoxColumn;
         private Components.vshDataGridViewTextBoxColumn xCodeDataGridViewTextBoxColumn1;

@@ -48,7 +48,7 @@ namespace SalaryPro
 
         private void dataGridView1_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.ColumnIndex == PtinPrint.Index)
+            if (e.ColumnIndex == PrintSlip.Index)
             {
                 AccountingGold.frmPayIOPrintDialog frm = new AccountingGold.frmPayIOPrintDialog("SalaryProFish");
                 frm.OwnerForm = this;
@@ -57,7 +57,7 @@ namespace SalaryPro
                 // stored text is not a number. It is written back after the dialog unless the
                 // dialog was cancelled.
                 frm.CopyCount = Int32.TryParse(Registery.StationRecord[Registery.STR.NumberOfCopyPrint], out n) ? n : 0;
-                frm.frmnvgtr = vshNavigator2;
+                frm.FormNavigator = vshNavigator2;
                 frm.ShowDialog();
                 if (frm.DialogResult == DialogResult.Cancel)
                 {
@@ -80,8 +80,8 @@ namespace SalaryPro
 
                 // Each parameter is set only when the loaded report defines it. The month is
                 // padded to two digits, so month 3 gives year + "/03/01".
-                if (FReport.Parameters.FindByName("xDate1")!=null) FReport.SetParameterValue("xDate1", Util.xCurPeriodYaer + "/" + int.Parse(this.xMonthTextBox.SelectedValue.ToString()).ToString("00") + "/01");
-                if (FReport.Parameters.FindByName("xDate2")!=null) FReport.SetParameterValue("xDate2", Util.xCurPeriodYaer + "/" + int.Parse(this.xMonthTextBox.SelectedValue.ToString()).ToString("00") + "/31");
+                if (FReport.Parameters.FindByName("xDate1")!=null) FReport.SetParameterValue("xDate1", Util.xCurPeriodYear + "/" + int.Parse(this.xMonthTextBox.SelectedValue.ToString()).ToString("00") + "/01");
+                if (FReport.Parameters.FindByName("xDate2")!=null) FReport.SetParameterValue("xDate2", Util.xCurPeriodYear + "/" + int.Parse(this.xMonthTextBox.SelectedValue.ToString()).ToString("00") + "/31");
                 if (FReport.Parameters.FindByName("xMonth")!=null) FReport.SetParameterValue("xMonth", this.xMonthTextBox.Text);
                 if (FReport.Parameters.FindByName("xYear")!=null) FReport.SetParameterValue("xYear", this.xYearTextBox.Text);
                 if (FReport.Parameters.FindByName("xConnectionstr")!=null) FReport.SetParameterValue("xConnectionstr", Datum.Organ.GetConnectionStr());
@@ -245,11 +245,11 @@ namespace SalaryPro
 
             // The list is rebuilt in grid order from the non-read-only columns, so the generated
             // item columns are included.
-            dg.OrderColomns = new List<DataGridViewColumn>();
+            dg.OrderColumns = new List<DataGridViewColumn>();
             foreach (var c in dg.Columns.Cast<DataGridViewColumn>())
             {
                 if (!c.ReadOnly)
-                    dg.OrderColomns.Add(c);
+                    dg.OrderColumns.Add(c);
             }
 
         }

@@ -49,7 +49,7 @@ namespace SalaryPro
             // Rows are ordered by their current xRow, then by absolute key, so rows with no xRow
             // (set to 0 just above) sort first. Using the absolute value keeps new rows, which can
             // carry negative keys, among the others in a stable order.
-            List<f<int, int>> l = (from x in v where x.RowState != DataRowState.Deleted orderby x["xRow"] ascending, Math.Abs(x.x_) ascending select new f<int, int>(x.x_, x.xRow)).ToList();
+            List<KeyAndRow<int, int>> l = (from x in v where x.RowState != DataRowState.Deleted orderby x["xRow"] ascending, Math.Abs(x.x_) ascending select new KeyAndRow<int, int>(x.x_, x.xRow)).ToList();
             // The list is sorted again by xRow. The sort is stable, so ties keep the key order
             // from the query. Rows are then numbered 1, 2, 3... with no gaps. For example, xRow
             // values 0, 2, 2, 5 become 1, 2, 3, 4.
@@ -161,15 +161,15 @@ namespace SalaryPro
                     Row["xPersonelNo"] = dr["xPersonelNo"];
                 }
                 //setdefaultvalue
-                int xMonth11 = 0;
+                int month = 0;
                 // The month is read from the navigator's current record. It is not read from the
                 // month box, which may still be unset.
-                int.TryParse(vshNavigator1["xMonth"].ToString(), out xMonth11);
-                if (xMonth11 == 0)
-                    xMonth11 = 7;
+                int.TryParse(vshNavigator1["xMonth"].ToString(), out month);
+                if (month == 0)
+                    month = 7;
                 // Month 1-6 gets 31 days, 7-11 gets 30, and 12 gets 30 in a leap year and 29
                 // otherwise. An unreadable or empty month falls back to 7, so it gets 30.
-                int activityDay = xMonth11 <= 6 ? 31 : !(xMonth11 >= 12 && !Util.CurYearIsLeapYear) ? 30 : 29;
+                int activityDay = month <= 6 ? 31 : !(month >= 12 && !Util.CurYearIsLeapYear) ? 30 : 29;
                 Row["xActivityDays"] = activityDay;
 
                 CalcPrice(Row, false, true);
@@ -327,9 +327,9 @@ namespace SalaryPro
             if (dg.EditingControl != null)
             {
                 if (dg.CurrentCell.ColumnIndex == xCodeDataGridViewTextBoxColumn1.Index)
-                    dg.EditingControl.Text = R.xCode.ToString();
+                    dg.EditingControl.Text = R.xCode;
                 else if (dg.CurrentCell.ColumnIndex == xCodeNameDataGridViewTextBoxColumn.Index)
-                    dg.EditingControl.Text = R.xFullName.ToString();
+                    dg.EditingControl.Text = R.xFullName;
             }
             vshNavigator2.EndEdit();
         }
@@ -342,9 +342,6 @@ namespace SalaryPro
 
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
-            string A = "";
-            A = msg.WParam.ToString();
-
             // Ctrl+F2 runs the same batch insert as the button.
             if ((int)msg.WParam == (int)Keys.F2 && Control.ModifierKeys == Keys.Control)
                 btnInsert.PerformClick();

@@ -22,7 +22,7 @@ namespace SalaryPro {
             // Both grids are display only, and the export reads the DataSet tables rather than the
             // grids.
             dgWORK.ReadOnly = dgDSK.ReadOnly = true;
-            xYearTextBox.Text = Util.xCurPeriodYaer;
+            xYearTextBox.Text = Util.xCurPeriodYear;
             Navigator = vshNavigator1;
             vshNavigator1.SelectPrintKey = "SalaryInsuranceListDisk";
         }
@@ -40,16 +40,12 @@ namespace SalaryPro {
 
         #region FillAction
         public override bool FillAction() {
-            string strServer;
-            string strServer2;
-            string conectionStringStr;
-
             // Every adapter uses the same organisation connection string, so the branch, month and
             // export data all come from one database.
-            tMonthTableAdapter.Connection.ConnectionString = conectionStringStr = tSalaryBranchTableAdapter.Connection.ConnectionString = spSalaryExportDSKKAR00TableAdapter.Connection.ConnectionString = spSalaryExportDSKWOR00TableAdapter.Connection.ConnectionString = strServer2 = strServer = Datum.Organ.GetConnectionStr();
+            tMonthTableAdapter.Connection.ConnectionString = tSalaryBranchTableAdapter.Connection.ConnectionString = spSalaryExportDSKKAR00TableAdapter.Connection.ConnectionString = spSalaryExportDSKWOR00TableAdapter.Connection.ConnectionString = Datum.Organ.GetConnectionStr();
 
             tSalaryBranchTableAdapter.Fill(dsSalaryPro.tSalaryBranch, 1);
-            tMonthTableAdapter.Fill(this.dsSalaryPro.tMonth, 0, 17);
+            tMonthTableAdapter.Fill(this.dsSalaryPro.tMonth, 0, (int)SearchForm.tQuestion);
 
             return base.FillAction();
         } 
@@ -57,7 +53,7 @@ namespace SalaryPro {
 
 
         private void frmSalaryExportInsuranceListDisk_Load_1(object sender, System.EventArgs e) {
-            ((System.Windows.Forms.ListControl)(this.xMonthTextBox)).SelectedValue = Util.xCurMonth;
+            this.xMonthTextBox.SelectedValue = Util.xCurMonth;
             vshNavigator1.CanUser = can;
         }
 
@@ -77,16 +73,11 @@ namespace SalaryPro {
                 return;
             }
 
-            if (tbListNo.Text == "") {
-                tbListNo.Focus();
-                return;
-            }
-
             // The month and branch combos must hold numeric values, or int.Parse throws. The list
             // number is passed as text. ClearBeforeFill is set, so each press replaces the
             // previous rows instead of appending.
-            spSalaryExportDSKKAR00TableAdapter.Fill(this.dsSalaryPro.spSalaryExportDSKKAR00, int.Parse(Util.xCurPeriodYaer), int.Parse(Util.ComboNotZero(((System.Windows.Forms.ListControl)(this.xMonthTextBox)).SelectedValue)), tbComments.Text, int.Parse(Util.ComboNotZero(((System.Windows.Forms.ListControl)(this.cmxTaxUnit)).SelectedValue)), tbListNo.Text);
-            spSalaryExportDSKWOR00TableAdapter.Fill(this.dsSalaryPro.spSalaryExportDSKWOR00, int.Parse(Util.xCurPeriodYaer), int.Parse(Util.ComboNotZero(((System.Windows.Forms.ListControl)(this.xMonthTextBox)).SelectedValue)), tbComments.Text, int.Parse(Util.ComboNotZero(((System.Windows.Forms.ListControl)(this.cmxTaxUnit)).SelectedValue)), tbListNo.Text);
+            spSalaryExportDSKKAR00TableAdapter.Fill(this.dsSalaryPro.spSalaryExportDSKKAR00, int.Parse(Util.xCurPeriodYear), int.Parse(Util.ComboNotZero(this.xMonthTextBox.SelectedValue)), tbComments.Text, int.Parse(Util.ComboNotZero(this.cmxTaxUnit.SelectedValue)), tbListNo.Text);
+            spSalaryExportDSKWOR00TableAdapter.Fill(this.dsSalaryPro.spSalaryExportDSKWOR00, int.Parse(Util.xCurPeriodYear), int.Parse(Util.ComboNotZero(this.xMonthTextBox.SelectedValue)), tbComments.Text, int.Parse(Util.ComboNotZero(this.cmxTaxUnit.SelectedValue)), tbListNo.Text);
         }
 
         private void button1_Click(object sender, System.EventArgs e) {
@@ -219,8 +210,6 @@ namespace SalaryPro {
                 System.IO.File.Delete(path + fileName + ".dbf");
             }
 
-            string strCreate = "";
-
             OleDbConnection conn = new OleDbConnection(GetConnection(path));
             OleDbCommand cmd = new OleDbCommand();
             cmd.Connection = conn;
@@ -234,9 +223,6 @@ namespace SalaryPro {
                 else
                     continue;
 
-                string typeName = dc.DataType.ToString();
-
-                strCreate = strCreate + "[" + colName + "] " + typeName + ",";
                 fieldName.Add(colName);
             }
 

@@ -1350,7 +1350,7 @@ namespace SalaryPro
             this.dgSalaryTax.EditMode = System.Windows.Forms.DataGridViewEditMode.EditProgrammatically;
             this.dgSalaryTax.Font = new System.Drawing.Font("B Yekan", 10F);
             this.dgSalaryTax.Location = new System.Drawing.Point(3, 3);
-            this.dgSalaryTax.MergedColomns = null;
+            this.dgSalaryTax.MergedColumns = null;
             this.dgSalaryTax.Name = "dgSalaryTax";
             this.dgSalaryTax.NextControl = null;
             this.dgSalaryTax.PerControl = null;
@@ -1578,7 +1578,7 @@ namespace SalaryPro
             this.Controls.Add(this.tableLayoutPanel1);
             this.Name = "frmSalaryExportTaxList";
             this.Text = "لیست/فایل مالیات";
-            this.Load += new System.EventHandler(this.frmSalaryExportTaxListDisk_Load_1);
+            this.Load += new System.EventHandler(this.frmSalaryExportTaxList_Load);
             ((System.ComponentModel.ISupportInitialize)(this.dsSalaryPro)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.bsWP)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.bsMonth)).EndInit();

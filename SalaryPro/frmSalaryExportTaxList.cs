@@ -20,13 +20,12 @@ namespace SalaryPro
             InitializeComponent();
             ControlArray = new List<Control> { xMonthTextBox, cmxTaxUnit, button2 };
             dgWH.ReadOnly = dgWP.ReadOnly = true;
-            xYearTextBox.Text = Util.xCurPeriodYaer;
+            xYearTextBox.Text = Util.xCurPeriodYear;
             vshNavigator1.SelectPrintKey = "SalaryTax";
             vshNavigator1.ShowIObuttons = vshNavigator2.ShowIObuttons = vshNavigator.ShowIOKind.Both;
             vshNavigator1.ShowNavigationButtons = vshNavigator2.ShowNavigationButtons = true;
         }
 
-        DataTable dtPeriod = new DataTable();
         private void button2_Click(object sender, EventArgs e)
         {
             Close();
@@ -44,18 +43,18 @@ namespace SalaryPro
             // Branch kind 2 matches the bsBranch filter xKind = 2 that feeds the tax-unit combo.
             tSalaryBranchTableAdapter.Fill(dsSalaryPro.tSalaryBranch, 2);
 
-            tMonthTableAdapter.Fill(dsSalaryPro.tMonth, 0, 17);
+            tMonthTableAdapter.Fill(dsSalaryPro.tMonth, 0, (int)SearchForm.tQuestion);
             return true;
         }
 
-        private void frmSalaryExportTaxListDisk_Load_1(object sender, EventArgs e)
+        private void frmSalaryExportTaxList_Load(object sender, EventArgs e)
         {
             vshNavigator1.CanUser = vshNavigator2.CanUser = can;
             xMonthTextBox.SelectedValue = Util.xCurMonth;
 
-            // The designer leaves MergedColomns null, so the list must exist before the group
+            // The designer leaves MergedColumns null, so the list must exist before the group
             // headers are added.
-            dgSalaryTax.MergedColomns = new List<DataGridViewMrg.DataGridViewMergeColumn>();
+            dgSalaryTax.MergedColumns = new List<DataGridViewMrg.DataGridViewMergeColumn>();
 
             List<DataGridViewColumn> gridColumns = new List<DataGridViewColumn>();
             gridColumns.AddRange(new List<DataGridViewColumn>() 
@@ -68,7 +67,7 @@ namespace SalaryPro
                     xYearIncDataGridViewTextBoxColumn
                         });
 
-            dgSalaryTax.MergedColomns.Add(new DataGridViewMrg.DataGridViewMergeColumn("Mashmool", "مشمول مالیات", gridColumns));
+            dgSalaryTax.MergedColumns.Add(new DataGridViewMrg.DataGridViewMergeColumn("Mashmool", "مشمول مالیات", gridColumns));
 
             List<DataGridViewColumn> gridColumns1 = new List<DataGridViewColumn>();
             gridColumns1.AddRange(new List<DataGridViewColumn>() 
@@ -81,7 +80,7 @@ namespace SalaryPro
                     xAllYearIncDataGridViewTextBoxColumn
                         });
 
-            dgSalaryTax.MergedColomns.Add(new DataGridViewMrg.DataGridViewMergeColumn("AllCols", "مشمول و غیر مشمول مالیات", gridColumns1));
+            dgSalaryTax.MergedColumns.Add(new DataGridViewMrg.DataGridViewMergeColumn("AllCols", "مشمول و غیر مشمول مالیات", gridColumns1));
 
             List<DataGridViewColumn> gridColumns2 = new List<DataGridViewColumn>();
             gridColumns2.AddRange(new List<DataGridViewColumn>() 
@@ -90,7 +89,7 @@ namespace SalaryPro
                     xTaxPriceDataGridViewTextBoxColumn
                         });
 
-            dgSalaryTax.MergedColomns.Add(new DataGridViewMrg.DataGridViewMergeColumn("tax", "مالیات", gridColumns2));
+            dgSalaryTax.MergedColumns.Add(new DataGridViewMrg.DataGridViewMergeColumn("tax", "مالیات", gridColumns2));
 
             // The three groups span the taxable columns, the taxable plus non-taxable columns, and
             // the two tax columns. Each column should belong to one group only.
@@ -128,7 +127,7 @@ namespace SalaryPro
 
 
                 spSalaryExportWHTableAdapter.Fill(dsSalaryPro.spSalaryExportWH,
-                                                       int.Parse(Util.xCurPeriodYaer),
+                                                       int.Parse(Util.xCurPeriodYear),
                                                        int.Parse(Util.ComboNotZero(xMonthTextBox.SelectedValue)),
                                                        int.Parse(Util.ComboNotZero(cmxTaxUnit.SelectedValue)),
                                                        Util.xCurPeriod_);
@@ -139,7 +138,7 @@ namespace SalaryPro
 
 
                 spSalaryExportTaxTableAdapter.Fill(dsSalaryPro.spSalaryExportTax,
-                                                       int.Parse(Util.xCurPeriodYaer),
+                                                       int.Parse(Util.xCurPeriodYear),
                                                        int.Parse(Util.ComboNotZero(xMonthTextBox.SelectedValue)),
                                                        int.Parse(Util.ComboNotZero(cmxTaxUnit.SelectedValue)),
                                                        Util.xCurPeriod_);
@@ -160,18 +159,18 @@ namespace SalaryPro
 
             // Rebuilds the folder part with a trailing backslash by dropping the last path
             // segment; the path may be split by '\\' or '/'.
-            List<string> sv1 = sv.FileName.Split(new char[] { '\\', '/' }).ToList();
+            List<string> pathParts = sv.FileName.Split(new char[] { '\\', '/' }).ToList();
             string xpath = "";
 
-            for (int i = 0; i < sv1.Count - 1; i++)
-                xpath += sv1[i] + "\\";
+            for (int i = 0; i < pathParts.Count - 1; i++)
+                xpath += pathParts[i] + "\\";
 
             // Both file names are built from the chosen folder, a prefix, the year, the two-digit
             // month and the chosen file name. For example, C:\out\tax.txt with year 1402 and month
             // 3 gives C:\out\WP140203tax.txt and C:\out\WH140203tax.txt. The cast requires
             // SelectedValue to be a boxed long.
-            string xpathWp = xpath + "WP" + xYearTextBox.Text + ((long)xMonthTextBox.SelectedValue).ToString("00") + sv1.Last();
-            string xpathWh = xpath + "WH" + xYearTextBox.Text + ((long)xMonthTextBox.SelectedValue).ToString("00") + sv1.Last();
+            string xpathWp = xpath + "WP" + xYearTextBox.Text + ((long)xMonthTextBox.SelectedValue).ToString("00") + pathParts.Last();
+            string xpathWh = xpath + "WH" + xYearTextBox.Text + ((long)xMonthTextBox.SelectedValue).ToString("00") + pathParts.Last();
             
             // The two tables are loaded again for the chosen month and unit (the file tab is the one
             // shown while this button is visible), then written.

@@ -15,7 +15,7 @@ namespace SalaryPro
         private System.Windows.Forms.Button button2;
         private Components.MslPrice tbMaxInsurancable;
         private System.Windows.Forms.Label label3;
-        private SelectBrannches selectMatterGoups1;
+        private SelectBranches selectBranches1;
         private System.Windows.Forms.TabControl tabControl1;
         private System.Windows.Forms.TabPage tabPage4;
         private System.Windows.Forms.TabPage tabPage1;
@@ -27,7 +27,7 @@ namespace SalaryPro
         private Components.MslPrice mslPrice1;
         private System.Windows.Forms.CheckBox chbCalcEidiAfterMax;
         private System.Windows.Forms.GroupBox groupBox1;
-        private System.Windows.Forms.RadioButton RegMinitWorkAsDeciml;
+        private System.Windows.Forms.RadioButton RegMinitWorkAsDecimal;
         private System.Windows.Forms.RadioButton RegMinitWorkAsMinute;
 
         /// <summary>
@@ -60,7 +60,7 @@ namespace SalaryPro
             button2 = new System.Windows.Forms.Button();
             tbMaxInsurancable = new Components.MslPrice();
             label3 = new System.Windows.Forms.Label();
-            selectMatterGoups1 = new SelectBrannches();
+            selectBranches1 = new SelectBranches();
             tabControl1 = new System.Windows.Forms.TabControl();
             tabPage4 = new System.Windows.Forms.TabPage();
             mslPrice4 = new Components.MslPrice();
@@ -73,7 +73,7 @@ namespace SalaryPro
             mslPrice1 = new Components.MslPrice();
             groupBox1 = new System.Windows.Forms.GroupBox();
             RegMinitWorkAsMinute = new System.Windows.Forms.RadioButton();
-            RegMinitWorkAsDeciml = new System.Windows.Forms.RadioButton();
+            RegMinitWorkAsDecimal = new System.Windows.Forms.RadioButton();
             var label11 = new System.Windows.Forms.Label();
             var label12 = new System.Windows.Forms.Label();
             var label1 = new System.Windows.Forms.Label();
@@ -326,20 +326,20 @@ namespace SalaryPro
             label3.TabIndex = 1000000021;
             label3.Text = "شعب مشمول معافیت پرداخت سهم کارفرما تا 5 نفر:";
             // 
-            // selectMatterGoups1
+            // selectBranches1
             // 
-            selectMatterGoups1.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
-            selectMatterGoups1.AutoSize = true;
-            selectMatterGoups1.Font = new System.Drawing.Font("B Yekan", 10F);
-            selectMatterGoups1.ForeColor = System.Drawing.SystemColors.WindowText;
-            selectMatterGoups1.Location = new System.Drawing.Point(7, 169);
-            selectMatterGoups1.Margin = new System.Windows.Forms.Padding(4, 2, 4, 2);
-            selectMatterGoups1.Name = "selectMatterGoups1";
-            selectMatterGoups1.ReadOnly = false;
-            selectMatterGoups1.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
-            selectMatterGoups1.Size = new System.Drawing.Size(265, 55);
-            selectMatterGoups1.TabIndex = 1000000022;
-            selectMatterGoups1.xCodes = "-2";
+            selectBranches1.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
+            selectBranches1.AutoSize = true;
+            selectBranches1.Font = new System.Drawing.Font("B Yekan", 10F);
+            selectBranches1.ForeColor = System.Drawing.SystemColors.WindowText;
+            selectBranches1.Location = new System.Drawing.Point(7, 169);
+            selectBranches1.Margin = new System.Windows.Forms.Padding(4, 2, 4, 2);
+            selectBranches1.Name = "selectBranches1";
+            selectBranches1.ReadOnly = false;
+            selectBranches1.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
+            selectBranches1.Size = new System.Drawing.Size(265, 55);
+            selectBranches1.TabIndex = 1000000022;
+            selectBranches1.xCodes = "-2";
             // 
             // tabControl1
             // 
@@ -388,7 +388,7 @@ namespace SalaryPro
             // tabPage1
             // 
             tabPage1.Controls.Add(label6);
-            tabPage1.Controls.Add(selectMatterGoups1);
+            tabPage1.Controls.Add(selectBranches1);
             tabPage1.Controls.Add(label7);
             tabPage1.Controls.Add(tbMaxInsurancable);
             tabPage1.Controls.Add(label3);
@@ -502,7 +502,7 @@ namespace SalaryPro
             // 
             // groupBox1
             // 
-            groupBox1.Controls.Add(RegMinitWorkAsDeciml);
+            groupBox1.Controls.Add(RegMinitWorkAsDecimal);
             groupBox1.Controls.Add(RegMinitWorkAsMinute);
             groupBox1.Location = new System.Drawing.Point(96, 91);
             groupBox1.Name = "groupBox1";
@@ -522,16 +522,16 @@ namespace SalaryPro
             RegMinitWorkAsMinute.Text = "درج دو رقم اعشار در کارکرد ساعتی بر مبنای دقیقه";
             RegMinitWorkAsMinute.UseVisualStyleBackColor = true;
             // 
-            // RegMinitWorkAsDeciml
+            // RegMinitWorkAsDecimal
             // 
-            RegMinitWorkAsDeciml.AutoSize = true;
-            RegMinitWorkAsDeciml.Location = new System.Drawing.Point(141, 58);
-            RegMinitWorkAsDeciml.Name = "RegMinitWorkAsDeciml";
-            RegMinitWorkAsDeciml.Size = new System.Drawing.Size(318, 25);
-            RegMinitWorkAsDeciml.TabIndex = 1000000025;
-            RegMinitWorkAsDeciml.TabStop = true;
-            RegMinitWorkAsDeciml.Text = "درج دو رقم اعشار در کارکرد ساعتی بر مبنای صدم ساعت";
-            RegMinitWorkAsDeciml.UseVisualStyleBackColor = true;
+            RegMinitWorkAsDecimal.AutoSize = true;
+            RegMinitWorkAsDecimal.Location = new System.Drawing.Point(141, 58);
+            RegMinitWorkAsDecimal.Name = "RegMinitWorkAsDecimal";
+            RegMinitWorkAsDecimal.Size = new System.Drawing.Size(318, 25);
+            RegMinitWorkAsDecimal.TabIndex = 1000000025;
+            RegMinitWorkAsDecimal.TabStop = true;
+            RegMinitWorkAsDecimal.Text = "درج دو رقم اعشار در کارکرد ساعتی بر مبنای صدم ساعت";
+            RegMinitWorkAsDecimal.UseVisualStyleBackColor = true;
             // 
             // frmSalarySettings
             // 

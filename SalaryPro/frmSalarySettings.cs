@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using System.Windows.Forms;
 using Lib;
 using SR = Lib.Registery.SR;
 
@@ -14,7 +13,7 @@ namespace SalaryPro
             InitializeComponent();
             // The order in this list sets ControlArray[0], which Load focuses.
             ControlArray = new List<Control> { numericUpDown4, numericUpDown5,tbFreedomTax,btnOk };
-            selectMatterGoups1.xBranchKind = 1;
+            selectBranches1.xBranchKind = 1;
         }
 
         private void frmSalarySettings_Load(object sender, EventArgs e)
@@ -25,7 +24,7 @@ namespace SalaryPro
             // numbers outside the control's range.
             numericUpDown4.Value = decimal.Parse(Lib.Registery.SystemRecord[SR.Scm_EmployeeShare1]);
             numericUpDown5.Value = decimal.Parse(Lib.Registery.SystemRecord[SR.Scm_EmployeeShare2]);
-            selectMatterGoups1.xCodes = Lib.Registery.SystemRecord[SR.SCM_ExceptionFor5];
+            selectBranches1.xCodes = Lib.Registery.SystemRecord[SR.SCM_ExceptionFor5];
             mslPrice1.Price = Lib.Registery.SystemRecord[SR.SCM_WorkersMin];
             mslPrice2.Price = Lib.Registery.SystemRecord[SR.SCM_EidiMax];
             mslPrice5.Price = Lib.Registery.SystemRecord[SR.SCM_EidiMin];
@@ -33,7 +32,7 @@ namespace SalaryPro
             // Any stored value other than "1", including a missing one, selects the minute-based
             // entry.
             RegMinitWorkAsMinute.Checked = Registery.SystemRecord[SR.MinitWorkAsMinute] != "1";
-            RegMinitWorkAsDeciml.Checked = Registery.SystemRecord[SR.MinitWorkAsMinute] == "1";
+            RegMinitWorkAsDecimal.Checked = Registery.SystemRecord[SR.MinitWorkAsMinute] == "1";
             // Focus goes to the first control in ControlArray, the employee insurance percentage.
             ControlArray[0].Focus();
         }
@@ -44,13 +43,13 @@ namespace SalaryPro
             Lib.Registery.SystemRecord[SR.SCM_FreedomTax1] = tbFreedomTax.Price;
             Lib.Registery.SystemRecord[SR.Scm_EmployeeShare1] = numericUpDown4.Value.ToString();
             Lib.Registery.SystemRecord[SR.Scm_EmployeeShare2] = numericUpDown5.Value.ToString();
-            Lib.Registery.SystemRecord[SR.SCM_ExceptionFor5] = selectMatterGoups1.xCodes;
+            Lib.Registery.SystemRecord[SR.SCM_ExceptionFor5] = selectBranches1.xCodes;
             Lib.Registery.SystemRecord[SR.SCM_WorkersMin] = mslPrice1.Price;
             Lib.Registery.SystemRecord[SR.SCM_EidiMax] = mslPrice2.Price;
             Lib.Registery.SystemRecord[SR.SCM_EidiMin] = mslPrice5.Price;
             Registery.SystemRecord[SR.IsEidiAfterMax] = chbCalcEidiAfterMax.Checked ? "1" : "0";
             // Only the hundredths-of-an-hour option is stored as "1"; the minute option saves "0".
-            Registery.SystemRecord[SR.MinitWorkAsMinute] = RegMinitWorkAsDeciml.Checked ? "1" : "0";
+            Registery.SystemRecord[SR.MinitWorkAsMinute] = RegMinitWorkAsDecimal.Checked ? "1" : "0";
             // Assignments above only change SystemRecord; UpdateRegister must run before Close for
             // them to persist.
             Lib.Registery.UpdateRegister();

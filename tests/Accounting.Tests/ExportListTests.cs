@@ -103,7 +103,7 @@ namespace Accounting.Tests
                 PayrollTests.Find<RadioButton>(form, "radioButton1").Checked = true;
                 PayrollTests.Find<Button>(form, "button2").PerformClick();
                 var list = PayrollTests.Find<Components.DataGridViewMrg>(form, "dgSalaryTax");
-                Assert.Equal(new[] { "مشمول مالیات", "مشمول و غیر مشمول مالیات", "مالیات" }, list.MergedColomns.Select(m => m.Caption));
+                Assert.Equal(new[] { "مشمول مالیات", "مشمول و غیر مشمول مالیات", "مالیات" }, list.MergedColumns.Select(m => m.Caption));
                 Assert.Equal(new[] { "1|علی رضایی|30000000|30000000|30000000|1790000|1790000", "2|مینا کریمی|30000000|30000000|30000000|1790000|1790000" },
                     Rows(list, "xPersonelNoDataGridViewTextBoxColumn", "xPersonelNameDataGridViewTextBoxColumn",
                     "xMostamerIncDataGridViewTextBoxColumn1", "xIncInMonthDataGridViewTextBoxColumn", "xAllYearIncDataGridViewTextBoxColumn",
@@ -112,11 +112,11 @@ namespace Accounting.Tests
             });
             Assert.Contains("xBranchName: واحد مالیاتی", pages);
             Assert.Contains("\n2 | 2 | مینا کریمی | 30000000 |", pages.Replace("\r", ""));
-            var month = Util.xCurPeriodYaer + int.Parse(Util.xCurMonth).ToString("00");
+            var month = Util.xCurPeriodYear + int.Parse(Util.xCurMonth).ToString("00");
             Assert.Equal(new[] { "ایرانی,0010100000,علی,رضایی,حسن,1370/01/02,101,,,1,9101,,,,,,,,حسابدار,,1400/01/01,,", "ایرانی,0010200000,مینا,کریمی,حسن,1370/01/02,102,,,1,9102,,,,,,,,حسابدار,,1400/01/01,," },
                 File.ReadAllLines(Path.Combine(folder, "WP" + month + "tax.txt")));
             Assert.Equal(2, File.ReadAllLines(Path.Combine(folder, "WH" + month + "tax.txt")).Count(l => l.StartsWith("0010") && l.Contains(",30000000,") && l.EndsWith(",2100000,0,30000000")));
-            Assert.Empty(File.ReadAllLines(Path.Combine(folder, "WH" + Util.xCurPeriodYaer + (int.Parse(Util.xCurMonth) % 12 + 1).ToString("00") + "tax.txt")));
+            Assert.Empty(File.ReadAllLines(Path.Combine(folder, "WH" + Util.xCurPeriodYear + (int.Parse(Util.xCurMonth) % 12 + 1).ToString("00") + "tax.txt")));
         }
 
         private static System.Collections.Generic.IEnumerable<Control> All(Control parent)

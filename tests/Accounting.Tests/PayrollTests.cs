@@ -290,7 +290,7 @@ namespace Accounting.Tests
                 var grid = Find<DataGridView>(form, "dg");
                 grid.CurrentCell = grid["xCodeNameDataGridViewTextBoxColumn", 1];
                 Ui.Dialog(() => typeof(DataGridView).GetMethod("OnCellContentClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                    .Invoke(grid, new object[] { new DataGridViewCellEventArgs(grid.Columns["PtinPrint"].Index, 1) }), dialog =>
+                    .Invoke(grid, new object[] { new DataGridViewCellEventArgs(grid.Columns["PrintSlip"].Index, 1) }), dialog =>
                 {
                     var print = (AccountingGold.frmPayIOPrintDialog)dialog;
                     print.CopyCount = 2;

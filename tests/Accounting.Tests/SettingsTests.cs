@@ -37,8 +37,8 @@ namespace Accounting.Tests
                 Find<MslPrice>(form, "mslPrice2").Price = "9000000";
                 Find<MslPrice>(form, "mslPrice5").Price = "7000000";
                 Find<CheckBox>(form, "chbCalcEidiAfterMax").Checked = true;
-                Find<RadioButton>(form, "RegMinitWorkAsDeciml").Checked = true;
-                var branches = Find<SalaryPro.SelectBrannches>(form, "selectMatterGoups1").Controls.OfType<CheckedListBox>().Single();
+                Find<RadioButton>(form, "RegMinitWorkAsDecimal").Checked = true;
+                var branches = Find<SalaryPro.SelectBranches>(form, "selectBranches1").Controls.OfType<CheckedListBox>().Single();
                 Assert.Equal(2, branches.Items.Count);
                 branches.SetItemChecked(1, true);
                 Find<Button>(form, "btnOk").PerformClick();
@@ -52,8 +52,8 @@ namespace Accounting.Tests
                 form.Show();
                 Assert.Equal("1,200,000", Find<MslPrice>(form, "tbMaxInsurancable").Text);
                 Assert.Equal(23m, Find<Components.NumericUpDown>(form, "numericUpDown5").Value);
-                Assert.True(Find<RadioButton>(form, "RegMinitWorkAsDeciml").Checked);
-                Assert.Equal("42", Find<SalaryPro.SelectBrannches>(form, "selectMatterGoups1").xCodes);
+                Assert.True(Find<RadioButton>(form, "RegMinitWorkAsDecimal").Checked);
+                Assert.Equal("42", Find<SalaryPro.SelectBranches>(form, "selectBranches1").xCodes);
             });
         }
 

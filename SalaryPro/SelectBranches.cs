@@ -10,13 +10,13 @@ namespace SalaryPro
     /// Picks branches of one kind (xBranchKind); xCodes is the list of the chosen branches' keys,
     /// "-2" when none is chosen.
     /// </summary>
-    public class SelectBrannches : UserControl
+    public class SelectBranches : UserControl
     {
         private readonly CheckedListBox list = new CheckedListBox { Dock = DockStyle.Fill, CheckOnClick = true };
         private int branchKind;
         private string codes = "-2";
 
-        public SelectBrannches()
+        public SelectBranches()
         {
             Controls.Add(list);
             list.DisplayMember = "xTitle";
