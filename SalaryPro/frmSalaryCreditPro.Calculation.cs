@@ -54,7 +54,7 @@ namespace SalaryPro
                     if (item["xCalculateForMinBase"].ToString() == "1")
                         salary = baseSalary + baseIncome / 7.33M;
                     else
-                        salary = baseSalary * 7.33M + baseIncome; ;
+                        salary = baseSalary * 7.33M + baseIncome;
 
 
                     decimal sDutyPrice = 0;

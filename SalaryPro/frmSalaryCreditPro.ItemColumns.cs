@@ -120,9 +120,6 @@ namespace SalaryPro
 
         }
         #endregion
-        #region Private Events
-
-        #endregion
         #region Private Methods
      
         private void button1_Click(object sender, EventArgs e)
@@ -137,8 +134,6 @@ namespace SalaryPro
         }
 
 
-        #endregion
-        #region H
         #endregion
 
 

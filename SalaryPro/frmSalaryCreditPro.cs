@@ -230,7 +230,6 @@ namespace SalaryPro
             if (!Navigator.Editable) return;
 
             if (dg.EditingControl == null) return;
-            if (!Navigator.Editable) return;
             if (!dg.CurrentCell.ReadOnly)
                 dg.BeginEdit(true);
 
