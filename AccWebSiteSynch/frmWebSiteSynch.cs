@@ -454,8 +454,8 @@ namespace AccWebSiteSynch
                 // The order amount is stored times 10, the same scale as local prices.
                 wFactorTableAdapter.wFactor_Insert((int)dr.id, null, tarikh, dr.date, int.Parse(xUserId), _family, xMob, xPlack, dr.amount * 10, dr.status, dr.gateway);
 
-                var xCard = Util.GetSimpleJson(dr.cart_items);
-                var xJobj = (JObject)JsonConvert.DeserializeObject(xCard);
+                var xCart = Util.GetSimpleJson(dr.cart_items);
+                var xJobj = (JObject)JsonConvert.DeserializeObject(xCart);
                 int i = 0;
                 foreach (KeyValuePair<string, JToken> xitem in xJobj)
 

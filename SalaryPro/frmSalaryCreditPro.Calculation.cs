@@ -204,14 +204,14 @@ namespace SalaryPro
             decimal Insurance = Math.Round(7M * S / 100);
 
 
-            bool b5 = false;
-            bool.TryParse(r["xHasUnemployment"].ToString(), out b5);
-            decimal Insurance20 = Math.Round((20M + (b5 ? 3 : 0)) * S / 100);
+            bool hasUnemployment = false;
+            bool.TryParse(r["xHasUnemployment"].ToString(), out hasUnemployment);
+            decimal Insurance20 = Math.Round((20M + (hasUnemployment ? 3 : 0)) * S / 100);
 
-            bool b2 = false;
-            bool.TryParse(r["xInsuranceAble"].ToString(), out b2);
-            r["xInsurancePrice"] = b2 ? Insurance : 0;
-            r["xMasterInsurancePrice"] = b2 ? Insurance20 : 0;
+            bool insuranceAble = false;
+            bool.TryParse(r["xInsuranceAble"].ToString(), out insuranceAble);
+            r["xInsurancePrice"] = insuranceAble ? Insurance : 0;
+            r["xMasterInsurancePrice"] = insuranceAble ? Insurance20 : 0;
 
 
 
@@ -253,7 +253,7 @@ namespace SalaryPro
 
             long DutyWithTax = Tax;
 
-            decimal TaxPrice = 0, temp3 = 0;
+            decimal TaxPrice = 0, taxableTotal = 0;
 
             if (CalcTaxPrice)
             {
@@ -264,14 +264,14 @@ namespace SalaryPro
                     TaxPrice = 0;
 
                 foreach (var item in dsSalaryCreditPro1.tSalaryItem.Where(w => w.xTaxable))
-                    temp3 += long.TryParse(r[item.xENName].ToString(), out temp) ? temp : 0;
+                    taxableTotal += long.TryParse(r[item.xENName].ToString(), out temp) ? temp : 0;
 
                 decimal final = DutyWithTax - TaxFreePriceLimited;
                 if (final > 0)
                 {
                     // The taxable item total, capped at the amount above the tax-free limit, is
                     // taxed at a flat 10%. Only the remainder goes through the rate brackets.
-                    decimal T0 = Math.Min(temp3, final);
+                    decimal T0 = Math.Min(taxableTotal, final);
                     decimal normalPart = final - T0 + TaxFreePriceLimited;
                     TaxPrice += (T0 * 10) / 100;
 
